@@ -1,0 +1,146 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using pos.classes;
+using pos.controls;
+
+
+namespace pos
+{
+	public partial class Kasjer : myForm
+	{
+		private myPanel myPanel1;
+		private myPanel myPanel2;
+		private myTextBox tbNazwa;
+		private myLabel myLabel1;
+		private myTextBox tbNumer;
+		private myLabel lb45;
+		private myButton btAnuluj;
+		private myButton btZapisz;
+		public int pid; // = 0 dla nowego
+		public Kasjer()	{
+			InitializeComponent();
+			btAnuluj.EnterOrClick = new EventHandler( Anuluj );
+			btZapisz.EnterOrClick = new EventHandler( Zapisz );
+		}
+		private void NowyTowar_Load(object sender, EventArgs e) {
+			Start(this);
+			if (pid > 0 ) {
+				// SelectFirst fills the static SqlAccess.Cashier, which the next lines read.
+				SqlAccess.SelectFirst<SqlAccess.Cashier>("pid = " + pid);
+				tbNazwa.Text = SqlAccess.Cashier.nazwa;
+				tbNumer.Set(SqlAccess.Cashier.nr);
+				tbTel.Text = SqlAccess.Cashier.tel;
+				tbPin.Text = SqlAccess.Cashier.pin;
+				tbTitle.Text = "Kasjer";
+				cbParagEdycja.Checked = (SqlAccess.Cashier.paragon & msEdycja) != 0;
+				cbSprzedazUsun.Checked = (SqlAccess.Cashier.sprzedaz & msUsun) != 0;
+				cbKlienciUsuwanie.Checked = (SqlAccess.Cashier.klienci & msUsun) != 0;
+				cbCennik.Checked = SqlAccess.Cashier.cennik > 0;
+				cbRaporty.Checked = SqlAccess.Cashier.raporty > 0;
+				cbUstawienia.Checked = SqlAccess.Cashier.ustawienia > 0;
+				cbMagazyn.Checked = SqlAccess.Cashier.magazyn > 0;
+				cbJPK.Checked = SqlAccess.Cashier.jpk > 0;
+			}
+			else {
+				tbTitle.Text = "Nowy kasjer";
+			}
+			tbNazwa.Focus();
+		}
+		private void Anuluj(object s, EventArgs e) {
+			pid = 0;
+			Close();
+		}
+		private void Zapisz(object s, EventArgs e) {
+			if (tbNazwa.Text.Trim() == "") {
+				MessageBox.Show("Wpisz nazwisko kasjera");
+				return;
+			}
+			// tbNumer takes at most two digits, so a valid number is 1 to 99.
+			if (tbNumer.ToInt() == 0) {
+				MessageBox.Show("Wpisz numer kasjera");
+				return;
+			}
+			SqlAccess.Cashier.nazwa = tbNazwa.Text;
+			SqlAccess.Cashier.nr = (int) tbNumer.ToInt();
+			SqlAccess.Cashier.pin = tbPin.Text;
+			SqlAccess.Cashier.tel = tbTel.Text;
+			// Unchecked stores 5 (msNowy | msUsun), which has no msEdycja bit, so the load test
+			// reads it back as unchecked. Checked stores int.MaxValue, the same value as
+			// msWszystko.
+			int pr = cbParagEdycja.Checked ? int.MaxValue : 5;
+			SqlAccess.Cashier.paragon = pr ;
+			PrawaKasjera.paragon = pr;
+			// 3 is msNowy | msEdycja with no msUsun bit, so 3 & msUsun = 0 and the box reloads
+			// unchecked.
+			pr = cbSprzedazUsun.Checked ? int.MaxValue : 3;
+			SqlAccess.Cashier.sprzedaz = pr;
+			PrawaKasjera.sprzedaz = pr;
+			pr = cbCennik.Checked ? int.MaxValue : 0;
+			SqlAccess.Cashier.cennik = pr;
+			PrawaKasjera.cennik = pr;
+			pr = cbKlienciUsuwanie.Checked ?  int.MaxValue : 3;
+			SqlAccess.Cashier.klienci = pr;
+			PrawaKasjera.klienci = pr;
+			pr = cbMagazyn.Checked ? int.MaxValue : 0;
+			SqlAccess.Cashier.magazyn = pr;
+			PrawaKasjera.magazyn = pr;
+			pr = cbRaporty.Checked ? int.MaxValue : 0;
+			SqlAccess.Cashier.raporty = pr;
+			PrawaKasjera.raporty = pr;
+			pr = cbUstawienia.Checked ? int.MaxValue : 0;
+			SqlAccess.Cashier.ustawienia = pr;
+			PrawaKasjera.ustawienia = pr;
+			pr = cbJPK.Checked ? int.MaxValue : 0;
+			SqlAccess.Cashier.jpk = pr;
+			PrawaKasjera.jpk = pr;
+			bool ok;
+			if (pid > 0) {
+				SqlAccess.Cashier.pid = pid;
+				ok = SqlAccess.Update<SqlAccess.Cashier>();
+			}
+			else {
+				// nowy kasjer
+				SqlAccess.Cashier.bo = 0;
+				SqlAccess.Cashier.nr_zmiany = 0;
+				SqlAccess.Cashier.otwarta = 0;
+				// The count is taken before the insert, so only a cashier saved into an empty
+				// table gets admin = 1.
+				SqlAccess.Cashier.admin = SqlAccess.Select<SqlAccess.Cashier>().Rows.Count == 0 ? 1 : 0;
+				ok = SqlAccess.Insert<SqlAccess.Cashier>();
+			}
+			// Any failed save is reported as a duplicate number or PIN.
+			if ( ! ok) MessageBox.Show("Nr i PIN kasjera nie może się powtarzać");
+			else Close();
+		}
+
+		private void myPanel1_MouseDown(object sender, MouseEventArgs e)
+		{
+			myMouseDown(e);
+		}
+
+		private void tbTitle_MouseDown(object sender, MouseEventArgs e)
+		{
+			myMouseDown(e);
+		}
+		public static int msNowy = 0x01;
+		public static int msEdycja = 0x02;
+		public static int msUsun = 0x04;
+		public static int msWszystko = 0x7fffffff;
+		public static class PrawaKasjera {
+			public static int paragon;
+			public static int sprzedaz;
+			public static int cennik;
+			public static int klienci;
+			public static int raporty;
+			public static int ustawienia;
+			public static int magazyn;
+			public static int jpk;
+		}
+
+		private void pcEsc_Click(object sender, EventArgs e)
+		{
+			Anuluj( null, null );
+		}
+	}
+}
