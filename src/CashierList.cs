@@ -31,7 +31,7 @@ namespace pos
             // after the reload.
             int posc = dgKasjerzy.GetCurrentRow();
 
-            try { dgKasjerzy.DataSource = dgKasjerzy.Table = classes.SqlAccess.Select<classes.SqlAccess.Cashier>(true, "'false' AS checkbox", null); }
+            try { dgKasjerzy.DataSource = dgKasjerzy.Table = classes.SqlAccess.Select<classes.SqlAccess.kasjerzy>(true, "'false' AS checkbox", null); }
             catch { }
 
             // Rechecked on every Start, because a different user may be logged in by now.
@@ -47,7 +47,7 @@ namespace pos
 
             // A checked cashier is kept when any receipt row has a matching pid_kasjera; the
             // message explains why.
-            classes.grids.DeleteChecked<classes.SqlAccess.Cashier>(dgKasjerzy, dgKasjerzy.Table, false, new List<Func<DataGridViewRow, bool>>
+            classes.grids.DeleteChecked<classes.SqlAccess.kasjerzy>(dgKasjerzy, dgKasjerzy.Table, false, new List<Func<DataGridViewRow, bool>>
             {
                 (p) => { return classes.SqlAccess.SelectFirst<classes.SqlAccess.paragony>("pid_kasjera = " + Convert.ToInt32(p.Cells["pid"].Value)); }
             }, new List<Func<DataGridViewRow, string>>

@@ -131,7 +131,7 @@ namespace pos
             DataGridViewComboBoxColumn dc2 = dgFK.Columns["jm"] as DataGridViewComboBoxColumn;
             dc2.DisplayMember = "jm";
             dc2.ValueMember = "jm";
-            dc2.DataSource = SqlAccess.Select<SqlAccess.UnitOfMeasure>("nazwa AS jm", null, "pid", null);
+            dc2.DataSource = SqlAccess.Select<SqlAccess.jm>("nazwa AS jm", null, "pid", null);
         }
 
         private void EnterOnCell(object sender, DataGridViewCellEventArgs e)

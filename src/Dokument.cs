@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using pos.classes;
 using pos.controls;
 using pos.AppReports;
-using pos.classes.konfig;
+using static pos.classes.konfig;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Microsoft.Reporting.WinForms;
@@ -86,7 +86,7 @@ namespace pos
 
             pid_klienta = 0;
 
-            // The grid name differs per type, e.g. "dgPozEXTERNALRECEIPT", and it is set before
+            // The grid name differs per type, e.g. "dgPozPZ", and it is set before
             // InitGrid.
             dgPozDok.Name = "dgPoz" + typ.ToString().ToUpper();
             pos.classes.grids.InitGrid(this.dgPozDok);
@@ -103,15 +103,15 @@ namespace pos
 
             switch (typ)
             {
-                case Magazyn.TypyDok.ExternalReceipt:
+                case Magazyn.TypyDok.PZ:
                     lbRazem1.Visible = lbRazem.Visible = true;
                     lbZrodlowy.Visible = tbZrodlowy.Visible = true;
                     tbZrodlowy.Enabled = true;
                     break;
-                case Magazyn.TypyDok.InternalInventory:
+                case Magazyn.TypyDok.IW:
                     lbRazem1.Visible = lbRazem.Visible = true;
                     break;
-                case Magazyn.TypyDok.ExternalIssue:
+                case Magazyn.TypyDok.WZ:
                     // On a WZ the same checkbox serves as "print invoice" and not "hide stock".
                     cbUkryjStan.Text = "Drukować fakturę";
                     lbZrodlowy.Visible = tbZrodlowy.Visible = true;
@@ -146,7 +146,7 @@ namespace pos
                     SqlAccess.Select<SqlAccess.poz_dok>("'false' AS checkbox, cennik.nazwa, cennik.nazwa2, jm.nazwa AS jm, poz_dok.pid,stara, ilosc, poz_dok.cena_zak, cennik.marza, cennik.cena, cennik.mp, poz_dok.pid_dok, poz_dok.pid_towaru, vat.wartosc AS vat, cennik.pid AS pid_towaru",
                     "poz_dok.pid_towaru = cennik.pid AND cennik.pid_jm = jm.pid AND cennik.pid_vat = vat.pid AND poz_dok.pid_dok = " + pid,
                     null, "cennik, jm, vat"), true));
-                if ( typ == Magazyn.TypyDok.InternalIssue || typ == Magazyn.TypyDok.ExternalIssue )
+                if ( typ == Magazyn.TypyDok.RW || typ == Magazyn.TypyDok.WZ )
                 {
                     // Issue quantities are stored negative (see SetIdInPos), so they are shown
                     // here as positive and negated again on save.
@@ -167,7 +167,7 @@ namespace pos
                 // replaces it.
                 SqlAccess.SelectFirst<pos.classes.SqlAccess.dokumenty>("pid = " + pid);
 
-                if (pos.classes.SqlAccess.dokumenty.anulowany == 1 && typ != Magazyn.TypyDok.InternalInventory)
+                if (pos.classes.SqlAccess.dokumenty.anulowany == 1 && typ != Magazyn.TypyDok.IW)
                 {
                     btAnuluj.Text1 = "Powrót";
                     btZapisz.Text1 = "Aktywuj";
@@ -208,11 +208,11 @@ namespace pos
                 lbNr.Text = pos.classes.SqlAccess.dokumenty.nr.ToString();
                 pid_klienta = pos.classes.SqlAccess.dokumenty.pid_klienta;
                 tbZrodlowy.Text = "";
-                if (typ == Magazyn.TypyDok.ExternalReceipt)
+                if (typ == Magazyn.TypyDok.PZ)
                 {
                     tbZrodlowy.Text = pos.classes.SqlAccess.dokumenty.zrodlowy;
                 }
-                if (typ == Magazyn.TypyDok.ExternalIssue)
+                if (typ == Magazyn.TypyDok.WZ)
                 {
                     if (pos.classes.SqlAccess.SelectFirst<pos.classes.SqlAccess.paragony>("pid_parag = " + pid))
                     {
@@ -253,11 +253,11 @@ namespace pos
 
                 // A new stocktaking document starts in the open state (anulowany = 1). Save(true)
                 // keeps it open, and Save(false) closes it with stock effect.
-                if (typ == Magazyn.TypyDok.InternalInventory)
+                if (typ == Magazyn.TypyDok.IW)
                     SqlAccess.dokumenty.anulowany = 1;
             }
 
-            if (typ == Magazyn.TypyDok.InternalInventory)
+            if (typ == Magazyn.TypyDok.IW)
             {
                 cbUkryjStan.Visible = true;
                 if (pid == 0) //nowa iw, wiec dodaj wszystkie towary
@@ -277,7 +277,7 @@ namespace pos
             }
             else
             {
-                if (typ == Magazyn.TypyDok.ExternalIssue)
+                if (typ == Magazyn.TypyDok.WZ)
                 {
                     cbUkryjStan.Visible = true;
                 }
@@ -290,7 +290,7 @@ namespace pos
 
             // Internal documents with no client default to the firm set in konfig. If that client
             // record no longer exists, the pid is reset to 0.
-            if (pid_klienta == 0 && (typ == Magazyn.TypyDok.InternalInventory || typ == Magazyn.TypyDok.StockCorrection || typ == Magazyn.TypyDok.InternalReceipt || typ == Magazyn.TypyDok.InternalIssue))
+            if (pid_klienta == 0 && (typ == Magazyn.TypyDok.IW || typ == Magazyn.TypyDok.KR || typ == Magazyn.TypyDok.PW || typ == Magazyn.TypyDok.RW))
             {
                 btKlient.Text1 = "Firma";
                 if (konfig.Settings.pidFirmyWklientach > 0) //jezeli jest przypisana jakas firma do wewnetrznego dokumentu
@@ -357,20 +357,20 @@ namespace pos
                 row["cena_zak"] = 0;
                 // Only receipts and stocktaking take the purchase price from the price list; all
                 // other types store 0.
-                if (typ == Magazyn.TypyDok.ExternalReceipt || typ == Magazyn.TypyDok.InternalInventory)
+                if (typ == Magazyn.TypyDok.PZ || typ == Magazyn.TypyDok.IW)
                     row["cena_zak"] = pos.classes.SqlAccess.cennik.cena_zak;
                 row["checkbox"] = false;
                 row["stara"] = 0;
                 row["nazwa"] = pos.classes.SqlAccess.cennik.nazwa;
-                SqlAccess.SelectFirst<SqlAccess.UnitOfMeasure>("pid = " + pos.classes.SqlAccess.cennik.pid_jm);
-                row["jm"] = SqlAccess.UnitOfMeasure.nazwa;
+                SqlAccess.SelectFirst<SqlAccess.jm>("pid = " + pos.classes.SqlAccess.cennik.pid_jm);
+                row["jm"] = SqlAccess.jm.nazwa;
                 row["mp"] = pos.classes.SqlAccess.cennik.mp;
                 row["marza"] = pos.classes.SqlAccess.cennik.marza;
                 row["cena"] = pos.classes.SqlAccess.cennik.cena;
                 SqlAccess.SelectFirst<SqlAccess.VatRate>("pid = " + pos.classes.SqlAccess.cennik.pid_vat);
                 row["vat"] = SqlAccess.VatRate.wartosc;
 
-                if (typ == Magazyn.TypyDok.InternalInventory || typ == Magazyn.TypyDok.StockCorrection)
+                if (typ == Magazyn.TypyDok.IW || typ == Magazyn.TypyDok.KR)
                     row["stara"] = Magazyn.StanTowaru(pos.classes.SqlAccess.cennik.pid);
                 // Set by Wagowy from a weighed-goods barcode. The weight replaces the default
                 // quantity and is cleared below.
@@ -417,7 +417,7 @@ namespace pos
 
         private bool ReCount()
         {
-            if (typ != Magazyn.TypyDok.ExternalReceipt && typ != Magazyn.TypyDok.InternalInventory)
+            if (typ != Magazyn.TypyDok.PZ && typ != Magazyn.TypyDok.IW)
                 return false;
             DataTable dt = pos.classes.system.CopyTab(dgPozDok.Table);
             if (dt == null || dt.Rows.Count == 0)
@@ -571,10 +571,10 @@ namespace pos
             {
                 if (dgPozDok.Columns[e.ColumnIndex].Name == "ilosc" && dgPozDok.Rows[e.RowIndex].Cells["ilosc"].IsInEditMode)
                     MessageBox.Show("Wpisz poprawną ilość z przecinkiem");
-                if (typ == Magazyn.TypyDok.StockCorrection || typ == Magazyn.TypyDok.InternalInventory)
+                if (typ == Magazyn.TypyDok.KR || typ == Magazyn.TypyDok.IW)
                     if (dgPozDok.Columns[e.ColumnIndex].Name == "stara" && dgPozDok.Rows[e.RowIndex].Cells["stara"].IsInEditMode)
                         MessageBox.Show("Wpisz poprawną ilość z przecinkiem");
-                if (typ == Magazyn.TypyDok.ExternalReceipt || typ == Magazyn.TypyDok.InternalInventory)
+                if (typ == Magazyn.TypyDok.PZ || typ == Magazyn.TypyDok.IW)
                     if (dgPozDok.Columns[e.ColumnIndex].Name == "cena_zak" && dgPozDok.Rows[e.RowIndex].Cells["cena_zak"].IsInEditMode)
                         MessageBox.Show("Wpisz poprawną cenę z przecinkiem");
             }
@@ -669,7 +669,7 @@ namespace pos
         private void Anuluj(object sender, EventArgs e)
         {
             btAnuluj.Focus();
-            if (typ == Magazyn.TypyDok.InternalInventory && SqlAccess.dokumenty.anulowany == 1)
+            if (typ == Magazyn.TypyDok.IW && SqlAccess.dokumenty.anulowany == 1)
             {
                 // If some quantities are missing, leaving discards all changes after two
                 // confirmations. If all are filled, the document is stored as still open.
@@ -746,7 +746,7 @@ namespace pos
         }
         private void Zapisz(object sender, EventArgs e)
         {
-            if (typ == Magazyn.TypyDok.InternalInventory)
+            if (typ == Magazyn.TypyDok.IW)
             {
                 if (SqlAccess.dokumenty.anulowany == 1)
                 {
@@ -765,7 +765,7 @@ namespace pos
             }
             Save();
 
-            if (typ == Magazyn.TypyDok.ExternalReceipt)
+            if (typ == Magazyn.TypyDok.PZ)
                 if (Settings.jpk) new ZapiszJPK(MainForm.Instance.dokument.pid, 0).ShowDialog();
         }
 
@@ -779,7 +779,7 @@ namespace pos
         private bool Save(bool zapiszJakoAnulowany)
         {
             btZapisz.Focus();
-            if (typ == Magazyn.TypyDok.InternalInventory) //inwentaryzacja, jezeli beda niewypelnione ilosci to baboom!
+            if (typ == Magazyn.TypyDok.IW) //inwentaryzacja, jezeli beda niewypelnione ilosci to baboom!
             {
                 // DodajTowary adds rows with a null quantity. A stocktaking document cannot be
                 // saved until each of them is filled in or removed.
@@ -790,7 +790,7 @@ namespace pos
                     return false;
                 }
             }
-            if (typ != Magazyn.TypyDok.InternalInventory) //jezeli nie jest IW to nie moze byc anulowany PZ
+            if (typ != Magazyn.TypyDok.IW) //jezeli nie jest IW to nie moze byc anulowany PZ
             {
                 // A cancelled non-stocktaking document is shown with the "Aktywuj" button. Saving
                 // it only clears the flag and leaves the positions untouched. It returns false, so
@@ -845,7 +845,7 @@ namespace pos
                 pos.classes.SqlAccess.Insert<SqlAccess.poz_dok>(dgPozDok.Table);
             }
 
-            if (typ == Magazyn.TypyDok.ExternalReceipt || typ == Magazyn.TypyDok.InternalInventory)
+            if (typ == Magazyn.TypyDok.PZ || typ == Magazyn.TypyDok.IW)
             {
                 // Only receipts and stocktaking write their price, purchase price and margin back
                 // to the price list. The decimal comma is turned into a dot for the SQL literal,
@@ -858,7 +858,7 @@ namespace pos
             }
             Database.Instance.EndTransaction();
             
-            if (typ == Magazyn.TypyDok.ExternalIssue && cbUkryjStan.Checked) //wystawianie faktury dla WZ
+            if (typ == Magazyn.TypyDok.WZ && cbUkryjStan.Checked) //wystawianie faktury dla WZ
             {
                 if (pid > 0)
                 {
@@ -918,7 +918,7 @@ namespace pos
 
             // An open stocktaking document (nr <= 0) is printed from the grid table without
             // saving. Every other print saves first and reloads the positions from the database.
-            if (typ != Magazyn.TypyDok.InternalInventory || SqlAccess.dokumenty.nr > 0)
+            if (typ != Magazyn.TypyDok.IW || SqlAccess.dokumenty.nr > 0)
             {
                 if (Save() == false)
                     return;
@@ -931,25 +931,25 @@ namespace pos
             // stocktaking template.
             switch (SqlAccess.dokumenty.typ)
             {
-                case (int)Magazyn.TypyDok.ExternalReceipt: sabblon = "pos.AppReports.PZ.rdlc"; break;
-                case (int)Magazyn.TypyDok.StockCorrection: sabblon = "pos.AppReports.KR.rdlc"; break;
-                case (int)Magazyn.TypyDok.InternalInventory: sabblon = "pos.AppReports.IW.rdlc"; break;
-                case (int) Magazyn.TypyDok.ExternalIssue: sabblon = "pos.AppReports.WZ.rdlc"; break;
-                case (int) Magazyn.TypyDok.InternalReceipt: sabblon = "pos.AppReports.WZ.rdlc"; break;
-                case (int) Magazyn.TypyDok.InternalIssue: sabblon = "pos.AppReports.WZ.rdlc"; break;
+                case (int)Magazyn.TypyDok.PZ: sabblon = "pos.AppReports.PZ.rdlc"; break;
+                case (int)Magazyn.TypyDok.KR: sabblon = "pos.AppReports.KR.rdlc"; break;
+                case (int)Magazyn.TypyDok.IW: sabblon = "pos.AppReports.IW.rdlc"; break;
+                case (int) Magazyn.TypyDok.WZ: sabblon = "pos.AppReports.WZ.rdlc"; break;
+                case (int) Magazyn.TypyDok.PW: sabblon = "pos.AppReports.WZ.rdlc"; break;
+                case (int) Magazyn.TypyDok.RW: sabblon = "pos.AppReports.WZ.rdlc"; break;
                 default: sabblon = "pos.AppReports.IW.rdlc"; break;
             }
-            if (typ == Magazyn.TypyDok.ExternalIssue)
+            if (typ == Magazyn.TypyDok.WZ)
             {
                 pos.classes.SqlAccess.SelectFirst<SqlAccess.paragony>("pid_parag = " + pid);
             }
             Raport r = new Raport();
 
-            if (typ == Magazyn.TypyDok.InternalInventory && SqlAccess.dokumenty.nr <= 0) //iw w trakcie zbierania danych, numery dokumentu jeszcze nie ma bo dokument jest otwarty
+            if (typ == Magazyn.TypyDok.IW && SqlAccess.dokumenty.nr <= 0) //iw w trakcie zbierania danych, numery dokumentu jeszcze nie ma bo dokument jest otwarty
             {
                 ReportParameter[] param = new ReportParameter[]
                 {
-                    new ReportParameter("typ", Magazyn.TypyDok.InternalInventory.ToString().ToUpper()),
+                    new ReportParameter("typ", Magazyn.TypyDok.IW.ToString().ToUpper()),
                     new ReportParameter("nr", "OTWARTA"),
                     new ReportParameter("data", DateTime.Today.ToShortDateString()),
                     new ReportParameter("nazwa", pos.classes.SqlAccess.klienci.nazwa),
@@ -978,18 +978,18 @@ namespace pos
 
                 // Each type receives the full parameter list minus the names dropped for it, e.g.
                 // a receipt gets "zrodlowy" but not "ukryjStan" or "nrFaktury".
-                if (typ == Magazyn.TypyDok.InternalInventory)
+                if (typ == Magazyn.TypyDok.IW)
                     r.PrintReport(sabblon, dt, "DataSet1_poz_dok", param.Where(p => p.Name != "zrodlowy" && p.Name != "nrFaktury").ToArray());
-                if (typ == Magazyn.TypyDok.ExternalReceipt)
+                if (typ == Magazyn.TypyDok.PZ)
                     r.PrintReport(sabblon, dt, "DataSet1_poz_dok", param.Where(p => p.Name != "ukryjStan" && p.Name != "nrFaktury").ToArray());
-                if ( typ == Magazyn.TypyDok.ExternalIssue || typ == Magazyn.TypyDok.InternalReceipt || typ == Magazyn.TypyDok.InternalIssue)
+                if ( typ == Magazyn.TypyDok.WZ || typ == Magazyn.TypyDok.PW || typ == Magazyn.TypyDok.RW)
                     r.PrintReport(sabblon, dt, "DataSet1_poz_dok", param.Where(p => p.Name != "ukryjStan" && p.Name != "zrodlowy").ToArray());
-                if (typ == Magazyn.TypyDok.StockCorrection)
+                if (typ == Magazyn.TypyDok.KR)
                     r.PrintReport(sabblon, dt, "DataSet1_poz_dok", param.Where(p => p.Name != "ukryjStan" && p.Name != "nrFaktury" && p.Name != "zrodlowy").ToArray());
             }
 
             // On a WZ the checkbox means "print invoice", so the invoice is printed after the WZ.
-            if (typ == Magazyn.TypyDok.ExternalIssue && cbUkryjStan.Checked) //po wydrukowaniu wz, ewntualnie ukrytego wydruka faktura
+            if (typ == Magazyn.TypyDok.WZ && cbUkryjStan.Checked) //po wydrukowaniu wz, ewntualnie ukrytego wydruka faktura
             {
                 ReceiptPrinter f = new ReceiptPrinter();
                 SqlAccess.SelectFirst<SqlAccess.paragony>("pid_parag = " + pid);
@@ -1012,11 +1012,11 @@ namespace pos
         {
             MessageBox.Show("Wybierz opcję 2.Wyślij w terminalu Zebex");
             zebex zebex = new zebex();
-            if (zebex.Import(typ == Magazyn.TypyDok.InternalInventory))
+            if (zebex.Import(typ == Magazyn.TypyDok.IW))
             {
                 for (int i = 0; i < zebex.kody.Rows.Count; i++)
                 {
-                    if (typ == Magazyn.TypyDok.InternalInventory)
+                    if (typ == Magazyn.TypyDok.IW)
                     {
                         try
                         {
@@ -1086,7 +1086,7 @@ namespace pos
                 dt.Rows[i][id] = pid;
                 // Issue quantities are always stored negative, whatever sign was typed, e.g. 5 or
                 // -5 both become -5.
-                if (typ == Magazyn.TypyDok.ExternalIssue || typ == Magazyn.TypyDok.InternalIssue)
+                if (typ == Magazyn.TypyDok.WZ || typ == Magazyn.TypyDok.RW)
                     dt.Rows[i]["ilosc"] = -1 * Math.Abs(Convert.ToDecimal(dt.Rows[i]["ilosc"]));
             }
         }
@@ -1132,8 +1132,8 @@ namespace pos
             SqlAccess.cennik.rabat = SqlAccess.cennik.rabat_typ = 0;
             pos.classes.SqlAccess.SelectFirst<SqlAccess.VatRate>("id = 1");
             SqlAccess.cennik.pid_vat = SqlAccess.VatRate.pid;
-            pos.classes.SqlAccess.SelectFirst<SqlAccess.UnitOfMeasure>();
-            SqlAccess.cennik.pid_jm = SqlAccess.UnitOfMeasure.pid;
+            pos.classes.SqlAccess.SelectFirst<SqlAccess.jm>();
+            SqlAccess.cennik.pid_jm = SqlAccess.jm.pid;
             pos.classes.SqlAccess.SelectFirst<SqlAccess.grupy>();
             SqlAccess.cennik.pid_grupy = SqlAccess.grupy.pid;
             pos.classes.SqlAccess.Insert<SqlAccess.cennik>();
@@ -1328,8 +1328,8 @@ namespace pos
                 // quantities.
                 SqlAccess.pozycje.ilosc = -Convert.ToDecimal(dt1.Rows[i]["ilosc"]);
                 SqlAccess.pozycje.info = "";
-                SqlAccess.SelectFirst<SqlAccess.UnitOfMeasure>("pid = " + SqlAccess.cennik.pid_jm);
-                SqlAccess.pozycje.jm = SqlAccess.UnitOfMeasure.nazwa;
+                SqlAccess.SelectFirst<SqlAccess.jm>("pid = " + SqlAccess.cennik.pid_jm);
+                SqlAccess.pozycje.jm = SqlAccess.jm.nazwa;
                 SqlAccess.pozycje.mp = SqlAccess.cennik.mp;
                 SqlAccess.pozycje.nazwa = SqlAccess.cennik.nazwa;
                 SqlAccess.pozycje.nazwa2 = SqlAccess.cennik.nazwa2;

@@ -52,21 +52,21 @@ namespace pos
 
         private void Ent(object sender, EventArgs e)
         {
-            // Loads this cashier's row into the shared SqlAccess.Cashier record. The fields set
+            // Loads this cashier's row into the shared SqlAccess.kasjerzy record. The fields set
             // below change that record, and Update writes it back, so this select must come first.
-            SqlAccess.SelectFirst<SqlAccess.Cashier>("pid = " + login.pid);
+            SqlAccess.SelectFirst<SqlAccess.kasjerzy>("pid = " + login.pid);
 
-            SqlAccess.Cashier.bo = tbGotowka.ToDecimal();
-            login.ShiftBalance = SqlAccess.Cashier.bo;
+            SqlAccess.kasjerzy.bo = tbGotowka.ToDecimal();
+            login.ShiftBalance = SqlAccess.kasjerzy.bo;
 
             // The shift number is raised before it is copied to login and to the cash entry, so
             // all three carry the new number; for example, 7 becomes 8.
-            SqlAccess.Cashier.nr_zmiany++;
-            login.ShiftNumber = SqlAccess.Cashier.nr_zmiany;
+            SqlAccess.kasjerzy.nr_zmiany++;
+            login.ShiftNumber = SqlAccess.kasjerzy.nr_zmiany;
 
-            SqlAccess.Cashier.otwarta = 1;
+            SqlAccess.kasjerzy.otwarta = 1;
 
-            SqlAccess.Update<SqlAccess.Cashier>();
+            SqlAccess.Update<SqlAccess.kasjerzy>();
 
 
             // The next number for type 0 entries: a last number of 41 gives 42. The argument 0
@@ -74,7 +74,7 @@ namespace pos
             SqlAccess.NumberSequence.nr = system.GetLastKPiKWiBO(0) + 1;
             SqlAccess.NumberSequence.typ = 0;
             SqlAccess.NumberSequence.data = DateTime.Now;
-            SqlAccess.NumberSequence.nr_zmiany = SqlAccess.Cashier.nr_zmiany;
+            SqlAccess.NumberSequence.nr_zmiany = SqlAccess.kasjerzy.nr_zmiany;
             SqlAccess.NumberSequence.pid_kasjera = login.pid;
             SqlAccess.NumberSequence.tytul = "Otwarcie zmiany";
             SqlAccess.NumberSequence.kwota = tbGotowka.ToDecimal();
@@ -86,7 +86,7 @@ namespace pos
             fiskalPrint f = new fiskalPrint();
             // Passes the entry's stored time, so the printed report and the logged entry show the
             // same moment.
-            f.RaportBO(login.CashierName, SqlAccess.Cashier.nr_zmiany, tbGotowka.ToDecimal(), SqlAccess.NumberSequence.data);
+            f.RaportBO(login.CashierName, SqlAccess.kasjerzy.nr_zmiany, tbGotowka.ToDecimal(), SqlAccess.NumberSequence.data);
             Cursor.Current = Cursors.Default;
 
             Close();

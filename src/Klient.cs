@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using pos.controls;
+using pos.classes;
 
 namespace pos
 {

@@ -18,7 +18,7 @@ namespace pos
         /// <summary>
         /// Typy dokumentów
         /// </summary>
-        public enum TypyDok { ExternalReceipt, ExternalIssue, StockCorrection, InternalInventory, InternalIssue, InternalReceipt };
+        public enum TypyDok { PZ, WZ, KR, IW, RW, PW };
         private myButton plNowyPar;
         private System.Windows.Forms.Panel pp4;
         private myPanel pl1;
@@ -79,7 +79,7 @@ namespace pos
                     // settings inside the same transaction.
                     SqlAccess.SelectLast<SqlAccess.klienci>();
                     konfig.Settings.pidFirmyWklientach = SqlAccess.klienci.pid;
-                    konfig.Save(new ConfigValue<int>(konfig.Settings.pidFirmyWklientach));
+                    konfig.Save(new { konfig.Settings.pidFirmyWklientach });
                     Database.Instance.EndTransaction();                    
                 }
                 else
@@ -92,7 +92,7 @@ namespace pos
                     if (f.pid > 0)
                     {
                         konfig.Settings.pidFirmyWklientach = f.pid;
-                        konfig.Save(new ConfigValue<int>(konfig.Settings.pidFirmyWklientach));
+                        konfig.Save(new { konfig.Settings.pidFirmyWklientach });
                         SqlAccess.SelectFirst<SqlAccess.klienci>();
                         konfig.Settings.nazwa = SqlAccess.klienci.nazwa;
                         konfig.Settings.kod = SqlAccess.klienci.kod;
@@ -130,7 +130,7 @@ namespace pos
         {
             last = 1;
             lbTitle.Text = "PZ";
-            przeglad.Start(false, TypyDok.ExternalReceipt);
+            przeglad.Start(false, TypyDok.PZ);
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace pos
         {
             last = 2;
             lbTitle.Text = "WZ";
-            przeglad.Start(false, TypyDok.ExternalIssue);
+            przeglad.Start(false, TypyDok.WZ);
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace pos
         {
             last = 4;
             lbTitle.Text = "RW";
-            przeglad.Start(false, TypyDok.InternalIssue);
+            przeglad.Start(false, TypyDok.RW);
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace pos
         {
             last = 3;
             lbTitle.Text = "PW";
-            przeglad.Start(false, TypyDok.InternalReceipt);
+            przeglad.Start(false, TypyDok.PW);
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace pos
         {
             last = 6;
             lbTitle.Text = "IW";
-            przeglad.Start(false, TypyDok.InternalInventory);
+            przeglad.Start(false, TypyDok.IW);
         }
 
         private void ButtonBO(object sender, EventArgs e)
@@ -183,8 +183,8 @@ namespace pos
             //dokument
             SqlAccess.dokumenty.data = Convert.ToDateTime(DateTime.Today.ToShortDateString()+" "+DateTime.Now.ToShortTimeString());
             // The new IW number follows the last number of that type. typ 3 below is the
-            // InternalInventory ordinal.
-            SqlAccess.dokumenty.nr = system.GetLastDok(TypyDok.InternalInventory)+1;
+            // IW ordinal.
+            SqlAccess.dokumenty.nr = system.GetLastDok(TypyDok.IW)+1;
             SqlAccess.dokumenty.pid_klienta = konfig.Settings.pidFirmyWklientach;
             SqlAccess.dokumenty.typ = 3;
             SqlAccess.Insert<SqlAccess.dokumenty>();
@@ -215,7 +215,7 @@ namespace pos
         {
             last = 5;
             lbTitle.Text = "KR";
-            przeglad.Start(false, TypyDok.StockCorrection);
+            przeglad.Start(false, TypyDok.KR);
         }
 
         #region Operacje

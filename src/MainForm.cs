@@ -117,7 +117,7 @@ namespace pos
                 konfig.Settings.ver = ver;//uaktualnij aktualna wersje
             }
             // Saved even when no upgrade ran.
-            konfig.Save(new SettingValue<int>(konfig.Settings.ver));
+            konfig.Save(new { konfig.Settings.ver });
 
             // A stored verXML of 0 skips every grid conversion and stays 0. Steps here use "<", so
             // ConverN runs while the version is below N. Stored 2 runs Conver3 and Conver4.
@@ -130,7 +130,7 @@ namespace pos
 
                 konfig.Settings.verXML = grids.Version;
             }
-            konfig.Save(new XmlSettingValue<int>(konfig.Settings.verXML));
+            konfig.Save(new { konfig.Settings.verXML });
 
             // The value is written as an int in main_FormClosing. A missing or bad value keeps the
             // designer's Maximized.
@@ -165,18 +165,18 @@ namespace pos
 
             // Defaults are inserted only into an empty table. The static nazwa is set before each
             // Insert.
-            if (!SqlAccess.SelectFirst<SqlAccess.UnitOfMeasure>())
+            if (!SqlAccess.SelectFirst<SqlAccess.jm>())
             {
                 //wypelnij domyslne jednostki miary
-                SqlAccess.UnitOfMeasure.nazwa = "szt.";
-                SqlAccess.Insert<SqlAccess.UnitOfMeasure>();
-                SqlAccess.UnitOfMeasure.nazwa = "opak"; SqlAccess.Insert<SqlAccess.UnitOfMeasure>();
-                SqlAccess.UnitOfMeasure.nazwa = "but."; SqlAccess.Insert<SqlAccess.UnitOfMeasure>();
-                SqlAccess.UnitOfMeasure.nazwa = "kg"; SqlAccess.Insert<SqlAccess.UnitOfMeasure>();
-                SqlAccess.UnitOfMeasure.nazwa = "gram"; SqlAccess.Insert<SqlAccess.UnitOfMeasure>();
-                SqlAccess.UnitOfMeasure.nazwa = "tona"; SqlAccess.Insert<SqlAccess.UnitOfMeasure>();
-                SqlAccess.UnitOfMeasure.nazwa = "litr"; SqlAccess.Insert<SqlAccess.UnitOfMeasure>();
-                SqlAccess.UnitOfMeasure.nazwa = "dkg"; SqlAccess.Insert<SqlAccess.UnitOfMeasure>();
+                SqlAccess.jm.nazwa = "szt.";
+                SqlAccess.Insert<SqlAccess.jm>();
+                SqlAccess.jm.nazwa = "opak"; SqlAccess.Insert<SqlAccess.jm>();
+                SqlAccess.jm.nazwa = "but."; SqlAccess.Insert<SqlAccess.jm>();
+                SqlAccess.jm.nazwa = "kg"; SqlAccess.Insert<SqlAccess.jm>();
+                SqlAccess.jm.nazwa = "gram"; SqlAccess.Insert<SqlAccess.jm>();
+                SqlAccess.jm.nazwa = "tona"; SqlAccess.Insert<SqlAccess.jm>();
+                SqlAccess.jm.nazwa = "litr"; SqlAccess.Insert<SqlAccess.jm>();
+                SqlAccess.jm.nazwa = "dkg"; SqlAccess.Insert<SqlAccess.jm>();
             }
             // One "brak" group is seeded only when the table is empty.
             if (!SqlAccess.SelectFirst<SqlAccess.grupy>())
@@ -242,7 +242,7 @@ namespace pos
                 {
                     if (MessageBox.Show("Czy już nigdy nie pytać o to?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        konfig.Settings.oknoDetekcjiDrukarki = true; konfig.Save(new FlagSetting<bool>(konfig.Settings.oknoDetekcjiDrukarki));
+                        konfig.Settings.oknoDetekcjiDrukarki = true; konfig.Save(new { konfig.Settings.oknoDetekcjiDrukarki });
                     }
                 }
             }
@@ -401,7 +401,7 @@ namespace pos
                             "Aby kontynuować pracę po zakończeniu wersji demo musisz wykupić odddzielną licencje na magazyn" +
                             "\n\nCzy akceptujesz?", "", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2) == DialogResult.No)
                             return;
-                        konfig.Settings.oknoLicencjiMag = true; konfig.Save(new LicenseFlag<bool>(konfig.Settings.oknoLicencjiMag));
+                        konfig.Settings.oknoLicencjiMag = true; konfig.Save(new { konfig.Settings.oknoLicencjiMag });
                     }
                 }
                 else

@@ -84,7 +84,7 @@ namespace pos
             Start(this);
             cbJM.ValueMember = "pid";
             cbJM.DisplayMember = "nazwa";
-            cbJM.DataSource = classes.SqlAccess.Select<classes.SqlAccess.UnitOfMeasure>();
+            cbJM.DataSource = classes.SqlAccess.Select<classes.SqlAccess.jm>();
             cbJM.SelectedIndex = 0;
             
             cbGrupy.ValueMember = "pid";
@@ -97,7 +97,7 @@ namespace pos
             cbVat.DisplayMember = "wartosc";
 
 
-            DataTable dt = classes.SqlAccess.Select<classes.SqlAccess.VatRate>(order: "id");
+            DataTable dt = classes.SqlAccess.Select<classes.SqlAccess.VatRate>(null, null, "id", null);
             DataTable dT = new DataTable();
             dT.Columns.Add("pid", typeof(int));
             dT.Columns.Add("wartosc", typeof(string));
@@ -181,7 +181,7 @@ namespace pos
 
             try
             {
-                fdOpak.findSource = classes.SqlAccess.Select<classes.SqlAccess.cennik>(order: "nazwa")
+                fdOpak.findSource = classes.SqlAccess.Select<classes.SqlAccess.cennik>(null, null, "nazwa", null)
                 .AsEnumerable()
                 .Where(p => p.Field<int>("usluga") == 2)
                 .Select(p => new

@@ -29,7 +29,7 @@ namespace pos
             catch { }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new main());
+            Application.Run(new MainForm());
             if (SW != null)
                 SW.Close();
             // Keeps the mutex reachable until the window closes; if it were collected earlier, a

@@ -1,3 +1,4 @@
+using pos.classes;
 namespace pos
 {
     partial class RabatEdycja

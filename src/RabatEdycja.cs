@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using pos.classes;
 using pos.controls;
 using System.Text.RegularExpressions;
+using static pos.classes.konfig;
 
 namespace pos
 {

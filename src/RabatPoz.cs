@@ -9,7 +9,7 @@ namespace pos
     /// The caller sets cena, rabat, czyKwotowy and readOnly before showing this dialog. After it
     /// closes, ok is true only if the discount was saved.
     /// </summary>
-    public class RabatPoz : myForm
+    public partial class RabatPoz : myForm
     {
         public decimal rabat;
         public decimal cena_po;

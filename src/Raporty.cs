@@ -10,7 +10,7 @@ using pos.classes;
 using System.Linq;
 using Microsoft.Reporting.WinForms;
 using pos.AppReports;
-using pos.classes.konfig;
+using static pos.classes.konfig;
 
 namespace pos
 {
@@ -289,7 +289,7 @@ namespace pos
                     System.Data.DataTable dt = Database.Instance.GetDTFromDB(String.Format("SELECT pid_towaru, cena_zak, SUM(ilosc) AS ilosc FROM pozycje INNER JOIN paragony ON paragony.pid = pozycje.id WHERE data >= '{0} 00:00:00' AND data <= '{1} 23:59:59' GROUP BY pid_towaru, cena_zak ", tbSprzed1.Value.ToShortDateString(),tbSprzed2.Value.ToShortDateString()));
 
                     SqlAccess.dokumenty.data = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + DateTime.Now.ToShortTimeString());
-                    SqlAccess.dokumenty.nr = system.GetLastDok(Magazyn.TypyDok.StockCorrection) + 1;
+                    SqlAccess.dokumenty.nr = system.GetLastDok(Magazyn.TypyDok.KR) + 1;
                     SqlAccess.dokumenty.pid_klienta = konfig.Settings.pidFirmyWklientach;
                     SqlAccess.dokumenty.typ = 2;//kr
 
@@ -511,7 +511,7 @@ namespace pos
                 return;
             }
 
-            SqlAccess.SelectFirst<SqlAccess.Cashier>("pid = " + login.pid);
+            SqlAccess.SelectFirst<SqlAccess.kasjerzy>("pid = " + login.pid);
 
             decimal wrt = 0;
             // Each sum is wrapped on its own; if a query throws, that figure stays 0 and the
@@ -567,7 +567,7 @@ namespace pos
             DateTime otw = SqlAccess.NumberSequence.data;
 
             fiskalPrint fp = new fiskalPrint();
-            fp.RaportZmiany(login.ShiftNumber, SqlAccess.Cashier.bo, wrt, wkar, winne, tbZliczonoGotowka.ToDecimal(), tbZliczonoKarta.ToDecimal(), tbZliczonoInne.ToDecimal(), wpl, wypl, otw, DateTime.Now);
+            fp.RaportZmiany(login.ShiftNumber, SqlAccess.kasjerzy.bo, wrt, wkar, winne, tbZliczonoGotowka.ToDecimal(), tbZliczonoKarta.ToDecimal(), tbZliczonoInne.ToDecimal(), wpl, wypl, otw, DateTime.Now);
             if (!fp.ok)
             {
                 fp.ShowFullErrorMesage("Błąd wydruku raportu", null);
@@ -576,8 +576,8 @@ namespace pos
 
             // The shift is marked closed only after the printer reported success; on failure the
             // method returned above and the shift stays open.
-            SqlAccess.Cashier.otwarta = 0;
-            SqlAccess.Update<SqlAccess.Cashier>();
+            SqlAccess.kasjerzy.otwarta = 0;
+            SqlAccess.Update<SqlAccess.kasjerzy>();
 
             login loginForm = new login();
             loginForm.ShowDialog();            

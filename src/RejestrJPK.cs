@@ -1,6 +1,4 @@
-using Kalendarz;
 using pos.classes;
-using pos.menu;
 using System;
 using System.Linq;
 using System.Text;

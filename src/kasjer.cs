@@ -26,21 +26,21 @@ namespace pos
 		private void NowyTowar_Load(object sender, EventArgs e) {
 			Start(this);
 			if (pid > 0 ) {
-				// SelectFirst fills the static SqlAccess.Cashier, which the next lines read.
-				SqlAccess.SelectFirst<SqlAccess.Cashier>("pid = " + pid);
-				tbNazwa.Text = SqlAccess.Cashier.nazwa;
-				tbNumer.Set(SqlAccess.Cashier.nr);
-				tbTel.Text = SqlAccess.Cashier.tel;
-				tbPin.Text = SqlAccess.Cashier.pin;
+				// SelectFirst fills the static SqlAccess.kasjerzy, which the next lines read.
+				SqlAccess.SelectFirst<SqlAccess.kasjerzy>("pid = " + pid);
+				tbNazwa.Text = SqlAccess.kasjerzy.nazwa;
+				tbNumer.Set(SqlAccess.kasjerzy.nr);
+				tbTel.Text = SqlAccess.kasjerzy.tel;
+				tbPin.Text = SqlAccess.kasjerzy.pin;
 				tbTitle.Text = "Kasjer";
-				cbParagEdycja.Checked = (SqlAccess.Cashier.paragon & msEdycja) != 0;
-				cbSprzedazUsun.Checked = (SqlAccess.Cashier.sprzedaz & msUsun) != 0;
-				cbKlienciUsuwanie.Checked = (SqlAccess.Cashier.klienci & msUsun) != 0;
-				cbCennik.Checked = SqlAccess.Cashier.cennik > 0;
-				cbRaporty.Checked = SqlAccess.Cashier.raporty > 0;
-				cbUstawienia.Checked = SqlAccess.Cashier.ustawienia > 0;
-				cbMagazyn.Checked = SqlAccess.Cashier.magazyn > 0;
-				cbJPK.Checked = SqlAccess.Cashier.jpk > 0;
+				cbParagEdycja.Checked = (SqlAccess.kasjerzy.paragon & msEdycja) != 0;
+				cbSprzedazUsun.Checked = (SqlAccess.kasjerzy.sprzedaz & msUsun) != 0;
+				cbKlienciUsuwanie.Checked = (SqlAccess.kasjerzy.klienci & msUsun) != 0;
+				cbCennik.Checked = SqlAccess.kasjerzy.cennik > 0;
+				cbRaporty.Checked = SqlAccess.kasjerzy.raporty > 0;
+				cbUstawienia.Checked = SqlAccess.kasjerzy.ustawienia > 0;
+				cbMagazyn.Checked = SqlAccess.kasjerzy.magazyn > 0;
+				cbJPK.Checked = SqlAccess.kasjerzy.jpk > 0;
 			}
 			else {
 				tbTitle.Text = "Nowy kasjer";
@@ -61,53 +61,53 @@ namespace pos
 				MessageBox.Show("Wpisz numer kasjera");
 				return;
 			}
-			SqlAccess.Cashier.nazwa = tbNazwa.Text;
-			SqlAccess.Cashier.nr = (int) tbNumer.ToInt();
-			SqlAccess.Cashier.pin = tbPin.Text;
-			SqlAccess.Cashier.tel = tbTel.Text;
+			SqlAccess.kasjerzy.nazwa = tbNazwa.Text;
+			SqlAccess.kasjerzy.nr = (int) tbNumer.ToInt();
+			SqlAccess.kasjerzy.pin = tbPin.Text;
+			SqlAccess.kasjerzy.tel = tbTel.Text;
 			// Unchecked stores 5 (msNowy | msUsun), which has no msEdycja bit, so the load test
 			// reads it back as unchecked. Checked stores int.MaxValue, the same value as
 			// msWszystko.
 			int pr = cbParagEdycja.Checked ? int.MaxValue : 5;
-			SqlAccess.Cashier.paragon = pr ;
+			SqlAccess.kasjerzy.paragon = pr ;
 			PrawaKasjera.paragon = pr;
 			// 3 is msNowy | msEdycja with no msUsun bit, so 3 & msUsun = 0 and the box reloads
 			// unchecked.
 			pr = cbSprzedazUsun.Checked ? int.MaxValue : 3;
-			SqlAccess.Cashier.sprzedaz = pr;
+			SqlAccess.kasjerzy.sprzedaz = pr;
 			PrawaKasjera.sprzedaz = pr;
 			pr = cbCennik.Checked ? int.MaxValue : 0;
-			SqlAccess.Cashier.cennik = pr;
+			SqlAccess.kasjerzy.cennik = pr;
 			PrawaKasjera.cennik = pr;
 			pr = cbKlienciUsuwanie.Checked ?  int.MaxValue : 3;
-			SqlAccess.Cashier.klienci = pr;
+			SqlAccess.kasjerzy.klienci = pr;
 			PrawaKasjera.klienci = pr;
 			pr = cbMagazyn.Checked ? int.MaxValue : 0;
-			SqlAccess.Cashier.magazyn = pr;
+			SqlAccess.kasjerzy.magazyn = pr;
 			PrawaKasjera.magazyn = pr;
 			pr = cbRaporty.Checked ? int.MaxValue : 0;
-			SqlAccess.Cashier.raporty = pr;
+			SqlAccess.kasjerzy.raporty = pr;
 			PrawaKasjera.raporty = pr;
 			pr = cbUstawienia.Checked ? int.MaxValue : 0;
-			SqlAccess.Cashier.ustawienia = pr;
+			SqlAccess.kasjerzy.ustawienia = pr;
 			PrawaKasjera.ustawienia = pr;
 			pr = cbJPK.Checked ? int.MaxValue : 0;
-			SqlAccess.Cashier.jpk = pr;
+			SqlAccess.kasjerzy.jpk = pr;
 			PrawaKasjera.jpk = pr;
 			bool ok;
 			if (pid > 0) {
-				SqlAccess.Cashier.pid = pid;
-				ok = SqlAccess.Update<SqlAccess.Cashier>();
+				SqlAccess.kasjerzy.pid = pid;
+				ok = SqlAccess.Update<SqlAccess.kasjerzy>();
 			}
 			else {
 				// nowy kasjer
-				SqlAccess.Cashier.bo = 0;
-				SqlAccess.Cashier.nr_zmiany = 0;
-				SqlAccess.Cashier.otwarta = 0;
+				SqlAccess.kasjerzy.bo = 0;
+				SqlAccess.kasjerzy.nr_zmiany = 0;
+				SqlAccess.kasjerzy.otwarta = 0;
 				// The count is taken before the insert, so only a cashier saved into an empty
 				// table gets admin = 1.
-				SqlAccess.Cashier.admin = SqlAccess.Select<SqlAccess.Cashier>().Rows.Count == 0 ? 1 : 0;
-				ok = SqlAccess.Insert<SqlAccess.Cashier>();
+				SqlAccess.kasjerzy.admin = SqlAccess.Select<SqlAccess.kasjerzy>().Rows.Count == 0 ? 1 : 0;
+				ok = SqlAccess.Insert<SqlAccess.kasjerzy>();
 			}
 			// Any failed save is reported as a duplicate number or PIN.
 			if ( ! ok) MessageBox.Show("Nr i PIN kasjera nie może się powtarzać");

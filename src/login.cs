@@ -51,18 +51,18 @@ namespace pos
         {
             // With no cashier row yet, the PIN typed now, even empty or under four digits, is
             // stored as the first account with admin rights.
-            if (!SqlAccess.SelectFirst<SqlAccess.Cashier>(null))
+            if (!SqlAccess.SelectFirst<SqlAccess.kasjerzy>(null))
             {
-                SqlAccess.Cashier.nazwa = "Szef";
-                SqlAccess.Cashier.nr = 1;
-                SqlAccess.Cashier.otwarta = SqlAccess.Cashier.nr_zmiany = 0;
-                SqlAccess.Cashier.pin = tbPIN.Text;
-                SqlAccess.Cashier.admin = 1;
-                SqlAccess.Insert<SqlAccess.Cashier>();
+                SqlAccess.kasjerzy.nazwa = "Szef";
+                SqlAccess.kasjerzy.nr = 1;
+                SqlAccess.kasjerzy.otwarta = SqlAccess.kasjerzy.nr_zmiany = 0;
+                SqlAccess.kasjerzy.pin = tbPIN.Text;
+                SqlAccess.kasjerzy.admin = 1;
+                SqlAccess.Insert<SqlAccess.kasjerzy>();
 
                 // Reload the new row so the copies below come from the stored record rather than
                 // only the fields set above.
-                SqlAccess.SelectFirst<SqlAccess.Cashier>(null);
+                SqlAccess.SelectFirst<SqlAccess.kasjerzy>(null);
 
                 admin = true;
             }
@@ -70,30 +70,30 @@ namespace pos
             {
                 // Doubling quotes keeps a typed apostrophe from ending the SQL literal. The match
                 // is by PIN alone, so the first row with that PIN wins.
-                if (!SqlAccess.SelectFirst<SqlAccess.Cashier>("pin = '" + (tbPIN.Text ?? "").Replace("'", "''") + "'"))
+                if (!SqlAccess.SelectFirst<SqlAccess.kasjerzy>("pin = '" + (tbPIN.Text ?? "").Replace("'", "''") + "'"))
                 {
                     MessageBox.Show("Niepoprawny PIN");
                     return;
                 }
             }
 
-            // SqlAccess.Cashier holds whichever row the last SelectFirst loaded, so these copies
+            // SqlAccess.kasjerzy holds whichever row the last SelectFirst loaded, so these copies
             // must follow the lookup.
-            pid = SqlAccess.Cashier.pid;
-            CashierNumber = SqlAccess.Cashier.nr;
-            otwarta = SqlAccess.Cashier.otwarta == 1;
-            MainForm.Instance.dbZalogowany.Text = CashierName = SqlAccess.Cashier.nazwa;
-            pin = SqlAccess.Cashier.pin;
-            admin = SqlAccess.Cashier.admin == 1;
+            pid = SqlAccess.kasjerzy.pid;
+            CashierNumber = SqlAccess.kasjerzy.nr;
+            otwarta = SqlAccess.kasjerzy.otwarta == 1;
+            MainForm.Instance.dbZalogowany.Text = CashierName = SqlAccess.kasjerzy.nazwa;
+            pin = SqlAccess.kasjerzy.pin;
+            admin = SqlAccess.kasjerzy.admin == 1;
 
-            Kasjer.PrawaKasjera.cennik = SqlAccess.Cashier.cennik;
-            Kasjer.PrawaKasjera.jpk = SqlAccess.Cashier.jpk;
-            Kasjer.PrawaKasjera.klienci = SqlAccess.Cashier.klienci;
-            Kasjer.PrawaKasjera.magazyn = SqlAccess.Cashier.magazyn;
-            Kasjer.PrawaKasjera.paragon = SqlAccess.Cashier.paragon;
-            Kasjer.PrawaKasjera.raporty = SqlAccess.Cashier.raporty;
-            Kasjer.PrawaKasjera.sprzedaz = SqlAccess.Cashier.sprzedaz;
-            Kasjer.PrawaKasjera.ustawienia = SqlAccess.Cashier.ustawienia;
+            Kasjer.PrawaKasjera.cennik = SqlAccess.kasjerzy.cennik;
+            Kasjer.PrawaKasjera.jpk = SqlAccess.kasjerzy.jpk;
+            Kasjer.PrawaKasjera.klienci = SqlAccess.kasjerzy.klienci;
+            Kasjer.PrawaKasjera.magazyn = SqlAccess.kasjerzy.magazyn;
+            Kasjer.PrawaKasjera.paragon = SqlAccess.kasjerzy.paragon;
+            Kasjer.PrawaKasjera.raporty = SqlAccess.kasjerzy.raporty;
+            Kasjer.PrawaKasjera.sprzedaz = SqlAccess.kasjerzy.sprzedaz;
+            Kasjer.PrawaKasjera.ustawienia = SqlAccess.kasjerzy.ustawienia;
 
             // Runs after the rights are copied, so the main form shows the new cashier's
             // permissions.
@@ -103,8 +103,8 @@ namespace pos
             // sign-in.
             if (otwarta)
             {
-                ShiftBalance = SqlAccess.Cashier.bo;
-                ShiftNumber = SqlAccess.Cashier.nr_zmiany;
+                ShiftBalance = SqlAccess.kasjerzy.bo;
+                ShiftNumber = SqlAccess.kasjerzy.nr_zmiany;
             }
 
             cancel = false;

@@ -214,8 +214,7 @@ namespace pos.classes
                     setKeyMini("licencja", "licencja dla " + Encoding.Unicode.GetString(Convert.FromBase64String(cname)));
 
                     classes.konfig.Settings.nazwa = Encoding.Unicode.GetString(Convert.FromBase64String(name));
-                    ConfigValue<string> kz = new ConfigValue<string>(classes.konfig.Settings.nazwa);
-                    classes.konfig.Save(kz);
+                    classes.konfig.Save(new { classes.konfig.Settings.nazwa });
 
                 }
 

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Data;
-using pos.classes.konfig;
+using static pos.classes.konfig;
 using System.Windows.Forms;
 using System.Linq;
 
@@ -427,7 +427,7 @@ namespace pos.classes
             #region słownie
             // The amount in words is built from the formatted text of the gross total, so it
             // follows the current culture's N2 format.
-            string slownie = classes.slownie.Change(razem.ToString("N2"));
+            string slownie = pos.slownie.Change(razem.ToString("N2"));
             r.SquareCell.Add(new print.SquareCell(60, tableH, 730, 35, 1));
             r.TextCell.Add(new print.TextCell(65, tableH + 10, "Słownie:", new Font("Arial", 10, FontStyle.Bold)));
             r.TextCell.Add(new print.TextCell(130, tableH + 10, slownie, new Font("Arial", 10)));

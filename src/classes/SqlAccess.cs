@@ -473,6 +473,7 @@ namespace pos.classes
             public static int pid;
             public static int pid_fv;
             public static string opis;
+            public enum Stan { Niewydrukowany = 0, Wydrukowany = 1, Nieznany = 2 }
 
         }
         public class pozycje

@@ -21,6 +21,19 @@ namespace pos.classes
             Kwota,
             PanelNiebieskiForeYellow
         }
+        public enum EDrukarkaFiskalnaTyp
+        {
+            Elzab = 0,
+            ElzabNFP = 1,
+            ELZAB_VAT = 2,
+            Omega = 3,
+            Posnet = 4,
+            Novitus = 5,
+            UT = 6,
+            SRCE = 7,
+            ElzabWinIkona = 8,
+            MiniDrukarkaWymiaruPaskaKontrolnego = 9
+        }
         /// <summary>
         /// Base colours are private and the nested classes point controls at them. Colour is a
         /// struct, so each field copies its value at type initialisation; changing a base colour

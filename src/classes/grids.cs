@@ -29,7 +29,7 @@ namespace pos.classes
             
             // The grid names below are compared one by one. A name not listed gets a file with no
             // column sections.
-            XmlGridWriter writer = new XmlGridWriter();
+            XmlStore writer = new XmlStore();
             writer.OpenToWrite(file);
 
                     // Sections are numbered col1, col2 and so on in display order. The keys "wide"
@@ -212,7 +212,7 @@ namespace pos.classes
                 writer.WriteParam("wide", "50");
                 // Purchase price and margin are shown by default only when the license reports the
                 // warehouse module; otherwise they are written as hidden.
-                writer.WriteParam("visable", (main.m.license.isMagazyn()) ? "true" : "false");
+                writer.WriteParam("visable", (MainForm.Instance.license.isMagazyn()) ? "true" : "false");
                 writer.WriteParam("sizeable", "false");
                 writer.WriteParam("type", "num2");
                 writer.WriteEndSection();
@@ -221,7 +221,7 @@ namespace pos.classes
                 writer.WriteParam("name", "marza");
                 writer.WriteParam("header", "Marża[%]");
                 writer.WriteParam("wide", "50");
-                writer.WriteParam("visable", (main.m.license.isMagazyn()) ? "true" : "false");
+                writer.WriteParam("visable", (MainForm.Instance.license.isMagazyn()) ? "true" : "false");
                 writer.WriteParam("sizeable", "false");
                 writer.WriteParam("type", "num0");
                 writer.WriteEndSection();
@@ -1615,7 +1615,7 @@ namespace pos.classes
             new XElement("name", "stan"),
             new XElement("header", "Stan"),
             new XElement("wide", "50"),
-            new XElement("visable", (main.m.license.isMagazyn()) ? "true" : "false"),
+            new XElement("visable", (MainForm.Instance.license.isMagazyn()) ? "true" : "false"),
             new XElement("sizeable", "false"),
             new XElement("type", "num?01")));
 
@@ -1623,7 +1623,7 @@ namespace pos.classes
             new XElement("name", "cena_zak"),
             new XElement("header", "Cena zak."),
             new XElement("wide", "65"),
-            new XElement("visable", (main.m.license.isMagazyn()) ? "true" : "false"),
+            new XElement("visable", (MainForm.Instance.license.isMagazyn()) ? "true" : "false"),
             new XElement("sizeable", "false"),
             new XElement("type", "num2")));
 
@@ -1631,7 +1631,7 @@ namespace pos.classes
             new XElement("name", "marza"),
             new XElement("header", "Marża[%]"),
             new XElement("wide", "65"),
-            new XElement("visable", (main.m.license.isMagazyn()) ? "true" : "false"),
+            new XElement("visable", (MainForm.Instance.license.isMagazyn()) ? "true" : "false"),
             new XElement("sizeable", "false"),
             new XElement("type", "num0")));
 
@@ -1645,7 +1645,7 @@ namespace pos.classes
             new XElement("name", "marza"),
             new XElement("header", "Marża[%]"),
             new XElement("wide", "65"),
-            new XElement("visable", (main.m.license.isMagazyn()) ? "true" : "false"),
+            new XElement("visable", (MainForm.Instance.license.isMagazyn()) ? "true" : "false"),
             new XElement("sizeable", "false"),
             new XElement("type", "num0")));
 
@@ -1653,7 +1653,7 @@ namespace pos.classes
             new XElement("name", "cena"),
             new XElement("header", "Cena"),
             new XElement("wide", "65"),
-            new XElement("visable", (main.m.license.isMagazyn()) ? "true" : "false"),
+            new XElement("visable", (MainForm.Instance.license.isMagazyn()) ? "true" : "false"),
             new XElement("sizeable", "false"),
             new XElement("type", "num2")));
 

@@ -1,10 +1,6 @@
-using elzabsoft.db;
-using main;
-using elzabsoft.version;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using pos.konfigurator;
 using pos.Properties;
 using pos.classes;
 namespace pos.classes
@@ -140,10 +136,10 @@ namespace pos.classes
                 }
                 else
                 {
-                    string nip = main.m.license.getNIP().Trim();
+                    string nip = MainForm.Instance.license.getNIP().Trim();
                     if (string.IsNullOrEmpty(nip))
                     {
-                        lic.ile = main.m.license.getTimeLeft();
+                        lic.ile = MainForm.Instance.license.getTimeLeft();
                         lic.jakiKlucz = JakiKlucz.Demo;
                         lic.data = DateTime.Today.AddDays(lic.ile - 1).ToShortDateString();
                         lic.wolajOkno = (lic.ile <= 0);

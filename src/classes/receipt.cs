@@ -85,7 +85,7 @@ namespace pos.classes
             SqlAccess.paragony.wydrukowany = 0; // flagi
             SqlAccess.paragony.rabat = rabat;
             SqlAccess.paragony.rabat_typ = rabatTyp;
-            SqlAccess.paragony.nr_zmiany = login.nr_zmiany;
+            SqlAccess.paragony.nr_zmiany = login.ShiftNumber;
             SqlAccess.paragony.wartosc = wartosc;
             SqlAccess.paragony.fv = fv ? 1 : 0;
             SqlAccess.paragony.pid_klienta = pid_klienta;
@@ -215,7 +215,7 @@ namespace pos.classes
                 var pozycje = dt.Rows.Cast<DataRow>().Select(dr => dr);
                 ff.GetCodePage();
                 bool win1250 = ff.win1250;
-                if (login.nr > 0)
+                if (login.CashierNumber > 0)
                 {
                     if (Error(ff.Init()))
                         return false;
@@ -226,7 +226,7 @@ namespace pos.classes
                     }
                     else
                     {
-                        if (Error(ff.NoCashier(login.nr.ToString().PadLeft(2, '0'), false)))
+                        if (Error(ff.NoCashier(login.CashierNumber.ToString().PadLeft(2, '0'), false)))
                             return false;
                     }
                 }
@@ -268,7 +268,7 @@ namespace pos.classes
                         // printer after a crash.
                         konfig.Settings.lastFiscalNo = ff.lastFiscalNo + 1;
                         konfig.Settings.transactionOk = false;
-                        konfig.Save(new SettingFlag<bool>(konfig.Settings.transactionOk));
+                        konfig.Save(new { konfig.Settings.transactionOk });
                     }
                     else
                     {
@@ -276,7 +276,7 @@ namespace pos.classes
                     }
                     // The counter is saved in both branches, so a -1 replaces any earlier expected
                     // number.
-                    konfig.Save(new SettingCounter<int>(konfig.Settings.lastFiscalNo));
+                    konfig.Save(new { konfig.Settings.lastFiscalNo });
                 }
 
                 // Example: if the last number before a gap is 41, this receipt prints 42; a lookup
@@ -438,11 +438,11 @@ namespace pos.classes
                 SetFlagPrinted(pid);
 
                 konfig.Settings.transactionOk = true;
-                konfig.Save(new SettingFlag<bool>(konfig.Settings.transactionOk));
+                konfig.Save(new { konfig.Settings.transactionOk });
 
                 // The result of this call and of OpenDrawer is not checked, so they can't make the
                 // sale fail.
-                ff.NoCashier(login.nr.ToString().PadLeft(2, '0'), true);
+                ff.NoCashier(login.CashierNumber.ToString().PadLeft(2, '0'), true);
 
                 ff.OpenDrawer();
                 return true;
@@ -500,7 +500,7 @@ namespace pos.classes
                 }
 
                 konfig.Settings.transactionOk = true;
-                konfig.Save(new SettingFlag<bool>(konfig.Settings.transactionOk));
+                konfig.Save(new { konfig.Settings.transactionOk });
             }
             else
             {
@@ -532,7 +532,7 @@ namespace pos.classes
                 // The pending flag is cleared in every branch that reaches this point, so the
                 // restore runs only once per interrupted sale.
                 konfig.Settings.transactionOk = true;
-                konfig.Save(new SettingFlag<bool>(konfig.Settings.transactionOk));
+                konfig.Save(new { konfig.Settings.transactionOk });
             }
         }
 
@@ -568,7 +568,7 @@ namespace pos.classes
             SqlAccess.paragony.pid_parag = pid;
             SqlAccess.paragony.data = DateTime.Now;
             SqlAccess.paragony.fv = 2;
-            SqlAccess.paragony.nr_zmiany = login.nr_zmiany;
+            SqlAccess.paragony.nr_zmiany = login.ShiftNumber;
             SqlAccess.paragony.pid_kasjera = login.pid;
             SqlAccess.paragony.wydrukowany = 1;
             if (SqlAccess.paragony.pid_klienta > 0)

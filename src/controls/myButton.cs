@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using pos.classes;
+using static pos.classes.konfig;
 
 namespace pos.controls
 {

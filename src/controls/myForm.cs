@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using pos.classes.system;
+using static pos.classes.system;
 using System.Runtime.InteropServices;
 using System;
 

@@ -1,7 +1,8 @@
 using System.Windows.Forms; 
-using Theme;
+using static pos.classes.Theme;
 using System;
 using pos.classes;
+using static pos.classes.konfig;
 
 namespace pos.controls
 {

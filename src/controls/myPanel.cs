@@ -1,4 +1,4 @@
-using Theme;
+using static pos.classes.Theme;
 using System.ComponentModel;
 using System.Windows.Forms;
 

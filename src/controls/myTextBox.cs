@@ -1,8 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Theme;
-using ciph8000;
+using static pos.classes.Theme;
+using pos.classes;
+using static pos.classes.konfig;
 namespace pos.controls
 {
     public class myTextBox : TextBox

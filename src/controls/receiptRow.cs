@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using pos.classes.extensions;
+using pos.classes;
 
 namespace pos.controls
 {
