@@ -144,7 +144,8 @@ namespace pos
         private void Usun(object sender, EventArgs e)
         {
             btUsun.Focus();
-            var pidy = dgParagony.GetCheckedRows();
+            var pidy = grids.GetCheckedRows(dgParagony);
+            if (pidy == null) return;
 
             // Exactly one row must be checked.
             if (pidy.Count == 0)
@@ -162,7 +163,7 @@ namespace pos
             if (typParag == TypParag.Zwroty)
             {
                 // Returns are deleted together with their line items, which pozycje links by id.
-                dgParagony.DeleteChecked<SqlAccess.paragony>(dt: dgParagony.Table, refresh: false, addCond: null, options: null, toDeleteTable: "pozycje", keyName: "id");
+                grids.DeleteChecked<SqlAccess.paragony>(dgParagony, dgParagony.Table, false, null, null, "pozycje", "id");
                 return;
             }
 
@@ -184,23 +185,23 @@ namespace pos
                 if (SqlAccess.paragony.fv == 4)
                 {
                     // Cash invoices (fv 4) are deleted without touching pozycje.
-                    dgParagony.DeleteChecked<SqlAccess.paragony>(dt: dgParagony.Table, refresh: false);
+                    grids.DeleteChecked<SqlAccess.paragony>(dgParagony, dgParagony.Table, false);
                     return;
                 }
             }
 
             // Rows that are both printed and fiscal (fv 1) are refused, with the message naming
             // their nr. Line items in pozycje are deleted by id together with the row.
-            dgParagony.DeleteChecked<SqlAccess.paragony>(dt: dgParagony.Table, refresh: false, addCond:
+            grids.DeleteChecked<SqlAccess.paragony>(dgParagony, dgParagony.Table, false,
                 new List<Func<DataGridViewRow, bool>>()
                 {
                     new Func<DataGridViewRow, bool>((p) => (int)p.Cells["wydrukowany"].Value == 1 && (int)p.Cells["fv"].Value == 1)
                 },
-                options: new List<Func<DataGridViewRow, string>>() 
+                new List<Func<DataGridViewRow, string>>() 
                 { 
                     new Func<DataGridViewRow,string>((q) => "Tylko nie wydrukowane można usuwać" + "\n\nNr: " + q.Cells["nr"].Value) 
                 }
-             , toDeleteTable: "pozycje", keyName: "id");
+             , "pozycje", "id");
         }
 
         private bool Ent()
@@ -352,7 +353,7 @@ namespace pos
 
         private void Drukuj(object sender, EventArgs e)
         {
-            var pidy = dgParagony.GetCheckedRows();
+            var pidy = grids.GetCheckedRows(dgParagony);
             // Every checked row is printed in grid order.
             if (pidy == null) return;
             foreach (int pid in pidy)
