@@ -28,8 +28,10 @@ namespace pos.classes
             {
                 // The database file is always pos.db in the application's startup folder; a
                 // missing file is created by SQLite on open.
+                bool nowa = !System.IO.File.Exists(Application.StartupPath + "\\pos.db");
                 ConnectionToDB = new SQLiteConnection("Data Source=" + Application.StartupPath + "\\pos.db;version=3");
                 ConnectionToDB.Open();
+                if (nowa) Conver0();
             }
             catch (Exception E)
             {
@@ -146,6 +148,151 @@ namespace pos.classes
                 }
             }
             return true;
+        }
+        /// <summary>
+        /// The base schema of a new pos.db; the Conver steps below take it to the current version.
+        /// </summary>
+        public void Conver0()
+        {
+            string SQL = @"CREATE TABLE konfig ( ";
+            SQL = SQL + "[nazwa] varchar(50), ";
+            SQL = SQL + "[wartosc] varchar(500), ";
+            SQL = SQL + "[pid] integer PRIMARY KEY AUTOINCREMENT NOT NULL";
+            SQL = SQL + ");";
+            SQLCmd(SQL);
+            SQL = @"CREATE TABLE kasjerzy ( ";
+            SQL = SQL + "[nr] int, ";
+            SQL = SQL + "[pin] varchar(20), ";
+            SQL = SQL + "[nazwa] varchar(50), ";
+            SQL = SQL + "[bo] numeric(18,2), ";
+            SQL = SQL + "[otwarta] int, ";
+            SQL = SQL + "[nr_zmiany] int, ";
+            SQL = SQL + "[admin] int, ";
+            SQL = SQL + "[tel] varchar(30), ";
+            SQL = SQL + "[pid] integer PRIMARY KEY AUTOINCREMENT NOT NULL";
+            SQL = SQL + ");";
+            SQLCmd(SQL);
+            SQL = @"CREATE TABLE paragony ( ";
+            SQL = SQL + "[nr] int, ";
+            SQL = SQL + "[data] datetime, ";
+            SQL = SQL + "[pid_kasjera] int, ";
+            SQL = SQL + "[rabat_typ] int, ";
+            SQL = SQL + "[wartosc] numeric(18,2), ";
+            SQL = SQL + "[rabat] numeric(18,2), ";
+            SQL = SQL + "[wydrukowany] int, ";
+            SQL = SQL + "[nr_zmiany] int, ";
+            SQL = SQL + "[pid_klienta] int, ";
+            SQL = SQL + "[fv] int, ";
+            SQL = SQL + "[typ] int, ";
+            SQL = SQL + "[fiscal_no] int, ";
+            SQL = SQL + "[pid_parag] int, ";
+            SQL = SQL + "[nip] varchar(30), ";
+            SQL = SQL + "[nr_fv] int, ";
+            SQL = SQL + "[pid] integer PRIMARY KEY AUTOINCREMENT NOT NULL";
+            SQL = SQL + ");";
+            SQLCmd(SQL);
+            SQL = @"CREATE UNIQUE INDEX [IX_nr_data] ON [paragony] ([nr], [data])";
+            SQLCmd(SQL);
+            SQL = @"CREATE TABLE pozycje ( ";
+            SQL = SQL + "[id] int, ";
+            SQL = SQL + "[nazwa] varchar(100), ";
+            SQL = SQL + "[ilosc] numeric(18,4), ";
+            SQL = SQL + "[jm] varchar(20), ";
+            SQL = SQL + "[cena] numeric(18,2), ";
+            SQL = SQL + "[cena_po] numeric(18,2), ";
+            SQL = SQL + "[rabat_typ] int, ";
+            SQL = SQL + "[rabat] numeric(18,2), ";
+            SQL = SQL + "[id_vat] int, ";
+            SQL = SQL + "[vat_zw] int, ";
+            SQL = SQL + "[vat] numeric(18,2), ";
+            SQL = SQL + "[pid_towaru] int, ";
+            SQL = SQL + "[usluga] int, ";
+            SQL = SQL + "[pid_powiazany] int, ";
+            SQL = SQL + "[mp] int, ";
+            SQL = SQL + "[nazwa2] varchar(100), ";
+            SQL = SQL + "[cena_zak] numeric(18,2), ";
+            SQL = SQL + "[info] varchar(200), ";
+            SQL = SQL + "[ean] varchar(30), ";
+            SQL = SQL + "[pkwiu] varchar(30), ";
+            SQL = SQL + "[pid] integer PRIMARY KEY AUTOINCREMENT NOT NULL";
+            SQL = SQL + ");";
+            SQLCmd(SQL);
+            SQL = @"CREATE TABLE cennik ( ";
+            SQL = SQL + "[nazwa] varchar(100), ";
+            SQL = SQL + "[nazwa2] varchar(100), ";
+            SQL = SQL + "[info] varchar(200), ";
+            SQL = SQL + "[ean] varchar(30), ";
+            SQL = SQL + "[pkwiu] varchar(30), ";
+            SQL = SQL + "[mp] int, ";
+            SQL = SQL + "[pid_jm] int, ";
+            SQL = SQL + "[cena] numeric(18,2), ";
+            SQL = SQL + "[rabat] numeric(18,2), ";
+            SQL = SQL + "[pid_vat] int, ";
+            SQL = SQL + "[nieaktywny] int, ";
+            SQL = SQL + "[usluga] int, ";
+            SQL = SQL + "[pid_waluta] int, ";
+            SQL = SQL + "[rabat_typ] int, ";
+            SQL = SQL + "[cena_zak] numeric(18,2), ";
+            SQL = SQL + "[marza] numeric(18,2), ";
+            SQL = SQL + "[pid_butelki] int, ";
+            SQL = SQL + "[pid_grupy] int, ";
+            SQL = SQL + "[schodek] datetime, ";
+            SQL = SQL + "[pid] integer PRIMARY KEY AUTOINCREMENT NOT NULL";
+            SQL = SQL + ");";
+            SQLCmd(SQL);
+            SQL = @"CREATE TABLE jm ( ";
+            SQL = SQL + "[nazwa] varchar(20), ";
+            SQL = SQL + "[pid] integer PRIMARY KEY AUTOINCREMENT NOT NULL";
+            SQL = SQL + ");";
+            SQLCmd(SQL);
+            SQL = @"CREATE TABLE grupy ( ";
+            SQL = SQL + "[nazwa] varchar(50), ";
+            SQL = SQL + "[pid] integer PRIMARY KEY AUTOINCREMENT NOT NULL";
+            SQL = SQL + ");";
+            SQLCmd(SQL);
+            SQL = @"CREATE TABLE vat ( ";
+            SQL = SQL + "[wartosc] numeric(18,2), ";
+            SQL = SQL + "[id] int, ";
+            SQL = SQL + "[zw] int, ";
+            SQL = SQL + "[pid] integer PRIMARY KEY AUTOINCREMENT NOT NULL";
+            SQL = SQL + ");";
+            SQLCmd(SQL);
+            SQL = @"CREATE TABLE kpiw ( ";
+            SQL = SQL + "[nr] int, ";
+            SQL = SQL + "[data] datetime, ";
+            SQL = SQL + "[kwota] numeric(18,2), ";
+            SQL = SQL + "[pid_kasjera] int, ";
+            SQL = SQL + "[nr_zmiany] int, ";
+            SQL = SQL + "[typ] int, ";
+            SQL = SQL + "[tytul] varchar(100), ";
+            SQL = SQL + "[pid] integer PRIMARY KEY AUTOINCREMENT NOT NULL";
+            SQL = SQL + ");";
+            SQLCmd(SQL);
+            SQL = @"CREATE TABLE klienci ( ";
+            SQL = SQL + "[nazwa] varchar(200), ";
+            SQL = SQL + "[kod] varchar(10), ";
+            SQL = SQL + "[miasto] varchar(100), ";
+            SQL = SQL + "[ulica] varchar(100), ";
+            SQL = SQL + "[nip] varchar(30), ";
+            SQL = SQL + "[uwagi] varchar(200), ";
+            SQL = SQL + "[pid] integer PRIMARY KEY AUTOINCREMENT NOT NULL";
+            SQL = SQL + ");";
+            SQLCmd(SQL);
+            SQL = @"CREATE TABLE platnosci ( ";
+            SQL = SQL + "[nazwa] varchar(50), ";
+            SQL = SQL + "[kwota] numeric(18,2), ";
+            SQL = SQL + "[pid_parag] int, ";
+            SQL = SQL + "[pid] integer PRIMARY KEY AUTOINCREMENT NOT NULL";
+            SQL = SQL + ");";
+            SQLCmd(SQL);
+            SQL = @"CREATE TABLE totalizery ( ";
+            SQL = SQL + "[brutto] numeric(18,2), ";
+            SQL = SQL + "[pid_parag] int, ";
+            SQL = SQL + "[id_vat] int, ";
+            SQL = SQL + "[zw] int, ";
+            SQL = SQL + "[pid] integer PRIMARY KEY AUTOINCREMENT NOT NULL";
+            SQL = SQL + ");";
+            SQLCmd(SQL);
         }
         /// <summary>
         /// The Conver methods upgrade the schema step by step. Running one twice makes its CREATE

@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using pos.classes;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace pos.Tests
+{
+    /// <summary>
+    /// A new install beside the test assembly: pos.db is removed, Database makes the base schema,
+    /// and the upgrade steps of MainForm.main_Load run on it.
+    /// </summary>
+    public static class App
+    {
+        public static string Dir => Application.StartupPath;
+
+        public static void NewDatabase()
+        {
+            if (Database.Instance != null) Database.Instance.CloseConnectionDB();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            File.Delete(Path.Combine(Dir, "pos.db"));
+            new Database();
+            konfig.Load();
+            Database.Instance.Conver1();
+            Database.Instance.Conver2();
+            Database.Instance.Conver3();
+            Database.Instance.Conver4();
+            Database.Instance.Conver5();
+            Database.Instance.Conver6();
+            Database.Instance.Conver7();
+            Database.Instance.Conver8();
+            Database.Instance.Conver9();
+            Database.Instance.Conver10();
+            Database.Instance.Conver11();
+            konfig.Settings.ver = 12;
+            konfig.Save(new { konfig.Settings.ver });
+        }
+    }
+}
