@@ -101,6 +101,7 @@ namespace pos.classes
             static string Text(object v)
             {
                 if (v is decimal || v is double || v is float) return Convert.ToDecimal(v).ToString("#,0.00##");
+                if (v is DateTime d && d.TimeOfDay == TimeSpan.Zero) return d.ToShortDateString();
                 return v.ToString();
             }
         }
