@@ -31,8 +31,14 @@ namespace pos.classes
             Point cursor = new Point(x, y);
 
             Cursor.Position = cursor;
-            mouse_event(MOUSEEVENTF_LEFTDOWN, 0, 0, 0, IntPtr.Zero);
-            mouse_event(MOUSEEVENTF_LEFTUP, 0, 0, 0, IntPtr.Zero);
+            // user32 is not there under Mono: the click is left out and the pointer only moves.
+            try
+            {
+                mouse_event(MOUSEEVENTF_LEFTDOWN, 0, 0, 0, IntPtr.Zero);
+                mouse_event(MOUSEEVENTF_LEFTUP, 0, 0, 0, IntPtr.Zero);
+            }
+            catch (EntryPointNotFoundException) { }
+            catch (DllNotFoundException) { }
         }
 
         //----------------------------------------------
