@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using pos.classes;
 using Xunit;
@@ -37,6 +38,29 @@ namespace pos.Tests
             Database.Instance.Conver11();
             konfig.Settings.ver = 12;
             konfig.Save(new { konfig.Settings.ver });
+        }
+
+        /// <summary>
+        /// Runs action on a path that asks the user: each message box it shows is answered with
+        /// the button giving answer (or closed); returns how many were shown.
+        /// </summary>
+        public static int Answer(DialogResult answer, Action action)
+        {
+            int shown = 0;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    shown++;
+                    var b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == answer);
+                    if (b != null) b.PerformClick(); else f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return shown;
         }
     }
 }

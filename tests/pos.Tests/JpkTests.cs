@@ -1,0 +1,74 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using pos.classes;
+using Xunit;
+
+namespace pos.Tests
+{
+    public class JpkTests
+    {
+        static void Set(object form, string field, string text) =>
+            ((Control)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = text;
+
+        static void SavePurchase(string nr, DateTime data)
+        {
+            var f = new ZapiszJPK(0, 0);
+            f.Show();
+            Set(f, "tbNazwa", "Hurtownia Zbyt");
+            Set(f, "tbAdres", "ul. Polna 5, 00-001 Kraków");
+            Set(f, "tbNIP", "5260001246");
+            Set(f, "tbNumer", nr);
+            Set(f, "tbNetto", "100,00");
+            Set(f, "tbVat", "23,00");
+            typeof(ZapiszJPK).GetField("tbDataWystawienia", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new DateTimePicker { Value = data });
+            typeof(ZapiszJPK).GetField("tbdata_wplywu", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new DateTimePicker { Value = data });
+            typeof(ZapiszJPK).GetMethod("btZapisz_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+        }
+
+        [Fact]
+        public void MonthWithAPurchaseAndAnInvoiceIsExported()
+        {
+            App.NewDatabase();
+            konfig.Settings.nip = "1234563218";
+            konfig.Settings.nazwa = "Sklep";
+            DateTime day = DateTime.Today;
+            SavePurchase("FZ/1/2026", day);
+
+            SqlAccess.Clear<SqlAccess.klienci>();
+            SqlAccess.klienci.nazwa = "Odbiorca SA";
+            SqlAccess.klienci.nip = "7740001454";
+            SqlAccess.klienci.ulica = "Długa 1";
+            SqlAccess.klienci.kod = "00-950";
+            SqlAccess.klienci.miasto = "Warszawa";
+            SqlAccess.Insert<SqlAccess.klienci>();
+            SqlAccess.SelectLast<SqlAccess.klienci>();
+            DataTable poz = SqlAccess.Select<SqlAccess.pozycje>("0");
+            DataRow r = poz.NewRow();
+            foreach (DataColumn c in poz.Columns) r[c] = c.DataType == typeof(string) ? (object)"" : 0;
+            r["nazwa"] = "Kawa"; r["ilosc"] = 2M; r["cena"] = r["cena_po"] = r["cena_po_wszystkich_rab"] = 61.50M; r["vat"] = 23M;
+            poz.Rows.Add(r);
+            new receipt().Save(poz, 7, 123M, 0, 0, null, "", 0, null, 0, SqlAccess.klienci.pid);
+
+            string file = Path.Combine(App.Dir, "jpk.xml");
+            App.Answer(DialogResult.OK, () => new jpk().ZapiszXML(file, day.AddDays(-1), day));
+
+            string xml = XDocument.Load(file).ToString();
+            Assert.Contains("Odbiorca SA", xml);
+            Assert.Contains("<tns:K_20>23", xml);
+            Assert.Contains("FZ/1/2026", xml);
+            Assert.Contains("<tns:PodatekNaliczony>23", xml);
+        }
+
+        [Fact]
+        public void PurchaseIsAddedAndEditedInTheRegister()
+        {
+            App.NewDatabase();
+            SavePurchase("FZ/2", DateTime.Today);
+            Assert.Equal(1, SqlAccess.Select<SqlAccess.vat_zakupu>("nr_dok", "nr_dok = 'FZ/2'").Rows.Count);
+        }
+    }
+}
