@@ -36,7 +36,9 @@ namespace pos.controls
         {
             if (e.Button == MouseButtons.Left)
             {
-                ReleaseCapture();
+                // Mono has no ReleaseCapture: there the window is not dragged.
+                try { ReleaseCapture(); }
+                catch (EntryPointNotFoundException) { return; }
                 // A caption press makes Windows run its own move loop, as when a title bar is
                 // dragged.
                 SendMessage(Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
