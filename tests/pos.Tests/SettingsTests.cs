@@ -1,0 +1,71 @@
+using System.Reflection;
+using System.Windows.Forms;
+using pos.classes;
+using Xunit;
+
+namespace pos.Tests
+{
+    public class SettingsTests
+    {
+        const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>
+        /// The settings screen started on a shown form, as MainForm shows it in ppMain.
+        /// </summary>
+        static settings Open()
+        {
+            var f = new Form();
+            var s = new settings();
+            f.Controls.Add(s);
+            f.Show();
+            s.Start(null);
+            return s;
+        }
+
+        static void Set(settings s, string field, string text) => ((Control)typeof(settings).GetField(field, Own).GetValue(s)).Text = text;
+
+        static void Click(settings s, string handler) => typeof(settings).GetMethod(handler, Own).Invoke(s, new object[] { null, null });
+
+        [Fact]
+        public void AutoDetectFindsThePrinterOnItsPortAndStoresIt()
+        {
+            App.NewDatabase();
+            konfig.Settings.nazwaDruk = "Inna"; konfig.Settings.noCom = 4; konfig.Settings.baud = 115200; konfig.Settings.drukarkaTyp = -1;
+
+            new settings().AutoDetect();
+
+            konfig.Settings.nazwaDruk = ""; konfig.Settings.noCom = 0; konfig.Settings.baud = 0;
+            konfig.Load();
+            Assert.Equal(1, konfig.Settings.noCom);
+            Assert.Equal(9600, konfig.Settings.baud);
+            Assert.Equal((int)fiskalPrint.PrinterInfo.drukarkaTyp, konfig.Settings.drukarkaTyp);
+            Assert.Equal(fiskalPrint.PrinterInfo.drukarkaTyp.ToString(), konfig.Settings.nazwaDruk);
+        }
+
+        [Fact]
+        public void InvoiceDataSurvivesZapiszAndLoad()
+        {
+            App.NewDatabase();
+            var s = Open();
+            Set(s, "tbNazwa", "Sklep u Ani");
+            Click(s, "Zapisz");
+            s.FindForm().Close();
+
+            konfig.Settings.nazwa = "";
+            konfig.Load();
+            Assert.Equal("Sklep u Ani", konfig.Settings.nazwa);
+        }
+
+        [Fact]
+        public void UnitAddedInDgJMIsInTheTable()
+        {
+            App.NewDatabase();
+            var s = Open();
+            Set(s, "tbJM", "skrzynka");
+            Click(s, "DodajJM");
+            s.FindForm().Close();
+
+            Assert.True(SqlAccess.SelectFirst<SqlAccess.jm>("nazwa = 'skrzynka'"));
+        }
+    }
+}
