@@ -43,6 +43,9 @@ namespace pos
             this.btMagazyn = Menu("Magazyn i terminal", 6);
             this.btWyglad = Menu("Wygląd", 7);
             this.btZapisz = new pos.controls.myButton();
+            this.pp4.SuspendLayout();
+            this.rootPanel.SuspendLayout();
+            this.SuspendLayout();
 
             this.plDrukarka = Panel("plDrukarka");
             this.cbNazwaDruk = new pos.controls.myComboBox();
@@ -65,23 +68,26 @@ namespace pos
             Row(this.plDrukarka, 2, "Prędkość", this.cbBaud);
             Row(this.plDrukarka, 3, "Adres IP", this.tbIp);
             Row(this.plDrukarka, 4, "", this.btTest);
-            Row(this.plDrukarka, 5, "", this.lbTest);
-            Row(this.plDrukarka, 6, "Numer kasy", this.nuNoPos);
-            Row(this.plDrukarka, 7, "Port COM karty SD", this.cbNoComSD);
-            Row(this.plDrukarka, 8, "Numer unikatowy drukarki", this.tbNoFiscal);
-            Row(this.plDrukarka, 9, "Maks. długość nazwy towaru", this.nuMaxLen);
-            Row(this.plDrukarka, 10, "Min. długość nazwy towaru", this.nuMinLen);
-            Row(this.plDrukarka, 11, "Numer formatki zwrotu", this.nuFormatkaZwrotu);
-            Row(this.plDrukarka, 12, "NIP nabywcy w osobnej linii", this.cbExtraNip);
-            Row(this.plDrukarka, 13, "Kopia elektroniczna (karta SD)", this.cbElektroniczna);
-            Row(this.plDrukarka, 14, "Zwroty na drukarce laserowej", this.cbZwrotyNaLaser);
+            Row(this.plDrukarka, 5, "Numer kasy", this.nuNoPos);
+            Row(this.plDrukarka, 6, "Port COM karty SD", this.cbNoComSD);
+            Row(this.plDrukarka, 7, "Numer unikatowy drukarki", this.tbNoFiscal);
+            Row(this.plDrukarka, 8, "Maks. długość nazwy towaru", this.nuMaxLen);
+            Row(this.plDrukarka, 9, "Min. długość nazwy towaru", this.nuMinLen);
+            Row(this.plDrukarka, 10, "Numer formatki zwrotu", this.nuFormatkaZwrotu);
+            Row(this.plDrukarka, 11, "NIP nabywcy w osobnej linii", this.cbExtraNip);
+            Row(this.plDrukarka, 12, "Kopia elektroniczna (karta SD)", this.cbElektroniczna);
+            Row(this.plDrukarka, 13, "Zwroty na drukarce laserowej", this.cbZwrotyNaLaser);
             this.cbNazwaDruk.Name = "cbNazwaDruk";
             this.cbBaud.Name = "cbBaud";
             this.tbIp.Name = "tbIp";
             this.btTest.BtType = pos.controls.myButton.EBtType.Normal;
             this.btTest.Name = "btTest";
             this.btTest.Text1 = "Test";
+            this.lbTest.AutoSize = true;
+            this.lbTest.Location = new System.Drawing.Point(460, 94);
             this.lbTest.Name = "lbTest";
+            this.lbTest.TypKontrolki = pos.classes.Theme.ETypKontrolki.PanelBialy;
+            this.plDrukarka.Controls.Add(this.lbTest);
             this.nuNoPos.Name = "nuNoPos";
             this.nuNoPos.Maximum = 999;
             this.tbNoFiscal.Name = "tbNoFiscal";
@@ -145,6 +151,7 @@ namespace pos
             this.cbMetodaPlat.Items.AddRange(new object[] { "Gotówka", "Karta", "Inne", "Przelew", "brak" });
             this.plSprzedazOpcje.Dock = System.Windows.Forms.DockStyle.Top;
             this.plSprzedazOpcje.Visible = true;
+            this.plSprzedazOpcje.AutoScroll = false;
             this.plSprzedazOpcje.Size = new System.Drawing.Size(737, 100);
             this.rabaty1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rabaty1.Name = "rabaty1";
@@ -154,21 +161,23 @@ namespace pos
 
             this.plJM = Panel("plJM");
             this.dgJM = Grid("dgJM", 10);
-            this.dgGrupy = Grid("dgGrupy", 370);
+            this.dgGrupy = Grid("dgGrupy", 330);
             this.tbJM = new pos.controls.myTextBox();
             this.tbGrupa = new pos.controls.myTextBox();
-            this.tbJM.Location = new System.Drawing.Point(10, 320);
-            this.tbJM.Size = new System.Drawing.Size(340, 20);
+            this.tbJM.Location = new System.Drawing.Point(10, 270);
+            this.tbJM.Size = new System.Drawing.Size(300, 20);
             this.tbJM.Name = "tbJM";
-            this.tbGrupa.Location = new System.Drawing.Point(370, 320);
-            this.tbGrupa.Size = new System.Drawing.Size(340, 20);
+            this.tbJM.TypKontrolki = pos.classes.Theme.ETypKontrolki.PanelBialy;
+            this.tbGrupa.Location = new System.Drawing.Point(330, 270);
+            this.tbGrupa.Size = new System.Drawing.Size(300, 20);
             this.tbGrupa.Name = "tbGrupa";
+            this.tbGrupa.TypKontrolki = pos.classes.Theme.ETypKontrolki.PanelBialy;
             this.btDodajJM = Small("Dodaj", 10);
-            this.btZmienJM = Small("Zmień nazwę", 125);
-            this.btUsunJM = Small("Usuń", 240);
-            this.btDodajGrupe = Small("Dodaj", 370);
-            this.btZmienGrupe = Small("Zmień nazwę", 485);
-            this.btUsunGrupe = Small("Usuń", 600);
+            this.btZmienJM = Small("Zmień nazwę", 110);
+            this.btUsunJM = Small("Usuń", 210);
+            this.btDodajGrupe = Small("Dodaj", 330);
+            this.btZmienGrupe = Small("Zmień nazwę", 430);
+            this.btUsunGrupe = Small("Usuń", 530);
             this.plJM.Controls.AddRange(new Control[] { this.dgJM, this.dgGrupy, this.tbJM, this.tbGrupa,
                 this.btDodajJM, this.btZmienJM, this.btUsunJM, this.btDodajGrupe, this.btZmienGrupe, this.btUsunGrupe });
 
@@ -227,6 +236,7 @@ namespace pos
             this.lbTitle.Location = new System.Drawing.Point(233, 12);
             this.lbTitle.Name = "lbTitle";
             this.lbTitle.TypKontrolki = pos.classes.Theme.ETypKontrolki.PanelNiebieki;
+            this.plGórny.BackColor = pos.classes.Theme.Colors.Panel.Back;
             this.plGórny.Controls.Add(this.lbTitle);
             this.plGórny.Dock = System.Windows.Forms.DockStyle.Top;
             this.plGórny.Name = "plGórny";
@@ -270,6 +280,9 @@ namespace pos
             this.Controls.Add(this.pp4);
             this.Name = "settings";
             this.Size = new System.Drawing.Size(1004, 606);
+            this.rootPanel.ResumeLayout(false);
+            this.pp4.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         /// <summary>
@@ -283,7 +296,7 @@ namespace pos
 
         private static myButton Small(string text, int x)
         {
-            return new myButton { BtType = myButton.EBtType.Normal, Location = new Point(x, 350), Size = new Size(110, 30), Text1 = text };
+            return new myButton { BtType = myButton.EBtType.Normal, Location = new Point(x, 300), Size = new Size(95, 30), Text1 = text };
         }
 
         /// <summary>
@@ -297,7 +310,7 @@ namespace pos
 
         private static myGrid Grid(string name, int x)
         {
-            return new myGrid { Name = name, Location = new Point(x, 10), Size = new Size(340, 300), AllowUserToAddRows = false,
+            return new myGrid { Name = name, Location = new Point(x, 10), Size = new Size(300, 250), AllowUserToAddRows = false,
                 RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
         }
 
@@ -307,14 +320,16 @@ namespace pos
         /// </summary>
         private static void Row(Control p, int row, string label, Control c)
         {
-            int y = 10 + row * 28;
+            int y = 10 + row * 26;
             if (label != "")
                 p.Controls.Add(new myLabel { Text = label, AutoSize = true, Location = new Point(10, y + 3),
                     TypKontrolki = pos.classes.Theme.ETypKontrolki.PanelBialy });
+            if (c is myTextBox) ((myTextBox)c).TypKontrolki = pos.classes.Theme.ETypKontrolki.PanelBialy;
             c.Location = new Point(260, y);
             if (c is myButton) c.Size = new Size(185, 26);
-            else if (!(c is CheckBox) && !(c is Label)) c.Size = new Size(250, 20);
-            else c.Size = new Size(400, 20);
+            else if (c is CheckBox) c.Size = new Size(20, 20);
+            else if (c is Label) c.Size = new Size(400, 20);
+            else c.Size = new Size(250, 20);
             p.Controls.Add(c);
         }
 
