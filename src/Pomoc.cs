@@ -30,7 +30,8 @@ namespace pos
             Licencje license = MainForm.Instance.license;
             lbLicencja.Text = license.getLicFullName();
             lbInstalacja.Text = license.GetDateOfInstalation();
-            lbIle.Set(license.getTimeLeft());
+            // The days of the licence in force: the demo's (getTimeLeft) while no key is stored.
+            lbIle.Set(new licencje().JakaLicencja(konfig.Settings.SpareText).ile);
         }
 
         private void ClickLicencja(object sender, EventArgs e)

@@ -90,6 +90,7 @@ namespace pos.Tests
             pomoc.Show();
             Assert.Equal("licencja 30 dniowa (pozostało 30 dni)", Find<myLabel>(pomoc, "lbLicencja").Text);
             Assert.Equal(DateTime.Today, DateTime.Parse(Find<myLabel>(pomoc, "lbInstalacja").Text).Date);
+            Assert.Equal("30", Find<myLabel>(pomoc, "lbIle").Text);
             pomoc.Close();
         }
     }
