@@ -57,7 +57,7 @@ namespace pos
             try { 
             // Adds an unchecked checkbox column and shows rodzaj 0 and 1 as their names. If the
             // select throws, the grid keeps its previous table.
-            dgRabaty.DataSource = dgRabaty.Table = SqlAccess.Select<SqlAccess.rabaty>("'false' AS checkbox, nazwa, pid, syg, wartosc, CASE rodzaj WHEN 0 THEN 'Procentowy' WHEN 1 THEN 'Kwotowy' END AS rodzaj");
+            dgRabaty.DataSource = dgRabaty.Table = SqlAccess.Select<SqlAccess.rabaty>("'false' AS checkbox, nazwa, pid, syg, wartosc, CASE rodzaj WHEN 0 THEN 'Procentowy' WHEN 1 THEN 'Kwotowy' END AS rodzaj", null);
             }catch{}
             dgRabaty.Start(selectedrow);
         }

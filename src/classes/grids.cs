@@ -1843,7 +1843,9 @@ namespace pos.classes
                     // The grid row is removed before the database step, so the grid is changed
                     // even when the database step throws; the outer catch then carries on with the
                     // next row.
-                    dg.Rows.RemoveAt(rowIndex);
+                    // A bound row is deleted through its DataRowView, so its DataRow leaves the
+                    // table as well (under Mono RemoveAt on a bound grid leaves it there).
+                    if (row.DataBoundItem is DataRowView drv) drv.Delete(); else dg.Rows.RemoveAt(rowIndex);
                     // When onlyDt is true, or there is no positive pid, only the grid changes.
                     // This suits rows not yet saved.
                     if (!onlyDt && pid > 0)

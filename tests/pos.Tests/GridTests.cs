@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using pos.classes;
+using pos.controls;
+using Xunit;
+
+namespace pos.Tests
+{
+    /// <summary>
+    /// The discounts screen: grids.InitGrid writes dgRabaty's layout, myGrid applies it to the
+    /// table the screen binds, and the screen's delete goes through grids.DeleteChecked.
+    /// </summary>
+    public class GridTests
+    {
+        static T Get<T>(object o, string field) =>
+            (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static (Form, Rabaty, myGrid) Screen(params string[] names)
+        {
+            App.NewDatabase();
+            File.Delete(Path.Combine(App.Dir, "dgRabaty.xml"));
+            foreach (string n in names)
+            {
+                SqlAccess.rabaty.nazwa = n; SqlAccess.rabaty.wartosc = "10"; SqlAccess.rabaty.syg = "S" + n; SqlAccess.rabaty.rodzaj = 0;
+                SqlAccess.Insert<SqlAccess.rabaty>();
+            }
+            var f = new Form { Width = 800, Height = 600 };
+            var r = new Rabaty();
+            f.Controls.Add(r);
+            f.Show();
+            r.Start(false);
+            Application.DoEvents();
+            return (f, r, Get<myGrid>(r, "dgRabaty"));
+        }
+
+        [Fact]
+        public void LayoutShowsItsColumnsInOrderAndSelectionGivesThePid()
+        {
+            var (f, r, dg) = Screen("A", "B", "C");
+            var shown = dg.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            Assert.Equal(new[] { "checkbox", "nazwa", "wartosc", "rodzaj", "syg" }, shown.Select(c => c.Name));
+            Assert.Equal(new[] { "", "Nazwa", "Wartość", "Rodzaj", "Kod sklepu" }, shown.Select(c => c.HeaderText));
+            Assert.IsType<DataGridViewCheckBoxColumn>(dg.Columns["checkbox"]);
+            Assert.False(dg.Columns["pid"].Visible);
+            Assert.True(dg.Columns["nazwa"].ReadOnly);
+            Assert.False(dg.Columns["checkbox"].ReadOnly);
+
+            dg.Start(2);
+            Assert.Equal(2, dg.GetCurrentRow());
+            Assert.Equal(Convert.ToInt32(dg.Table.Rows[2]["pid"]), dg.GetPid());
+            Assert.Equal("C", dg.GetValue("nazwa"));
+            f.Close();
+        }
+
+        [Fact]
+        public void DeleteCheckedRemovesTheTickedRowsFromTableAndDatabase()
+        {
+            var (f, r, dg) = Screen("A", "B", "C");
+            dg.Rows[0].Cells["checkbox"].Value = true;
+            dg.Rows[2].Cells["checkbox"].Value = true;
+            int shown = App.Answer(DialogResult.Yes, () =>
+                typeof(Rabaty).GetMethod("Usun", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(r, new object[] { null, null }));
+            Assert.Equal(1, shown);
+            Assert.Equal(new[] { "B" }, dg.Table.Select().Select(x => (string)x["nazwa"]));
+            Assert.Equal(new[] { "B" }, SqlAccess.Select<SqlAccess.rabaty>().Select().Select(x => (string)x["nazwa"]));
+            Assert.Equal(1, dg.Rows.Count);
+            f.Close();
+        }
+    }
+}
