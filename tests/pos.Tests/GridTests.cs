@@ -52,6 +52,12 @@ namespace pos.Tests
             Assert.Equal(2, dg.GetCurrentRow());
             Assert.Equal(Convert.ToInt32(dg.Table.Rows[2]["pid"]), dg.GetPid());
             Assert.Equal("C", dg.GetValue("nazwa"));
+
+            // A table bound after Start gets the layout too, and the header box ticks every row.
+            dg.DataSource = dg.Table = dg.Table.Copy();
+            Assert.Equal(shown.Select(c => c.Name), dg.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name));
+            dg.HeaderCheckBox.Checked = true;
+            Assert.All(dg.Table.Select(), x => Assert.True(Convert.ToBoolean(x["checkbox"])));
             f.Close();
         }
 
