@@ -161,23 +161,23 @@ namespace pos
 
             this.plJM = Panel("plJM");
             this.dgJM = Grid("dgJM", 10);
-            this.dgGrupy = Grid("dgGrupy", 330);
+            this.dgGrupy = Grid("dgGrupy", 300);
             this.tbJM = new pos.controls.myTextBox();
             this.tbGrupa = new pos.controls.myTextBox();
             this.tbJM.Location = new System.Drawing.Point(10, 270);
-            this.tbJM.Size = new System.Drawing.Size(300, 20);
+            this.tbJM.Size = new System.Drawing.Size(280, 20);
             this.tbJM.Name = "tbJM";
             this.tbJM.TypKontrolki = pos.classes.Theme.ETypKontrolki.PanelBialy;
-            this.tbGrupa.Location = new System.Drawing.Point(330, 270);
-            this.tbGrupa.Size = new System.Drawing.Size(300, 20);
+            this.tbGrupa.Location = new System.Drawing.Point(300, 270);
+            this.tbGrupa.Size = new System.Drawing.Size(280, 20);
             this.tbGrupa.Name = "tbGrupa";
             this.tbGrupa.TypKontrolki = pos.classes.Theme.ETypKontrolki.PanelBialy;
             this.btDodajJM = Small("Dodaj", 10);
-            this.btZmienJM = Small("Zmień nazwę", 110);
-            this.btUsunJM = Small("Usuń", 210);
-            this.btDodajGrupe = Small("Dodaj", 330);
-            this.btZmienGrupe = Small("Zmień nazwę", 430);
-            this.btUsunGrupe = Small("Usuń", 530);
+            this.btZmienJM = Small("Zmień nazwę", 100);
+            this.btUsunJM = Small("Usuń", 190);
+            this.btDodajGrupe = Small("Dodaj", 300);
+            this.btZmienGrupe = Small("Zmień nazwę", 390);
+            this.btUsunGrupe = Small("Usuń", 480);
             this.plJM.Controls.AddRange(new Control[] { this.dgJM, this.dgGrupy, this.tbJM, this.tbGrupa,
                 this.btDodajJM, this.btZmienJM, this.btUsunJM, this.btDodajGrupe, this.btZmienGrupe, this.btUsunGrupe });
 
@@ -296,7 +296,7 @@ namespace pos
 
         private static myButton Small(string text, int x)
         {
-            return new myButton { BtType = myButton.EBtType.Normal, Location = new Point(x, 300), Size = new Size(95, 30), Text1 = text };
+            return new myButton { BtType = myButton.EBtType.Normal, Location = new Point(x, 300), Size = new Size(90, 30), Text1 = text };
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace pos
 
         private static myGrid Grid(string name, int x)
         {
-            return new myGrid { Name = name, Location = new Point(x, 10), Size = new Size(300, 250), AllowUserToAddRows = false,
+            return new myGrid { Name = name, Location = new Point(x, 10), Size = new Size(280, 250), AllowUserToAddRows = false,
                 RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
         }
 
@@ -325,6 +325,7 @@ namespace pos
                 p.Controls.Add(new myLabel { Text = label, AutoSize = true, Location = new Point(10, y + 3),
                     TypKontrolki = pos.classes.Theme.ETypKontrolki.PanelBialy });
             if (c is myTextBox) ((myTextBox)c).TypKontrolki = pos.classes.Theme.ETypKontrolki.PanelBialy;
+            if (c is myComboBox) ((myComboBox)c).TypKontrolki = pos.classes.Theme.ETypKontrolki.PanelBialy;
             c.Location = new Point(260, y);
             if (c is myButton) c.Size = new Size(185, 26);
             else if (c is CheckBox) c.Size = new Size(20, 20);
