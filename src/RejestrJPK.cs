@@ -58,7 +58,7 @@ namespace pos
             {
                 // bs wraps the same table the grid shows, so the supplier filter in Filtruj
                 // narrows the visible rows without a new query.
-                bs.DataSource = dgZakupJPK.DataSource = dgZakupJPK.Table = Database.Instance.GetDTFromDB(string.Format("SELECT vat_zakupu.nr_dok, vat_zakupu.data_zakupu, vat_zakupu.nazwa, vat_zakupu.netto, dokumenty.nr AS pz, vat_zakupu.pid FROM vat_zakupu LEFT JOIN dokumenty ON dokumenty.pid = vat_zakupu.pid_pz WHERE data_zakupu >= '{0}' AND data_zakupu <= '{1}'", tbOd.Value, tbDo.Value));
+                bs.DataSource = dgZakupJPK.DataSource = dgZakupJPK.Table = Database.Instance.GetDTFromDB(string.Format("SELECT 0 AS checkbox, vat_zakupu.nr_dok, vat_zakupu.data_zakupu, vat_zakupu.nazwa, vat_zakupu.netto, dokumenty.nr AS pz, vat_zakupu.pid FROM vat_zakupu LEFT JOIN dokumenty ON dokumenty.pid = vat_zakupu.pid_pz WHERE data_zakupu >= '{0}' AND data_zakupu <= '{1}'", tbOd.Value.ToShortDateString(), tbDo.Value.ToShortDateString()));
             }
             catch { }
             

@@ -64,11 +64,25 @@ namespace pos.Tests
         }
 
         [Fact]
-        public void PurchaseIsAddedAndEditedInTheRegister()
+        public void PurchaseIsAddedToTheRegisterAndDeletedFromIt()
         {
             App.NewDatabase();
-            SavePurchase("FZ/2", DateTime.Today);
-            Assert.Equal(1, SqlAccess.Select<SqlAccess.vat_zakupu>("nr_dok", "nr_dok = 'FZ/2'").Rows.Count);
+            SavePurchase("FZ/2", DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(-1));
+            var f = new Form { Width = 900, Height = 600 };
+            var rej = new RejestrJPK();
+            f.Controls.Add(rej);
+            f.Show();
+            rej.Start(false);
+            Application.DoEvents();
+            var dg = (pos.controls.myGrid)typeof(RejestrJPK).GetField("dgZakupJPK", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(rej);
+            Assert.Equal("FZ/2", dg.GetValue("nr_dok"));
+
+            dg.Rows[0].Cells["checkbox"].Value = true;
+            App.Answer(DialogResult.Yes, () =>
+                typeof(RejestrJPK).GetMethod("Usun", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rej, new object[] { null, null }));
+            Assert.Equal(0, dg.Rows.Count);
+            Assert.Equal(0, Database.Instance.GetDTFromDB("SELECT * FROM vat_zakupu").Rows.Count);
+            f.Close();
         }
     }
 }
