@@ -85,7 +85,7 @@ namespace pos.classes
         class Doc
         {
             public bool fv;
-            public List<string> lines = new List<string>();
+            public List<string> lines = new List<string>(), payments = new List<string>();
             public decimal[] totals = new decimal[7];
             public decimal packages, lastValue;
             public int lastVat = -1;
@@ -165,7 +165,7 @@ namespace pos.classes
         static void Journal(string kind, int no, IEnumerable<string> lines)
         {
             string t = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", inv);
-            File.AppendAllLines(JournalPath, lines.Select(l => $"{t};{kind};{no};{l}"), Encoding.UTF8);
+            File.AppendAllLines(JournalPath, lines.Select(l => $"{t};{kind};{no};{l}"), new UTF8Encoding(false));
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace pos.classes
         /// </summary>
         int FiscalNo(bool fv) => (d.reports + 1) * 10000 + (fv ? d.invoices : d.receipts);
 
-        bool Sales => d.receipts + d.invoices > 0 || d.totals.Any(t => t != 0);
+        bool Sales => d.receipts + d.invoices > 0;
 
         Doc Opened()
         {
@@ -264,7 +264,7 @@ namespace pos.classes
         {
             Doc o = Opened();
             if (idVat < 1 || idVat > 7 || d.vat[idVat - 1] == Unused)
-                throw new Refused(8, $"Stawka VAT {(char)('A' + Math.Max(0, Math.Min(idVat - 1, 25)))} nieaktywna: {nazwa}");
+                throw new Refused(8, $"Stawka VAT nr {idVat} nieaktywna: {nazwa}");
             nazwa = (nazwa ?? "").Trim();
             if (!win1250)
                 nazwa = new string(nazwa.Replace('ł', 'l').Replace('Ł', 'L').Normalize(NormalizationForm.FormD)
@@ -309,8 +309,8 @@ namespace pos.classes
         {
             Doc o = Opened();
             if (typ < 1 || typ > 4 || kwota < 0) throw new Refused(12, "Błędna forma płatności: " + nazwa);
-            o.lines.Add($"{nazwa} {Kw(kwota)}");
-            if (reszta > 0) o.lines.Add("Reszta: " + Kw(reszta));
+            o.payments.Add($"{nazwa} {Kw(kwota)}");
+            if (reszta > 0) o.payments.Add("Reszta: " + Kw(reszta));
         });
 
         public fiskalPrint End(decimal rabat, int rabatTyp) => Call(() => Close(rabat, rabatTyp));
@@ -369,6 +369,7 @@ namespace pos.classes
             }
             if (o.packages != 0) o.lines.Add("Opakowania " + Kw(o.packages));
             if (o.packages != 0 && fiscal) o.lines.Add("Razem " + Kw(sum + o.packages));
+            o.lines.AddRange(o.payments);
             int no = 0;
             if (fiscal)
             {

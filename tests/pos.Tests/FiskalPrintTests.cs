@@ -1,0 +1,103 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using pos.classes;
+using Xunit;
+
+namespace pos.Tests
+{
+    public class FiskalPrintTests
+    {
+        static string Journal => Path.Combine(App.Dir, "fiskalPrint.journal.txt");
+
+        /// <summary>
+        /// A new install with a new printer: the program's VAT table is read from the printer, a
+        /// cashier is logged in.
+        /// </summary>
+        static void NewTill()
+        {
+            App.NewDatabase();
+            File.Delete(Path.Combine(App.Dir, "fiskalPrint.state.xml"));
+            File.Delete(Journal);
+            Assert.True(system.IfVatExist());
+            login.pid = 1;
+            login.CashierNumber = 1;
+            login.ShiftNumber = 1;
+        }
+
+        static DataTable Items(params object[][] rows)
+        {
+            var dt = new DataTable();
+            foreach (var c in new[] { "id", "rabat_typ", "id_vat", "vat_zw", "pid_towaru", "usluga", "pid_powiazany", "mp", "pid" })
+                dt.Columns.Add(c, typeof(int));
+            foreach (var c in new[] { "ilosc", "cena", "cena_po", "rabat", "vat", "cena_zak", "cena_po_wszystkich_rab" })
+                dt.Columns.Add(c, typeof(decimal));
+            foreach (var c in new[] { "nazwa", "jm", "nazwa2", "info", "ean", "pkwiu" })
+                dt.Columns.Add(c, typeof(string));
+            int pid = 1;
+            foreach (var r in rows) // nazwa, id_vat, vat, ilosc, cena
+                dt.Rows.Add(0, 0, r[1], 0, pid, 0, 0, 0, pid++, r[3], r[4], r[4], 0M, r[2], 0M, r[4], r[0], "szt", "", "", "", "");
+            return dt;
+        }
+
+        static bool Sell(DataTable dt, decimal total, decimal gotowka) =>
+            new receipt().PrintReceipt(dt, total, gotowka, 0, 0, 0, "", gotowka - total, 0, 0, null, "", 0, null, 0, null, null);
+
+        [Fact]
+        public void ReceiptIsPrintedWithItsRatesAndRaisesTheFiscalNumber()
+        {
+            NewTill();
+            Assert.True(Sell(Items(new object[] { "Chleb", 2, 8M, 2M, 3.50M }, new object[] { "Piwo", 1, 23M, 1M, 4.99M }), 11.99M, 20M));
+
+            var lines = File.ReadAllLines(Journal).Where(l => l.Contains(";PARAGON;10001;")).ToList();
+            foreach (var s in new[] { "Chleb 2 szt x3,50 7,00 B", "Piwo 1 szt x4,99 4,99 A", "Sprzed. opodatk. A 23,00% 4,99",
+                "Sprzed. opodatk. B 8,00% 7,00", "SUMA PLN 11,99", "Reszta: 8,01" })
+                Assert.Contains(lines, l => l.EndsWith(";" + s));
+            var fp = new fiskalPrint().GetLastFiscalNo(true);
+            Assert.Equal(10001, fp.lastFiscalNo);
+            Assert.Equal(4.99M, fiskalPrint.Totalizery.t1);
+            Assert.Equal(7.00M, fiskalPrint.Totalizery.t2);
+            Assert.True(SqlAccess.SelectLast<SqlAccess.paragony>());
+            Assert.Equal(10001, SqlAccess.paragony.fiscal_no);
+            Assert.Equal(1, SqlAccess.paragony.wydrukowany);
+            Assert.True(konfig.Settings.transactionOk);
+        }
+
+        [Fact]
+        public void DailyReportClearsTotalsAndWithoutSalesAnswers211()
+        {
+            NewTill();
+            Assert.True(Sell(Items(new object[] { "Mleko", 4, 0M, 3M, 2.10M }), 6.30M, 6.30M));
+            var fp = new fiskalPrint();
+            fp.vat.A = 2300;
+            Assert.False(fp.SetVAT().ok); // rates change only after the daily report
+
+            Assert.True(fp.RaportDobowy(0).ok);
+            fp.GetLastFiscalNo(true);
+            Assert.Equal(20000, fp.lastFiscalNo);
+            Assert.Equal(0M, fiskalPrint.Totalizery.t4);
+            Assert.True(fp.RaportMiesieczny(false, DateTime.Today).ok);
+            Assert.EndsWith(";Razem 6,30", File.ReadAllLines(Journal).Last(l => l.Contains("Razem")));
+
+            fp.RaportDobowy(0);
+            Assert.False(fp.ok);
+            Assert.Equal(211, fp.err);
+        }
+
+        [Fact]
+        public void ItemOnAnUnusedVatSlotIsRefused()
+        {
+            NewTill();
+            var fp = new fiskalPrint();
+            Assert.True(fp.Begin().ok);
+            fiskalPrint.ErrMessage = "";
+            fp.PrintItem("Woda", 6, 1M, "szt", 2M, false, true, 0);
+            Assert.False(fp.ok);
+            Assert.NotEqual("", fiskalPrint.ErrMessage);
+            Assert.True(fp.Init().ok); // the open receipt is cancelled
+            fp.GetLastFiscalNo(false);
+            Assert.Equal(10000, fp.lastFiscalNo);
+        }
+    }
+}
