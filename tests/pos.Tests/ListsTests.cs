@@ -1,0 +1,145 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using pos.classes;
+using pos.controls;
+using Xunit;
+
+namespace pos.Tests
+{
+    public class ListsTests
+    {
+        const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Own).GetValue(o);
+
+        /// <summary>
+        /// The screen shown in a window, as MainForm shows it in ppMain. dgCennik's layout asks
+        /// MainForm.Instance.license for the warehouse licence, so a bare main window holding the
+        /// licence of a first start stands in for it.
+        /// </summary>
+        static T Shown<T>(T screen) where T : Control
+        {
+            if (MainForm.Instance == null)
+            {
+                Licencje.Init();
+                Licencje.UpgradeReg();
+                var m = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
+                GC.SuppressFinalize(m);
+                m.license = new Licencje();
+                MainForm.Instance = m;
+            }
+            var host = new Form { Width = 1024, Height = 640 };
+            screen.Dock = DockStyle.Fill;
+            host.Controls.Add(screen);
+            host.Show();
+            return screen;
+        }
+
+        static int Customer(string nazwa)
+        {
+            SqlAccess.Clear<SqlAccess.klienci>();
+            SqlAccess.klienci.nazwa = nazwa;
+            SqlAccess.klienci.kod = "00-001";
+            SqlAccess.klienci.miasto = "Kraków";
+            SqlAccess.klienci.ulica = "Polna 5";
+            SqlAccess.Insert<SqlAccess.klienci>();
+            SqlAccess.SelectLast<SqlAccess.klienci>();
+            return SqlAccess.klienci.pid;
+        }
+
+        static DataGridViewRow Row(DataGridView dg, int pid) =>
+            dg.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["pid"].Value) == pid);
+
+        [Fact]
+        public void PriceListShowsAnItemSavedThroughNowyTowarWithItsStock()
+        {
+            App.NewDatabase();
+            SqlAccess.jm.nazwa = "szt."; SqlAccess.Insert<SqlAccess.jm>();
+            SqlAccess.grupy.nazwa = "brak"; SqlAccess.Insert<SqlAccess.grupy>();
+            SqlAccess.VatRate.wartosc = 23; SqlAccess.VatRate.id = 1; SqlAccess.VatRate.zw = 0;
+            SqlAccess.Insert<SqlAccess.VatRate>();
+
+            Cennik c = Shown(new Cennik());
+            c.SelectMode = false;
+            c.Start(false);
+
+            // Dodaj's window, filled in and saved as the user would
+            var f = new NowyTowar();
+            f.Show1(c);
+            Field<Control>(f, "tbNazwa").Text = "Chleb wiejski";
+            Field<myTextBox>(f, "tbCena").Set(4.20M);
+            typeof(NowyTowar).GetMethod("Zapisz", Own).Invoke(f, new object[] { null, null });
+            int pid = f.pid;
+            Assert.True(pid > 0);
+
+            var dg = Field<myGrid>(c, "dgCennik");
+            Assert.Equal("Chleb wiejski", Row(dg, pid).Cells["nazwa"].Value);
+            Assert.Equal(0M, Convert.ToDecimal(Row(dg, pid).Cells["stan"].Value));
+
+            // a PZ of 5 pieces gives it stock
+            SqlAccess.dokumenty.nr = 1; SqlAccess.dokumenty.data = DateTime.Today;
+            SqlAccess.dokumenty.typ = (int)Magazyn.TypyDok.PZ; SqlAccess.dokumenty.anulowany = 0;
+            SqlAccess.Insert<SqlAccess.dokumenty>();
+            SqlAccess.SelectLast<SqlAccess.dokumenty>();
+            SqlAccess.poz_dok.pid_dok = SqlAccess.dokumenty.pid; SqlAccess.poz_dok.pid_towaru = pid;
+            SqlAccess.poz_dok.ilosc = 5; SqlAccess.poz_dok.stara = 0; SqlAccess.poz_dok.cena_zak = 3;
+            SqlAccess.Insert<SqlAccess.poz_dok>();
+            c.RefreshGrid();
+            Assert.Equal(5M, Convert.ToDecimal(Row(dg, pid).Cells["stan"].Value));
+            Assert.Equal(1, dg.Rows.Count);
+        }
+
+        [Fact]
+        public void PickFromKlienciReturnsTheChosenCustomerLoaded()
+        {
+            App.NewDatabase();
+            Customer("Hurtownia Zbyt");
+            int pid = Customer("Piekarnia Kłos");
+            Customer("Sklep Pod Lipą");
+            SqlAccess.Clear<SqlAccess.klienci>();
+
+            Klienci k = Shown(new Klienci());
+            var dg = Field<myGrid>(k, "dgKlienci");
+            // the user chooses a row and presses Wybierz while Start waits; a stuck wait ends
+            // as MainForm.CloseOtherForms ends it
+            k.BeginInvoke((Action)(() =>
+            {
+                dg.CurrentCell = Row(dg, pid).Cells["nazwa"];
+                Field<myButton>(k, "btWybierz").myButton_Click(null, null);
+            }));
+            var stop = new Timer { Interval = 5000 };
+            stop.Tick += (s, e) => k.end = true;
+            stop.Start();
+            k.selectMode = true;
+            k.Start(true);
+            stop.Dispose();
+
+            Assert.Equal(pid, k.pid);
+            Assert.Equal("Piekarnia Kłos", SqlAccess.klienci.nazwa);
+            Assert.False(k.Visible);
+        }
+
+        [Fact]
+        public void OwnerCompanyIsRefusedDeletion()
+        {
+            App.NewDatabase();
+            konfig.Settings.pidFirmyWklientach = Customer("Firma-właściciel");
+            int other = Customer("Hurtownia Zbyt");
+
+            Klienci k = Shown(new Klienci());
+            k.selectMode = false;
+            k.Start(false);
+            var dg = Field<myGrid>(k, "dgKlienci");
+
+            // Usuń hands this rule to grids.DeleteChecked, which refuses the rows it holds
+            var refused = (Func<DataGridViewRow, bool>)Delegate.CreateDelegate(typeof(Func<DataGridViewRow, bool>), k, "Wlasciciel");
+            Assert.True(refused(Row(dg, konfig.Settings.pidFirmyWklientach)));
+            Assert.False(refused(Row(dg, other)));
+            konfig.Settings.pidFirmyWklientach = 0;
+        }
+    }
+}
