@@ -54,6 +54,22 @@ namespace pos.Tests
         static DataGridViewRow Row(DataGridView dg, int pid) =>
             dg.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["pid"].Value) == pid);
 
+        /// <summary>
+        /// Starts a blocked pick and runs the user's steps inside its wait; a stuck wait ends after
+        /// 5 s as MainForm.CloseOtherForms ends it. A failed step is thrown after the wait.
+        /// </summary>
+        static void Pick(myUserControl screen, Action start, Action user)
+        {
+            Exception err = null;
+            screen.BeginInvoke((Action)(() => { try { user(); } catch (Exception e) { err = e; } }));
+            var stop = new Timer { Interval = 5000 };
+            stop.Tick += (s, e) => screen.end = true;
+            stop.Start();
+            start();
+            stop.Dispose();
+            if (err != null) throw err;
+        }
+
         [Fact]
         public void PriceListShowsAnItemSavedThroughNowyTowarWithItsStock()
         {
@@ -94,6 +110,42 @@ namespace pos.Tests
         }
 
         [Fact]
+        public void PackagePickListsPackagesOnlyAndReturnsTheTickedOnes()
+        {
+            App.NewDatabase();
+            SqlAccess.jm.nazwa = "szt."; SqlAccess.Insert<SqlAccess.jm>();
+            SqlAccess.grupy.nazwa = "brak"; SqlAccess.Insert<SqlAccess.grupy>();
+            SqlAccess.VatRate.wartosc = 0; SqlAccess.VatRate.id = 1; SqlAccess.VatRate.zw = 0;
+            SqlAccess.Insert<SqlAccess.VatRate>();
+            int[] pid = new int[3];
+            foreach (int usluga in new[] { 0, 2, 2 })
+            {
+                SqlAccess.Clear<SqlAccess.cennik>();
+                SqlAccess.cennik.nazwa = "Towar " + pid.Count(p => p > 0); SqlAccess.cennik.usluga = usluga;
+                SqlAccess.cennik.pid_jm = SqlAccess.cennik.pid_grupy = SqlAccess.cennik.pid_vat = 1;
+                SqlAccess.Insert<SqlAccess.cennik>();
+                SqlAccess.SelectLast<SqlAccess.cennik>();
+                pid[pid.Count(p => p > 0)] = SqlAccess.cennik.pid;
+            }
+
+            // as NowyTowar picks a bottle's package
+            Cennik c = Shown(new Cennik());
+            c.onlyOpak = c.SelectMode = true;
+            var dg = Field<myGrid>(c, "dgCennik");
+            int listed = 0;
+            Pick(c, () => c.Start(true), () =>
+            {
+                listed = dg.Rows.Count;
+                Row(dg, pid[2]).Cells["checkbox"].Value = true;
+                Field<myButton>(c, "btWybierz").myButton_Click(null, null);
+            });
+
+            Assert.Equal(2, listed);
+            Assert.Equal(new[] { pid[2] }, c.pids);
+            Assert.False(c.Visible);
+        }
+
+        [Fact]
         public void PickFromKlienciReturnsTheChosenCustomerLoaded()
         {
             App.NewDatabase();
@@ -104,19 +156,13 @@ namespace pos.Tests
 
             Klienci k = Shown(new Klienci());
             var dg = Field<myGrid>(k, "dgKlienci");
-            // the user chooses a row and presses Wybierz while Start waits; a stuck wait ends
-            // as MainForm.CloseOtherForms ends it
-            k.BeginInvoke((Action)(() =>
+            k.selectMode = true;
+            // the user chooses a row and presses Wybierz
+            Pick(k, () => k.Start(true), () =>
             {
                 dg.CurrentCell = Row(dg, pid).Cells["nazwa"];
                 Field<myButton>(k, "btWybierz").myButton_Click(null, null);
-            }));
-            var stop = new Timer { Interval = 5000 };
-            stop.Tick += (s, e) => k.end = true;
-            stop.Start();
-            k.selectMode = true;
-            k.Start(true);
-            stop.Dispose();
+            });
 
             Assert.Equal(pid, k.pid);
             Assert.Equal("Piekarnia Kłos", SqlAccess.klienci.nazwa);
