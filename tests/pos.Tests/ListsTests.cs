@@ -181,10 +181,12 @@ namespace pos.Tests
             k.Start(false);
             var dg = Field<myGrid>(k, "dgKlienci");
 
-            // Usuń hands this rule to grids.DeleteChecked, which refuses the rows it holds
-            var refused = (Func<DataGridViewRow, bool>)Delegate.CreateDelegate(typeof(Func<DataGridViewRow, bool>), k, "Wlasciciel");
-            Assert.True(refused(Row(dg, konfig.Settings.pidFirmyWklientach)));
-            Assert.False(refused(Row(dg, other)));
+            Row(dg, konfig.Settings.pidFirmyWklientach).Cells["checkbox"].Value = true;
+            Row(dg, other).Cells["checkbox"].Value = true;
+            int shown = App.Answer(DialogResult.Yes, () =>
+                k.GetType().GetMethod("Usun", Own).Invoke(k, new object[] { null, null }));
+            Assert.Equal(1, shown);
+            Assert.Equal(2, SqlAccess.Select<SqlAccess.klienci>().Rows.Count);
             konfig.Settings.pidFirmyWklientach = 0;
         }
     }
