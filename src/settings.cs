@@ -267,18 +267,9 @@ namespace pos
             RefreshJM();
         }
 
-        /// <summary>
-        /// A unit of an item in the price list stays: the list joins its items to their units.
-        /// </summary>
         private void UsunJM(object sender, EventArgs e)
         {
-            grids.DeleteChecked<SqlAccess.jm>(dgJM, dgJM.Table, false, new List<Func<DataGridViewRow, bool>>
-            {
-                (p) => { return SqlAccess.SelectFirst<SqlAccess.cennik>("pid_jm = " + Convert.ToInt32(p.Cells["pid"].Value)); }
-            }, new List<Func<DataGridViewRow, string>>
-            {
-                (q) => { return "Tylko jednostki nieużywane w cenniku można usuwać"; }
-            });
+            grids.DeleteChecked<SqlAccess.jm>(dgJM, dgJM.Table);
         }
 
         private void DodajGrupe(object sender, EventArgs e)
@@ -298,18 +289,9 @@ namespace pos
             RefreshJM();
         }
 
-        /// <summary>
-        /// As for units, a group of an item in the price list stays.
-        /// </summary>
         private void UsunGrupe(object sender, EventArgs e)
         {
-            grids.DeleteChecked<SqlAccess.grupy>(dgGrupy, dgGrupy.Table, false, new List<Func<DataGridViewRow, bool>>
-            {
-                (p) => { return SqlAccess.SelectFirst<SqlAccess.cennik>("pid_grupy = " + Convert.ToInt32(p.Cells["pid"].Value)); }
-            }, new List<Func<DataGridViewRow, string>>
-            {
-                (q) => { return "Tylko grupy bez towarów można usuwać"; }
-            });
+            grids.DeleteChecked<SqlAccess.grupy>(dgGrupy, dgGrupy.Table);
         }
 
         /// <summary>
