@@ -698,8 +698,7 @@ namespace pos
             Process po = new Process();
 
             po.StartInfo.FileName = "ejviewer2.exe";
-            // Uses the first EJ* subfolder when there is one. Windows path matching ignores case,
-            // so this finds what GetDirSD matched with ej*.
+            // Uses the first EJ* subfolder when there is one, named as GetDirSD matches it.
             string[] diEJ = Directory.GetDirectories(dir, "EJ*");
             if (diEJ.Length > 0)
             dir = diEJ[0];
@@ -813,14 +812,14 @@ namespace pos
         private bool GetDirSD(out string dir)
         {
             string sNo = pos.classes.konfig.Settings.noFiscal;
-            dir = Directory.GetCurrentDirectory() + "\\SD_BACKUP\\" + sNo;
+            dir = Directory.GetCurrentDirectory() + "\\SD_backup\\" + sNo;
 
             try
             {
-                // Returns false both when the folder doesn't exist and when it has no ej*
+                // Returns false both when the folder doesn't exist and when it has no EJ*
                 // subfolder. In both cases dir still holds the base path used in the caller's
                 // message.
-                string[] ss = Directory.GetDirectories(dir, "ej*");
+                string[] ss = Directory.GetDirectories(dir, "EJ*");
                 dir = ss[0];
             }
             catch
