@@ -39,6 +39,26 @@ namespace pos.Tests
         }
 
         [Fact]
+        public void ExportSendsTheStockWithSalePricesToTheTerminal()
+        {
+            App.NewDatabase();
+            SqlAccess.Clear<SqlAccess.VatRate>(); SqlAccess.VatRate.wartosc = 23; SqlAccess.Insert<SqlAccess.VatRate>();
+            SqlAccess.Clear<SqlAccess.jm>(); SqlAccess.jm.nazwa = "szt"; SqlAccess.Insert<SqlAccess.jm>();
+            SqlAccess.Clear<SqlAccess.grupy>(); SqlAccess.grupy.nazwa = "Pieczywo"; SqlAccess.Insert<SqlAccess.grupy>();
+            SqlAccess.Clear<SqlAccess.cennik>();
+            SqlAccess.cennik.nazwa = "Chleb"; SqlAccess.cennik.ean = "5901234123457"; SqlAccess.cennik.cena = 4.5M; SqlAccess.cennik.cena_zak = 3M;
+            SqlAccess.cennik.pid_vat = SqlAccess.cennik.pid_jm = SqlAccess.cennik.pid_grupy = 1;
+            Assert.True(SqlAccess.Insert<SqlAccess.cennik>());
+            konfig.Settings.dodatnie = konfig.Settings.zerowe = konfig.Settings.ujemne = true;
+            konfig.Settings.zeroIlosc = false;
+            konfig.Settings.jakaCena = 1;
+
+            Type t = typeof(konfig).Assembly.GetType("pos.classes.zebex");
+            t.GetMethod("Export").Invoke(Activator.CreateInstance(t, true), null);
+            Assert.Equal(new[] { "5901234123457\tChleb\t0\t4.5" }, File.ReadAllLines(Path.Combine(App.Dir, "ciph8000", "produkty.txt")));
+        }
+
+        [Fact]
         public void SDReadingLeavesABackupThatGetDirSDFinds()
         {
             File.WriteAllText(Path.Combine(App.Dir, "fiskalPrint.journal.txt"), "PARAGON FISKALNY 1\n");
