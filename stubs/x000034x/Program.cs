@@ -14,7 +14,7 @@ static class Program
 {
     static int Main(string[] args)
     {
-        string[] lines = { "#" };
+        string[] lines = { };
         string result;
         try
         {
@@ -32,7 +32,7 @@ static class Program
         {
             result = "$1\t#" + e.Message;
         }
-        File.WriteAllLines("raport.txt", new[] { lines[0], result });
+        File.WriteAllLines("raport.txt", new[] { lines.FirstOrDefault() ?? "#", result });
         return result == "$0" ? 0 : 1;
     }
 }
