@@ -61,7 +61,8 @@ namespace pos.Tests
         [Fact]
         public void SDReadingLeavesABackupThatGetDirSDFinds()
         {
-            File.WriteAllText(Path.Combine(App.Dir, "fiskalPrint.journal.txt"), "PARAGON FISKALNY 1\n");
+            string journal = Path.Combine(App.Dir, "fiskalPrint.journal.txt");
+            File.AppendAllText(journal, "PARAGON FISKALNY 1\n");
             if (Directory.Exists("SD_backup")) Directory.Delete("SD_backup", true);
             File.Delete("raport.txt");
             konfig.Settings.noFiscal = "";
@@ -78,7 +79,7 @@ namespace pos.Tests
             Assert.Equal("$0", File.ReadAllLines("raport.txt")[1]);
             object[] a = { null };
             Assert.True((bool)typeof(Raporty).GetMethod("GetDirSD", Any).Invoke(r, a));
-            Assert.Equal("PARAGON FISKALNY 1\n", File.ReadAllText(Path.Combine((string)a[0], "fiskalPrint.journal.txt")));
+            Assert.Equal(File.ReadAllText(journal), File.ReadAllText(Path.Combine((string)a[0], "fiskalPrint.journal.txt")));
         }
     }
 }
