@@ -1,0 +1,129 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using pos.classes;
+using pos.controls;
+using Xunit;
+
+namespace pos.Tests
+{
+    public class ParagonTests
+    {
+        const BindingFlags Priv = BindingFlags.NonPublic | BindingFlags.Instance;
+        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Priv).GetValue(o);
+        static void Call(object o, string method) => o.GetType().GetMethod(method, Priv).Invoke(o, new object[] { null, null });
+
+        /// <summary>
+        /// A new database with a 23% rate, a unit and the price list: Chleb 4,20 and Masło 8,00
+        /// with a 10% line discount.
+        /// </summary>
+        static void Shop()
+        {
+            App.NewDatabase();
+            Kasjer.PrawaKasjera.paragon = Kasjer.msWszystko;
+            SqlAccess.Clear<SqlAccess.VatRate>();
+            SqlAccess.VatRate.wartosc = 23; SqlAccess.VatRate.id = 1;
+            SqlAccess.Insert<SqlAccess.VatRate>();
+            SqlAccess.SelectLast<SqlAccess.VatRate>();
+            SqlAccess.Clear<SqlAccess.jm>();
+            SqlAccess.jm.nazwa = "szt.";
+            SqlAccess.Insert<SqlAccess.jm>();
+            SqlAccess.SelectLast<SqlAccess.jm>();
+            Towar("Chleb", "5900000000011", 4.20M, 0);
+            Towar("Masło", "5900000000028", 8.00M, 10);
+        }
+
+        static int Towar(string nazwa, string ean, decimal cena, decimal rabat, int usluga = 0, int pid_butelki = 0)
+        {
+            SqlAccess.Clear<SqlAccess.cennik>();
+            SqlAccess.cennik.usluga = usluga;
+            SqlAccess.cennik.pid_butelki = pid_butelki;
+            SqlAccess.cennik.nazwa = SqlAccess.cennik.nazwa2 = nazwa;
+            SqlAccess.cennik.ean = ean;
+            SqlAccess.cennik.cena = cena;
+            SqlAccess.cennik.rabat = rabat;
+            SqlAccess.cennik.pid_vat = SqlAccess.VatRate.pid;
+            SqlAccess.cennik.pid_jm = SqlAccess.jm.pid;
+            SqlAccess.Insert<SqlAccess.cennik>();
+            SqlAccess.SelectLast<SqlAccess.cennik>();
+            return SqlAccess.cennik.pid;
+        }
+
+        /// <summary>
+        /// The screen on a shown form, started as the main window starts it (or as the receipt
+        /// list opens pid, without blocking).
+        /// </summary>
+        static Paragon Open(int pid, Paragony.TypParag typ = Paragony.TypParag.Paragony)
+        {
+            var f = new Form { Size = new System.Drawing.Size(1000, 650) };
+            var p = new Paragon { Dock = DockStyle.Fill, pid = pid };
+            f.Controls.Add(p);
+            f.Show();
+            p.Start(false, typ, pid > 0);
+            return p;
+        }
+
+        /// <summary>
+        /// Types a name or a barcode into the find box and presses Enter.
+        /// </summary>
+        static void Scan(Paragon p, string text)
+        {
+            var fd = Get<myFind>(p, "fdTowar");
+            fd.Text1 = text;
+            typeof(myFind).GetMethod("tbFind_KeyDown", Priv).Invoke(fd, new object[] { null, new KeyEventArgs(Keys.Return) });
+        }
+
+        static DataTable Lines(Paragon p) => Get<myGrid>(p, "dgPozycje").Table;
+
+        [Fact]
+        public void DraftIsSavedAndOpenedAgainWithItsLines()
+        {
+            Shop();
+            var p = Open(0);
+            Scan(p, "Chleb");
+            Scan(p, "5900000000028");
+            Lines(p).Rows[0]["ilosc"] = 3M;
+            Call(p, "Zapisz");
+            Assert.Equal(0, Lines(p).Rows.Count);
+
+            Assert.True(SqlAccess.SelectFirst<SqlAccess.paragony>("nr = -1"));
+            Assert.Equal(12.60M + 7.20M, SqlAccess.paragony.wartosc);
+            var q = Open(SqlAccess.paragony.pid);
+            var dt = Lines(q);
+            Assert.Equal(new[] { "Chleb", "Masło" }, dt.AsEnumerable().Select(r => r.Field<string>("nazwa")));
+            Assert.Equal(3M, dt.Rows[0]["ilosc"]);
+            Assert.Equal(7.20M, dt.Rows[1]["cena_po"]);
+            Assert.Equal(19.80M, Get<myLabel>(q, "lbRazem").ToDecimal());
+        }
+    
+        [Fact]
+        public void WeighedBarcodePackageAndCouponMakeTheAmountDue()
+        {
+            Shop();
+            Towar("Ser", "270012", 20.00M, 0);
+            Towar("Piwo", "5900000000035", 3.00M, 0, 0, Towar("Butelka", "5900000000042", 0.50M, 0, 2));
+            SqlAccess.Clear<SqlAccess.rabaty>();
+            SqlAccess.rabaty.nazwa = "RB"; SqlAccess.rabaty.wartosc = "10"; SqlAccess.rabaty.syg = "X1";
+            SqlAccess.Insert<SqlAccess.rabaty>();
+            var p = Open(0);
+            // 27, PLU 0012, 0, 1,250 kg, check digit
+            Scan(p, "2700120012505");
+            Scan(p, "Piwo");
+            Scan(p, "RB10%X1");
+            Assert.Equal(new[] { 1.25M, 1M, 1M }, Lines(p).AsEnumerable().Select(r => r.Field<decimal>("ilosc")));
+            Call(p, "Zapisz");
+
+            // the coupon takes 10% of 28,00; the package keeps its 0,50 and stays out of the rates
+            Assert.True(SqlAccess.SelectFirst<SqlAccess.paragony>("nr = -1"));
+            Assert.Equal(25.70M, SqlAccess.paragony.wartosc);
+            Assert.Equal(10M, SqlAccess.paragony.rabat);
+            Assert.Equal(2, SqlAccess.Select<SqlAccess.pozycje>("id = " + SqlAccess.paragony.pid + " AND usluga = 0").Rows.Count);
+            Assert.Equal(1, SqlAccess.Select<SqlAccess.pozycje>("id = " + SqlAccess.paragony.pid + " AND usluga = 2 AND nazwa = 'Butelka'").Rows.Count);
+            var tot = SqlAccess.Select<SqlAccess.totalizery>("pid_parag = " + SqlAccess.paragony.pid);
+            Assert.Equal(1, tot.Rows.Count);
+            Assert.Equal(25.20M, tot.Rows[0]["brutto"]);
+        }
+    }
+}
