@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -77,6 +78,66 @@ namespace pos.Tests
 
         static DataTable Lines(Paragon p) => Get<myGrid>(p, "dgPozycje").Table;
 
+        /// <summary>
+        /// Presses Zapłata and, on the payment window it shows, Drukuj with the amount in cash;
+        /// returns how many message boxes came up.
+        /// </summary>
+        static int Pay(Paragon p)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var z = Application.OpenForms.OfType<Zaplata>().FirstOrDefault(f => f.Visible);
+                if (z == null) return;
+                t.Stop();
+                Call(z, "Drukuj");
+            };
+            t.Start();
+            try { return App.Answer(DialogResult.OK, () => Call(p, "Zaplac")); }
+            finally { t.Dispose(); }
+        }
+
+        /// <summary>
+        /// The printer's journal lines of one kind and number.
+        /// </summary>
+        static string[] Journal(string kind, int no) =>
+            File.ReadAllLines(Path.Combine(App.Dir, "fiskalPrint.journal.txt")).Select(l => l.Split(new[] { ';' }, 4))
+                .Where(l => l[1] == kind && l[2] == no.ToString()).Select(l => l[3]).ToArray();
+
+        /// <summary>
+        /// Sells 3 Chleb and 1 Masło (10% line discount) for cash through Zaplata.
+        /// </summary>
+        static void Sale()
+        {
+            File.Delete(Path.Combine(App.Dir, "fiskalPrint.state.xml"));
+            File.Delete(Path.Combine(App.Dir, "fiskalPrint.journal.txt"));
+            Shop();
+            var p = Open(0);
+            Scan(p, "Chleb");
+            Scan(p, "Masło");
+            Lines(p).Rows[0]["ilosc"] = 3M;
+            Assert.Equal(0, Pay(p));
+            Assert.Equal(0, Lines(p).Rows.Count);
+        }
+
+        [Fact]
+        public void SaleIsPaidSavedAndPrinted()
+        {
+            Sale();
+            Assert.True(SqlAccess.SelectFirst<SqlAccess.paragony>("nr = 1"));
+            Assert.Equal(19.80M, SqlAccess.paragony.wartosc);
+            Assert.Equal(1, SqlAccess.paragony.wydrukowany);
+            int pid = SqlAccess.paragony.pid;
+            var poz = SqlAccess.Select<SqlAccess.pozycje>("id = " + pid);
+            Assert.Equal(new[] { 4.20M, 7.20M }, poz.AsEnumerable().Select(r => r.Field<decimal>("cena_po")));
+            Assert.True(SqlAccess.SelectFirst<SqlAccess.platnosci>("pid_parag = " + pid));
+            Assert.Equal("Gotówka", SqlAccess.platnosci.nazwa);
+            Assert.Equal(19.80M, SqlAccess.platnosci.kwota);
+            Assert.True(SqlAccess.SelectFirst<SqlAccess.totalizery>("pid_parag = " + pid));
+            Assert.Equal(19.80M, SqlAccess.totalizery.brutto);
+            Assert.Contains("SUMA PLN 19,80", Journal("PARAGON", SqlAccess.paragony.fiscal_no));
+        }
+
         [Fact]
         public void DraftIsSavedAndOpenedAgainWithItsLines()
         {
@@ -98,6 +159,24 @@ namespace pos.Tests
             Assert.Equal(19.80M, Get<myLabel>(q, "lbRazem").ToDecimal());
         }
     
+        [Fact]
+        public void ReturnOfOneLineMakesAReturnDocument()
+        {
+            Sale();
+            SqlAccess.SelectFirst<SqlAccess.paragony>("nr = 1");
+            var p = Open(SqlAccess.paragony.pid);
+            Lines(p).Rows[0]["checkbox"] = true;
+            Lines(p).Rows[0]["ilosc"] = 2M;
+            Assert.Equal(0, App.Answer(DialogResult.OK, () => Call(p, "Zwrot")));
+
+            Assert.True(SqlAccess.SelectFirst<SqlAccess.paragony>("fv = 2"));
+            Assert.Equal(-8.40M, SqlAccess.paragony.wartosc);
+            var poz = SqlAccess.Select<SqlAccess.pozycje>("id = " + SqlAccess.paragony.pid);
+            Assert.Equal(1, poz.Rows.Count);
+            Assert.Equal("Chleb", poz.Rows[0]["nazwa"]);
+            Assert.Equal(-2M, poz.Rows[0]["ilosc"]);
+        }
+
         [Fact]
         public void WeighedBarcodePackageAndCouponMakeTheAmountDue()
         {
