@@ -94,7 +94,8 @@ namespace pos
 
             if (pid != loaded)
                 Wczytaj();
-            dgPozycje.DataSource = dgPozycje.Table;
+            if (dgPozycje.DataSource != dgPozycje.Table)
+                dgPozycje.DataSource = dgPozycje.Table;
 
             // A printed receipt or invoice can only be given back; a return is only shown.
             bool printed = pid > 0 && SqlAccess.SelectFirst<SqlAccess.paragony>("pid = " + pid) && SqlAccess.paragony.wydrukowany == (int)SqlAccess.paragony.Stan.Wydrukowany;
@@ -126,16 +127,20 @@ namespace pos
         private void Wczytaj()
         {
             DataTable dt = SqlAccess.Select<SqlAccess.pozycje>("id = " + pid);
-            dt.Columns.Add("checkbox", typeof(bool)).DefaultValue = false;
-            dt.Columns.Add("wartosc", typeof(decimal));
-            foreach (DataRow r in dt.Rows)
+            // The grid keeps one table, so it is bound only once.
+            if (dgPozycje.Table == null)
             {
-                r["checkbox"] = false;
-                // Returns store negative quantities, and they are shown as absolute values.
-                if (typ == Paragony.TypParag.Zwroty)
-                    r["ilosc"] = Math.Abs((decimal)r["ilosc"]);
+                dgPozycje.Table = dt.Clone();
+                dgPozycje.Table.Columns.Add("checkbox", typeof(bool)).DefaultValue = false;
+                dgPozycje.Table.Columns.Add("wartosc", typeof(decimal));
             }
-            dgPozycje.Table = dt;
+            dgPozycje.Table.Clear();
+            foreach (DataRow r in dt.Rows)
+                dgPozycje.Table.ImportRow(r);
+            // Returns store negative quantities, and they are shown as absolute values.
+            if (typ == Paragony.TypParag.Zwroty)
+                foreach (DataRow r in dgPozycje.Table.Rows)
+                    r["ilosc"] = Math.Abs((decimal)r["ilosc"]);
             rabatProcentowy = rabatKwotowy = 0;
             if (pid > 0 && SqlAccess.SelectFirst<SqlAccess.paragony>("pid = " + pid) && SqlAccess.paragony.wydrukowany == 0)
             {
@@ -478,8 +483,12 @@ namespace pos
 
         private string Format(int col, int row)
         {
-            if (dgPozycje.Columns[col].Name == "ilosc")
-                return "N" + dgPozycje["mp", row].Value;
+            try
+            {
+                if (dgPozycje.Columns[col].Name == "ilosc")
+                    return "N" + dgPozycje.Table.Rows[row]["mp"];
+            }
+            catch { }
             return null;
         }
 

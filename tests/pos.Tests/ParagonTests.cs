@@ -36,9 +36,10 @@ namespace pos.Tests
             Towar("Masło", "5900000000028", 8.00M, 10);
         }
 
-        static int Towar(string nazwa, string ean, decimal cena, decimal rabat, int usluga = 0, int pid_butelki = 0)
+        static int Towar(string nazwa, string ean, decimal cena, decimal rabat, int usluga = 0, int pid_butelki = 0, int mp = 0)
         {
             SqlAccess.Clear<SqlAccess.cennik>();
+            SqlAccess.cennik.mp = mp;
             SqlAccess.cennik.usluga = usluga;
             SqlAccess.cennik.pid_butelki = pid_butelki;
             SqlAccess.cennik.nazwa = SqlAccess.cennik.nazwa2 = nazwa;
@@ -181,7 +182,7 @@ namespace pos.Tests
         public void WeighedBarcodePackageAndCouponMakeTheAmountDue()
         {
             Shop();
-            Towar("Ser", "270012", 20.00M, 0);
+            Towar("Ser", "270012", 20.00M, 0, mp: 3);
             Towar("Piwo", "5900000000035", 3.00M, 0, 0, Towar("Butelka", "5900000000042", 0.50M, 0, 2));
             SqlAccess.Clear<SqlAccess.rabaty>();
             SqlAccess.rabaty.nazwa = "RB"; SqlAccess.rabaty.wartosc = "10"; SqlAccess.rabaty.syg = "X1";
