@@ -17,17 +17,18 @@ namespace pos.Tests
         static void Call(object o, string method) => o.GetType().GetMethod(method, Priv).Invoke(o, new object[] { null, null });
 
         /// <summary>
-        /// A new database with a 23% rate, a unit and the price list: Chleb 4,20 and Masło 8,00
+        /// A new database with the printer's rates, a unit and the price list: Chleb 4,20 and Masło 8,00
         /// with a 10% line discount.
         /// </summary>
         static void Shop()
         {
+            File.Delete(Path.Combine(App.Dir, "fiskalPrint.state.xml"));
+            File.Delete(Path.Combine(App.Dir, "fiskalPrint.journal.txt"));
             App.NewDatabase();
             Kasjer.PrawaKasjera.paragon = Kasjer.msWszystko;
-            SqlAccess.Clear<SqlAccess.VatRate>();
-            SqlAccess.VatRate.wartosc = 23; SqlAccess.VatRate.id = 1;
-            SqlAccess.Insert<SqlAccess.VatRate>();
-            SqlAccess.SelectLast<SqlAccess.VatRate>();
+            // the rates come from the printer, as for a new install
+            Assert.True(system.IfVatExist());
+            SqlAccess.SelectFirst<SqlAccess.VatRate>("id = 1");
             SqlAccess.Clear<SqlAccess.jm>();
             SqlAccess.jm.nazwa = "szt.";
             SqlAccess.Insert<SqlAccess.jm>();
@@ -80,6 +81,19 @@ namespace pos.Tests
         static DataTable Lines(Paragon p) => Get<myGrid>(p, "dgPozycje").Table;
 
         /// <summary>
+        /// Types a quantity into a line's cell of the grid.
+        /// </summary>
+        static void Ilosc(Paragon p, int row, string text)
+        {
+            var dg = Get<myGrid>(p, "dgPozycje");
+            dg.CurrentCell = dg.Rows[row].Cells["ilosc"];
+            // entering the cell starts its edit
+            Assert.True(dg.IsCurrentCellInEditMode);
+            dg.EditingControl.Text = text;
+            dg.EndEdit();
+        }
+
+        /// <summary>
         /// Presses Zapłata and, on the payment window it shows, Drukuj with the amount in cash;
         /// returns how many message boxes came up.
         /// </summary>
@@ -110,13 +124,12 @@ namespace pos.Tests
         /// </summary>
         static void Sale()
         {
-            File.Delete(Path.Combine(App.Dir, "fiskalPrint.state.xml"));
-            File.Delete(Path.Combine(App.Dir, "fiskalPrint.journal.txt"));
             Shop();
             var p = Open(0);
             Scan(p, "Chleb");
             Scan(p, "Masło");
-            Lines(p).Rows[0]["ilosc"] = 3M;
+            Ilosc(p, 0, "3");
+            Assert.Equal(19.80M, Get<myLabel>(p, "lbRazem").ToDecimal());
             Assert.Equal(0, Pay(p));
             Assert.Equal(0, Lines(p).Rows.Count);
         }
@@ -146,7 +159,7 @@ namespace pos.Tests
             var p = Open(0);
             Scan(p, "Chleb");
             Scan(p, "5900000000028");
-            Lines(p).Rows[0]["ilosc"] = 3M;
+            Ilosc(p, 0, "3");
             Call(p, "Zapisz");
             Assert.Equal(0, Lines(p).Rows.Count);
 
@@ -167,7 +180,7 @@ namespace pos.Tests
             SqlAccess.SelectFirst<SqlAccess.paragony>("nr = 1");
             var p = Open(SqlAccess.paragony.pid);
             Lines(p).Rows[0]["checkbox"] = true;
-            Lines(p).Rows[0]["ilosc"] = 2M;
+            Ilosc(p, 0, "2");
             Assert.Equal(0, App.Answer(DialogResult.OK, () => Call(p, "Zwrot")));
 
             Assert.True(SqlAccess.SelectFirst<SqlAccess.paragony>("fv = 2"));
