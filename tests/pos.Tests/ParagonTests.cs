@@ -160,6 +160,9 @@ namespace pos.Tests
             Scan(p, "Chleb");
             Scan(p, "5900000000028");
             Ilosc(p, 0, "3");
+            Scan(p, "Chleb");
+            Lines(p).Rows[2]["checkbox"] = true;
+            Assert.Equal(1, App.Answer(DialogResult.Yes, () => Call(p, "Usun")));
             Call(p, "Zapisz");
             Assert.Equal(0, Lines(p).Rows.Count);
 
@@ -171,6 +174,13 @@ namespace pos.Tests
             Assert.Equal(3M, dt.Rows[0]["ilosc"]);
             Assert.Equal(7.20M, dt.Rows[1]["cena_po"]);
             Assert.Equal(19.80M, Get<myLabel>(q, "lbRazem").ToDecimal());
+            Assert.True(Get<myFind>(q, "fdTowar").Enabled);
+
+            // without the right to change receipts the draft is only shown
+            Kasjer.PrawaKasjera.paragon = Kasjer.msNowy | Kasjer.msUsun;
+            q = Open(SqlAccess.paragony.pid);
+            Assert.False(Get<myFind>(q, "fdTowar").Enabled);
+            Assert.False(Get<myButton>(q, "btZapisz").Enabled);
         }
     
         [Fact]
