@@ -381,6 +381,7 @@ namespace pos
         private void Usun(object sender, EventArgs e)
         {
             btUsun.Focus();
+            dgPozycje.EndEdit();
             // Only the grid changes; a saved draft is rewritten whole by Zapisz.
             pos.classes.grids.DeleteChecked<SqlAccess.pozycje>(dgPozycje, dgPozycje.Table, true);
             ReCount();

@@ -163,7 +163,7 @@ namespace pos.Tests
             Scan(p, "Chleb");
             Lines(p).Rows[2]["checkbox"] = true;
             Assert.Equal(1, App.Answer(DialogResult.Yes, () => Call(p, "Usun")));
-            Call(p, "Zapisz");
+            Assert.Equal(0, App.Answer(DialogResult.OK, () => Call(p, "Zapisz")));
             Assert.Equal(0, Lines(p).Rows.Count);
 
             Assert.True(SqlAccess.SelectFirst<SqlAccess.paragony>("nr = -1"));
@@ -216,7 +216,7 @@ namespace pos.Tests
             Scan(p, "Piwo");
             Scan(p, "RB10%X1");
             Assert.Equal(new[] { 1.25M, 1M, 1M }, Lines(p).AsEnumerable().Select(r => r.Field<decimal>("ilosc")));
-            Call(p, "Zapisz");
+            Assert.Equal(0, App.Answer(DialogResult.OK, () => Call(p, "Zapisz")));
 
             // the coupon takes 10% of 28,00; the package keeps its 0,50 and stays out of the rates
             Assert.True(SqlAccess.SelectFirst<SqlAccess.paragony>("nr = -1"));
