@@ -339,12 +339,12 @@ namespace pos.classes
             if (rabat < 0 || (rabatTyp == 0 ? rabat >= 100 : rabat > sum)) throw new Refused(13, "Błędny rabat: " + Kw(rabat));
             if (rabat > 0)
             {
-                decimal left = rabatTyp == 0 ? Math.Round(sum * rabat / 100, 2, MidpointRounding.AwayFromZero) : rabat;
-                o.lines.Add($"Rabat {(rabatTyp == 0 ? Kw(rabat) + "%" : "")} -{Kw(left)}");
+                decimal all = rabatTyp == 0 ? Math.Round(sum * rabat / 100, 2, MidpointRounding.AwayFromZero) : rabat, left = all;
+                o.lines.Add($"Rabat {(rabatTyp == 0 ? Kw(rabat) + "%" : "")} -{Kw(all)}");
                 int last = Array.FindLastIndex(t, v => v != 0);
                 for (int i = 0; i <= last; i++)
                 {
-                    decimal r = i == last ? left : Math.Round(left * t[i] / sum, 2, MidpointRounding.AwayFromZero);
+                    decimal r = i == last ? left : Math.Round(all * t[i] / sum, 2, MidpointRounding.AwayFromZero);
                     t[i] -= r;
                     left -= r;
                 }

@@ -86,6 +86,21 @@ namespace pos.Tests
         }
 
         [Fact]
+        public void DiscountOnTheWholeIsSharedOverTheRatesByTheirSums()
+        {
+            NewTill();
+            var t = new DataTable();
+            t.Columns.Add("id_vat", typeof(int)); t.Columns.Add("zw", typeof(int)); t.Columns.Add("brutto", typeof(decimal));
+            t.Columns.Add("pid_parag", typeof(int)); t.Columns.Add("pid", typeof(int));
+            konfig.Settings.elekroniczna = true; // End2: the receipt's rate totals come from the printer
+            bool ok = new receipt().PrintReceipt(Items(new object[] { "Kawa", 1, 23M, 1M, 10M }, new object[] { "Chleb", 2, 8M, 1M, 10M },
+                new object[] { "Mleko", 3, 5M, 1M, 10M }), 27M, 27M, 0, 0, 0, "", 0, 0, 3M, null, "", 0, t, 0, null, null);
+            konfig.Settings.elekroniczna = false;
+            Assert.True(ok);
+            Assert.Equal(new[] { 9M, 9M, 9M }, SqlAccess.Select<SqlAccess.totalizery>().Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["brutto"])));
+        }
+
+        [Fact]
         public void ItemOnAnUnusedVatSlotIsRefused()
         {
             NewTill();
