@@ -61,9 +61,12 @@ namespace pos.AppReports
                     continue;
                 }
 
-                // Column widths share the page's 730 in proportion to each column's longest text.
-                int[] len = dt.Columns.Cast<DataColumn>().Select(c => Math.Min(40, Math.Max(4, dt.AsEnumerable().Select(w => w[c].ToString().Length).DefaultIfEmpty(0).Max()))).ToArray();
-                print.Table t = new print.Table { heightTitle = 35, fontTitle = new Font("Arial", 9, FontStyle.Bold), x1Table = 60, y1Table = y };
+                // Column widths share the page's 730 in proportion to each column's longest text, at
+                // about 7 units a character of Arial 9 and 6 of margin; a table that needs more than
+                // the page's width gets a smaller font, so no text wraps in its row.
+                int[] len = dt.Columns.Cast<DataColumn>().Select(c => 6 + 7 * Math.Min(40, Math.Max(4, dt.AsEnumerable().Select(w => print.Table.Text(w[c]).Length).DefaultIfEmpty(0).Max()))).ToArray();
+                float size = Math.Max(5, Math.Min(9, 9F * 730 / len.Sum()));
+                print.Table t = new print.Table { heightTitle = 35, fontTitle = new Font("Arial", size, FontStyle.Bold), fontRow = new Font("Arial", size), x1Table = 60, y1Table = y };
                 for (int c = 0; c < len.Length; c++)
                 {
                     bool number = dt.Columns[c].DataType != typeof(string) && dt.Columns[c].DataType != typeof(DateTime);
@@ -74,7 +77,7 @@ namespace pos.AppReports
                 int from = 0;
                 while (true)
                 {
-                    int to = Math.Min(dt.Rows.Count, from + (pageEnd - t.y1Table - t.heightTitle) / print.Table.heightRow);
+                    int to = Math.Min(dt.Rows.Count, from + Math.Max(0, (pageEnd - t.y1Table - t.heightTitle) / print.Table.heightRow));
                     y = t.y1Table + t.heightTitle + t.FillRows(dt, from, to);
                     if (to >= dt.Rows.Count) break;
                     pr.Go(r);

@@ -78,6 +78,10 @@ namespace pos.classes
             /// </summary>
             public int heightTitle;
             public Font fontTitle;
+            /// <summary>
+            /// Font of the rows; null prints them in Arial 9.
+            /// </summary>
+            public Font fontRow;
             public int x1Table, y1Table;
             public List<TableColumn> columns = new List<TableColumn>();
             public List<string[]> rows = new List<string[]>();
@@ -98,7 +102,7 @@ namespace pos.classes
                 return rows.Count * heightRow;
             }
 
-            static string Text(object v)
+            internal static string Text(object v)
             {
                 if (v is decimal || v is double || v is float) return Convert.ToDecimal(v).ToString("#,0.00##");
                 if (v is DateTime d && d.TimeOfDay == TimeSpan.Zero) return d.ToShortDateString();
@@ -152,7 +156,7 @@ namespace pos.classes
                     if (t.heightTitle > 0)
                         Text(g, col.title, t.fontTitle ?? fontCell, col.titleAlign, new SquareCell(x, t.y1Table, col.width, t.heightTitle, 1));
                     for (int i = 0; i < t.rows.Count; i++)
-                        Text(g, t.rows[i][c], fontCell, col.cellAlign, new SquareCell(x, t.y1Table + t.heightTitle + i * Table.heightRow, col.width, Table.heightRow, 1));
+                        Text(g, t.rows[i][c], t.fontRow ?? fontCell, col.cellAlign, new SquareCell(x, t.y1Table + t.heightTitle + i * Table.heightRow, col.width, Table.heightRow, 1));
                     x += col.width;
                 }
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using Microsoft.Reporting.WinForms;
 using pos.AppReports;
@@ -85,6 +86,18 @@ namespace pos.Tests
             new Raport().PrintReport("pos.AppReports.Stany.rdlc", "SELECT brak FROM nic", "DataSet1_cennik", null);
 
             Assert.Contains("Brak danych - błąd odczytu", print.lastPage);
+        }
+
+        [Fact]
+        public void ReportTableStartingBelowThePageGoesOnTheNext()
+        {
+            // as the corrective invoice's tables: the first one fills the page
+            DataTable dt = new DataTable();
+            dt.Columns.Add("nazwa");
+            for (int i = 1; i <= 48; i++) dt.Rows.Add("Towar " + i);
+            new Raport().PrintReport("pos.AppReports.FK.rdlc", new Dictionary<string, DataTable> { { "", dt }, { "pozycje_vat", dt } }, "DataSet1_fv", null);
+
+            Assert.Contains("Towar 48", print.lastPage);
         }
     }
 }
