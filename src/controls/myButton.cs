@@ -150,6 +150,9 @@ namespace pos.controls
                     this.Size.Height - 6);
                 timer1.Enabled = true;
             }
+            // Mono keeps the mouse captured until the click handler returns, and many handlers
+            // wait in a DoEvents loop (Show1, Start(true)): released here, other windows get clicks.
+            if (sender is Control c) c.Capture = false;
             if(EnterOrClick != null)
                 EnterOrClick(sender, e);
         }

@@ -73,6 +73,8 @@ namespace pos.controls
 
         private void lbPytajnik_Click(object sender, EventArgs e)
         {
+            // As in myButton: the picking list waits in a DoEvents loop, so the capture goes first.
+            lbPytajnik.Capture = false;
             if (ClickPytajnik != null) ClickPytajnik(sender, e);
         }
 

@@ -94,22 +94,27 @@ namespace pos.Tests
         }
 
         /// <summary>
-        /// Presses Zapłata and, on the payment window it shows, Drukuj with the amount in cash;
-        /// returns how many message boxes came up.
+        /// Clicks Zapłata and, on the payment window it shows, Drukuj with the amount in cash;
+        /// returns how many message boxes came up. The click has the mouse captured, as under
+        /// Mono, and the payment window must get it back.
         /// </summary>
         static int Pay(Paragon p)
         {
+            var bt = Get<myButton>(p, "btZaplata");
+            bool captured = true;
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
                 var z = Application.OpenForms.OfType<Zaplata>().FirstOrDefault(f => f.Visible);
                 if (z == null) return;
                 t.Stop();
+                captured = bt.Capture;
                 Call(z, "Drukuj");
             };
             t.Start();
-            try { return App.Answer(DialogResult.OK, () => Call(p, "Zaplac")); }
-            finally { t.Dispose(); }
+            bt.Capture = true;
+            try { return App.Answer(DialogResult.OK, () => bt.myButton_Click(bt, EventArgs.Empty)); }
+            finally { t.Dispose(); Assert.False(captured); }
         }
 
         /// <summary>
