@@ -246,7 +246,9 @@ namespace pos.classes
                 string[] arrayCOMS = SerialPort.GetPortNames();
                 foreach (string s in arrayCOMS)
                 {
-                    // Under Mono the names are /dev/ttySn, which Windows calls COM n+1.
+                    // Under Mono the names are /dev/ttySn, which Windows calls COM n+1; other
+                    // devices (/dev/ttyUSBn, /dev/ttyACMn) have no COM number.
+                    if (s.StartsWith("/dev/") && !s.StartsWith("/dev/ttyS")) continue;
                     string n = s.StartsWith("/dev/ttyS") ? (Convert.ToInt32(s.Substring(9)) + 1).ToString() : s.Substring(3);
                     // A name that isn't "COM" plus a number, or a duplicate number, throws here
                     // and drops to the WMI lookup below.
