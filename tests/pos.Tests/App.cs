@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using pos.classes;
 using Xunit;
@@ -16,6 +17,14 @@ namespace pos.Tests
     public static class App
     {
         public static string Dir => Application.StartupPath;
+
+        const BindingFlags Own = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>A form's or screen's own field, as its handlers see it.</summary>
+        public static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Own).GetValue(o);
+
+        /// <summary>Runs a click handler (object sender, EventArgs e), as its button does.</summary>
+        public static void Click(object o, string handler) => o.GetType().GetMethod(handler, Own).Invoke(o, new object[] { null, null });
 
         public static void NewDatabase()
         {

@@ -27,7 +27,7 @@ namespace pos.Tests
             fd.EnterOrClick = (s, e) => picked = fd.pid;
             fd.findSource = new Dictionary<long, string> { { 7, "Chleb" }, { 8, "Chleb razowy" }, { 9, "Mleko" } };
             fd.Start();
-            var tb = (AutoCompleteTextbox)typeof(myFind).GetField("tbFind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd);
+            var tb = App.Field<AutoCompleteTextbox>(fd, "tbFind");
 
             tb.Text = "chl";
             Key(tb, "OnKeyDown", Keys.Down);

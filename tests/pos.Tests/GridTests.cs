@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using pos.classes;
 using pos.controls;
@@ -15,9 +14,6 @@ namespace pos.Tests
     /// </summary>
     public class GridTests
     {
-        static T Get<T>(object o, string field) =>
-            (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
         static (Form, Rabaty, myGrid) Screen(params string[] names)
         {
             App.NewDatabase();
@@ -33,7 +29,7 @@ namespace pos.Tests
             f.Show();
             r.Start(false);
             Application.DoEvents();
-            return (f, r, Get<myGrid>(r, "dgRabaty"));
+            return (f, r, App.Field<myGrid>(r, "dgRabaty"));
         }
 
         [Fact]
@@ -67,8 +63,7 @@ namespace pos.Tests
             var (f, r, dg) = Screen("A", "B", "C");
             dg.Rows[0].Cells["checkbox"].Value = true;
             dg.Rows[2].Cells["checkbox"].Value = true;
-            int shown = App.Answer(DialogResult.Yes, () =>
-                typeof(Rabaty).GetMethod("Usun", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(r, new object[] { null, null }));
+            int shown = App.Answer(DialogResult.Yes, () => App.Click(r, "Usun"));
             Assert.Equal(1, shown);
             Assert.Equal(new[] { "B" }, dg.Table.Select().Select(x => (string)x["nazwa"]));
             Assert.Equal(new[] { "B" }, SqlAccess.Select<SqlAccess.rabaty>().Select().Select(x => (string)x["nazwa"]));

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using pos.classes;
@@ -11,8 +10,7 @@ namespace pos.Tests
 {
     public class JpkTests
     {
-        static void Set(object form, string field, string text) =>
-            ((Control)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = text;
+        static void Set(object form, string field, string text) => App.Field<Control>(form, field).Text = text;
 
         static void SavePurchase(string nr, DateTime data)
         {
@@ -24,9 +22,9 @@ namespace pos.Tests
             Set(f, "tbNumer", nr);
             Set(f, "tbNetto", "100,00");
             Set(f, "tbVat", "23,00");
-            typeof(ZapiszJPK).GetField("tbDataWystawienia", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new DateTimePicker { Value = data });
-            typeof(ZapiszJPK).GetField("tbdata_wplywu", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new DateTimePicker { Value = data });
-            typeof(ZapiszJPK).GetMethod("btZapisz_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            App.Field<DateTimePicker>(f, "tbDataWystawienia").Value = data;
+            App.Field<DateTimePicker>(f, "tbdata_wplywu").Value = data;
+            App.Click(f, "btZapisz_Click");
         }
 
         [Fact]
@@ -74,12 +72,11 @@ namespace pos.Tests
             f.Show();
             rej.Start(false);
             Application.DoEvents();
-            var dg = (pos.controls.myGrid)typeof(RejestrJPK).GetField("dgZakupJPK", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(rej);
+            var dg = App.Field<pos.controls.myGrid>(rej, "dgZakupJPK");
             Assert.Equal("FZ/2", dg.GetValue("nr_dok"));
 
             dg.Rows[0].Cells["checkbox"].Value = true;
-            App.Answer(DialogResult.Yes, () =>
-                typeof(RejestrJPK).GetMethod("Usun", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rej, new object[] { null, null }));
+            App.Answer(DialogResult.Yes, () => App.Click(rej, "Usun"));
             Assert.Equal(0, dg.Rows.Count);
             Assert.Equal(0, Database.Instance.GetDTFromDB("SELECT * FROM vat_zakupu").Rows.Count);
             f.Close();

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using pos.classes;
@@ -12,9 +11,7 @@ namespace pos.Tests
 {
     public class ListsTests
     {
-        const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Own).GetValue(o);
 
         /// <summary>
         /// The screen shown in a window, as MainForm shows it in ppMain. dgCennik's layout asks
@@ -86,13 +83,13 @@ namespace pos.Tests
             // Dodaj's window, filled in and saved as the user would
             var f = new NowyTowar();
             f.Show1(c);
-            Field<Control>(f, "tbNazwa").Text = "Chleb wiejski";
-            Field<myTextBox>(f, "tbCena").Set(4.20M);
-            typeof(NowyTowar).GetMethod("Zapisz", Own).Invoke(f, new object[] { null, null });
+            App.Field<Control>(f, "tbNazwa").Text = "Chleb wiejski";
+            App.Field<myTextBox>(f, "tbCena").Set(4.20M);
+            App.Click(f, "Zapisz");
             int pid = f.pid;
             Assert.True(pid > 0);
 
-            var dg = Field<myGrid>(c, "dgCennik");
+            var dg = App.Field<myGrid>(c, "dgCennik");
             Assert.Equal("Chleb wiejski", Row(dg, pid).Cells["nazwa"].Value);
             Assert.Equal(0M, Convert.ToDecimal(Row(dg, pid).Cells["stan"].Value));
 
@@ -131,13 +128,13 @@ namespace pos.Tests
             // as NowyTowar picks a bottle's package
             Cennik c = Shown(new Cennik());
             c.onlyOpak = c.SelectMode = true;
-            var dg = Field<myGrid>(c, "dgCennik");
+            var dg = App.Field<myGrid>(c, "dgCennik");
             int listed = 0;
             Pick(c, () => c.Start(true), () =>
             {
                 listed = dg.Rows.Count;
                 Row(dg, pid[2]).Cells["checkbox"].Value = true;
-                Field<myButton>(c, "btWybierz").myButton_Click(null, null);
+                App.Field<myButton>(c, "btWybierz").myButton_Click(null, null);
             });
 
             Assert.Equal(2, listed);
@@ -155,13 +152,13 @@ namespace pos.Tests
             SqlAccess.Clear<SqlAccess.klienci>();
 
             Klienci k = Shown(new Klienci());
-            var dg = Field<myGrid>(k, "dgKlienci");
+            var dg = App.Field<myGrid>(k, "dgKlienci");
             k.selectMode = true;
             // the user chooses a row and presses Wybierz
             Pick(k, () => k.Start(true), () =>
             {
                 dg.CurrentCell = Row(dg, pid).Cells["nazwa"];
-                Field<myButton>(k, "btWybierz").myButton_Click(null, null);
+                App.Field<myButton>(k, "btWybierz").myButton_Click(null, null);
             });
 
             Assert.Equal(pid, k.pid);
@@ -179,12 +176,11 @@ namespace pos.Tests
             Klienci k = Shown(new Klienci());
             k.selectMode = false;
             k.Start(false);
-            var dg = Field<myGrid>(k, "dgKlienci");
+            var dg = App.Field<myGrid>(k, "dgKlienci");
 
             Row(dg, konfig.Settings.pidFirmyWklientach).Cells["checkbox"].Value = true;
             Row(dg, other).Cells["checkbox"].Value = true;
-            int shown = App.Answer(DialogResult.Yes, () =>
-                k.GetType().GetMethod("Usun", Own).Invoke(k, new object[] { null, null }));
+            int shown = App.Answer(DialogResult.Yes, () => App.Click(k, "Usun"));
             Assert.Equal(1, shown);
             Assert.Equal(2, SqlAccess.Select<SqlAccess.klienci>().Rows.Count);
             konfig.Settings.pidFirmyWklientach = 0;

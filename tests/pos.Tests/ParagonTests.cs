@@ -13,8 +13,6 @@ namespace pos.Tests
     public class ParagonTests
     {
         const BindingFlags Priv = BindingFlags.NonPublic | BindingFlags.Instance;
-        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Priv).GetValue(o);
-        static void Call(object o, string method) => o.GetType().GetMethod(method, Priv).Invoke(o, new object[] { null, null });
 
         /// <summary>
         /// A new database with the printer's rates, a unit and the price list: Chleb 4,20 and Masło 8,00
@@ -73,19 +71,19 @@ namespace pos.Tests
         /// </summary>
         static void Scan(Paragon p, string text)
         {
-            var fd = Get<myFind>(p, "fdTowar");
+            var fd = App.Field<myFind>(p, "fdTowar");
             fd.Text1 = text;
             typeof(myFind).GetMethod("tbFind_KeyDown", Priv).Invoke(fd, new object[] { null, new KeyEventArgs(Keys.Return) });
         }
 
-        static DataTable Lines(Paragon p) => Get<myGrid>(p, "dgPozycje").Table;
+        static DataTable Lines(Paragon p) => App.Field<myGrid>(p, "dgPozycje").Table;
 
         /// <summary>
         /// Types a quantity into a line's cell of the grid.
         /// </summary>
         static void Ilosc(Paragon p, int row, string text)
         {
-            var dg = Get<myGrid>(p, "dgPozycje");
+            var dg = App.Field<myGrid>(p, "dgPozycje");
             dg.CurrentCell = dg.Rows[row].Cells["ilosc"];
             // entering the cell starts its edit
             Assert.True(dg.IsCurrentCellInEditMode);
@@ -100,7 +98,7 @@ namespace pos.Tests
         /// </summary>
         static int Pay(Paragon p)
         {
-            var bt = Get<myButton>(p, "btZaplata");
+            var bt = App.Field<myButton>(p, "btZaplata");
             bool captured = true;
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
@@ -109,7 +107,7 @@ namespace pos.Tests
                 if (z == null) return;
                 t.Stop();
                 captured = bt.Capture;
-                Call(z, "Drukuj");
+                App.Click(z, "Drukuj");
             };
             t.Start();
             bt.Capture = true;
@@ -134,7 +132,7 @@ namespace pos.Tests
             Scan(p, "Chleb");
             Scan(p, "Masło");
             Ilosc(p, 0, "3");
-            Assert.Equal(19.80M, Get<myLabel>(p, "lbRazem").ToDecimal());
+            Assert.Equal(19.80M, App.Field<myLabel>(p, "lbRazem").ToDecimal());
             Assert.Equal(0, Pay(p));
             Assert.Equal(0, Lines(p).Rows.Count);
         }
@@ -167,8 +165,8 @@ namespace pos.Tests
             Ilosc(p, 0, "3");
             Scan(p, "Chleb");
             Lines(p).Rows[2]["checkbox"] = true;
-            Assert.Equal(1, App.Answer(DialogResult.Yes, () => Call(p, "Usun")));
-            Assert.Equal(0, App.Answer(DialogResult.OK, () => Call(p, "Zapisz")));
+            Assert.Equal(1, App.Answer(DialogResult.Yes, () => App.Click(p, "Usun")));
+            Assert.Equal(0, App.Answer(DialogResult.OK, () => App.Click(p, "Zapisz")));
             Assert.Equal(0, Lines(p).Rows.Count);
 
             Assert.True(SqlAccess.SelectFirst<SqlAccess.paragony>("nr = -1"));
@@ -178,14 +176,14 @@ namespace pos.Tests
             Assert.Equal(new[] { "Chleb", "Masło" }, dt.AsEnumerable().Select(r => r.Field<string>("nazwa")));
             Assert.Equal(3M, dt.Rows[0]["ilosc"]);
             Assert.Equal(7.20M, dt.Rows[1]["cena_po"]);
-            Assert.Equal(19.80M, Get<myLabel>(q, "lbRazem").ToDecimal());
-            Assert.True(Get<myFind>(q, "fdTowar").Enabled);
+            Assert.Equal(19.80M, App.Field<myLabel>(q, "lbRazem").ToDecimal());
+            Assert.True(App.Field<myFind>(q, "fdTowar").Enabled);
 
             // without the right to change receipts the draft is only shown
             Kasjer.PrawaKasjera.paragon = Kasjer.msNowy | Kasjer.msUsun;
             q = Open(SqlAccess.paragony.pid);
-            Assert.False(Get<myFind>(q, "fdTowar").Enabled);
-            Assert.False(Get<myButton>(q, "btZapisz").Enabled);
+            Assert.False(App.Field<myFind>(q, "fdTowar").Enabled);
+            Assert.False(App.Field<myButton>(q, "btZapisz").Enabled);
         }
     
         [Fact]
@@ -196,7 +194,7 @@ namespace pos.Tests
             var p = Open(SqlAccess.paragony.pid);
             Lines(p).Rows[0]["checkbox"] = true;
             Ilosc(p, 0, "2");
-            Assert.Equal(0, App.Answer(DialogResult.OK, () => Call(p, "Zwrot")));
+            Assert.Equal(0, App.Answer(DialogResult.OK, () => App.Click(p, "Zwrot")));
 
             Assert.True(SqlAccess.SelectFirst<SqlAccess.paragony>("fv = 2"));
             Assert.Equal(-8.40M, SqlAccess.paragony.wartosc);
@@ -221,7 +219,7 @@ namespace pos.Tests
             Scan(p, "Piwo");
             Scan(p, "RB10%X1");
             Assert.Equal(new[] { 1.25M, 1M, 1M }, Lines(p).AsEnumerable().Select(r => r.Field<decimal>("ilosc")));
-            Assert.Equal(0, App.Answer(DialogResult.OK, () => Call(p, "Zapisz")));
+            Assert.Equal(0, App.Answer(DialogResult.OK, () => App.Click(p, "Zapisz")));
 
             // the coupon takes 10% of 28,00; the package keeps its 0,50 and stays out of the rates
             Assert.True(SqlAccess.SelectFirst<SqlAccess.paragony>("nr = -1"));

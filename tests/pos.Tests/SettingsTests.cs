@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using pos.classes;
 using Xunit;
@@ -7,7 +6,6 @@ namespace pos.Tests
 {
     public class SettingsTests
     {
-        const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>
         /// The settings screen started on a shown form, as MainForm shows it in ppMain.
@@ -22,9 +20,8 @@ namespace pos.Tests
             return s;
         }
 
-        static void Set(settings s, string field, string text) => ((Control)typeof(settings).GetField(field, Own).GetValue(s)).Text = text;
+        static void Set(settings s, string field, string text) => App.Field<Control>(s, field).Text = text;
 
-        static void Click(settings s, string handler) => typeof(settings).GetMethod(handler, Own).Invoke(s, new object[] { null, null });
 
         [Fact]
         public void AutoDetectFindsThePrinterOnItsPortAndStoresIt()
@@ -48,7 +45,7 @@ namespace pos.Tests
             App.NewDatabase();
             var s = Open();
             Set(s, "tbNazwa", "Sklep u Ani");
-            Click(s, "Zapisz");
+            App.Click(s, "Zapisz");
             s.FindForm().Close();
 
             konfig.Settings.nazwa = "";
@@ -62,7 +59,7 @@ namespace pos.Tests
             App.NewDatabase();
             var s = Open();
             Set(s, "tbJM", "skrzynka");
-            Click(s, "DodajJM");
+            App.Click(s, "DodajJM");
             s.FindForm().Close();
 
             Assert.True(SqlAccess.SelectFirst<SqlAccess.jm>("nazwa = 'skrzynka'"));

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,8 +21,7 @@ namespace pos.Tests
             Control shown = null;
             Action<string> click = name =>
             {
-                App.Answer(DialogResult.Yes, () =>
-                    typeof(MainForm).GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m, new object[] { null, null }));
+                App.Answer(DialogResult.Yes, () => App.Click(m, name));
                 var visible = m.ppMain.Controls.Cast<Control>().Where(c => c.Visible).ToList();
                 Assert.Single(visible);
                 shown = visible[0];
