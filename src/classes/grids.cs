@@ -1758,6 +1758,8 @@ namespace pos.classes
         /// </summary>
         public static bool DeleteChecked<T>(myGrid dg, DataTable dt, bool onlyDt, List<Func<DataGridViewRow, bool>> NotAllow, List<Func<DataGridViewRow, string>> msgNoAllow, string table, string where)
         {
+            // The edit is ended first: under Mono a tick still being edited is not in the cell yet.
+            dg.EndEdit();
 
             // Ticked rows are read from the "checkbox" cell, so every grid passed here needs a
             // column with that name; InitGrid writes one as col1 for each layout. They are ordered
@@ -1823,6 +1825,12 @@ namespace pos.classes
             List<DataGridViewRow> rowsToDelete = new List<DataGridViewRow>();
             foreach (DataGridViewRow r in rows)
                 rowsToDelete.Add(r);
+            // Each row's pid and DataRowView are taken before any row goes, and the grid leaves its
+            // current cell: under Mono a delete can rebind the grid's rows, and a current cell on a
+            // deleted row stays behind and throws on the next click.
+            var pids = rowsToDelete.ToDictionary(r => r, r => dg.Columns.Contains("pid") ? r.Cells["pid"].Value : null);
+            var views = rowsToDelete.ToDictionary(r => r, r => r.DataBoundItem as DataRowView);
+            dg.CurrentCell = null;
 
             foreach (DataGridViewRow row in rowsToDelete)  //usuwam tylko czesci, ktore sa zaznaczone.
             {                
@@ -1833,7 +1841,7 @@ namespace pos.classes
                     int pid = 0;
                     try
                     {
-                        pid = Convert.ToInt32(row.Cells["pid"].Value);
+                        pid = Convert.ToInt32(pids[row]);
                     }
                     catch { }
 
@@ -1845,7 +1853,7 @@ namespace pos.classes
                     // next row.
                     // A bound row is deleted through its DataRowView, so its DataRow leaves the
                     // table as well (under Mono RemoveAt on a bound grid leaves it there).
-                    if (row.DataBoundItem is DataRowView drv) drv.Delete(); else dg.Rows.RemoveAt(rowIndex);
+                    if (views[row] != null) views[row].Delete(); else dg.Rows.RemoveAt(rowIndex);
                     // When onlyDt is true, or there is no positive pid, only the grid changes.
                     // This suits rows not yet saved.
                     if (!onlyDt && pid > 0)

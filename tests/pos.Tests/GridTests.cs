@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using pos.classes;
 using pos.controls;
@@ -68,6 +69,27 @@ namespace pos.Tests
             Assert.Equal(new[] { "B" }, dg.Table.Select().Select(x => (string)x["nazwa"]));
             Assert.Equal(new[] { "B" }, SqlAccess.Select<SqlAccess.rabaty>().Select().Select(x => (string)x["nazwa"]));
             Assert.Equal(1, dg.Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void DeleteCheckedLeavesTheGridFitForTheNextClickAndRefresh()
+        {
+            var (f, r, dg) = Screen("A", "B", "C");
+            // Row 1 is ticked; row 2's tick is still in the edit, with the current cell on it.
+            dg.Rows[1].Cells["checkbox"].Value = true;
+            dg.CurrentCell = dg.Rows[2].Cells["checkbox"];
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dg, new object[] { new DataGridViewCellEventArgs(0, 2) });
+            App.Answer(DialogResult.Yes, () => App.Click(r, "Usun"));
+            Assert.Equal(new[] { "A" }, dg.Rows.Cast<DataGridViewRow>().Select(x => (string)x.Cells["nazwa"].Value));
+
+            // The next click on a row, and a code added after the delete shows when the screen
+            // binds its list again.
+            dg.CurrentCell = dg.Rows[0].Cells["nazwa"];
+            SqlAccess.rabaty.nazwa = "D"; SqlAccess.rabaty.syg = "SD";
+            SqlAccess.Insert<SqlAccess.rabaty>();
+            r.GetType().GetMethod("RefreshGrid", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(r, null);
+            Assert.Equal(new[] { "A", "D" }, dg.Rows.Cast<DataGridViewRow>().Select(x => (string)x.Cells["nazwa"].Value));
             f.Close();
         }
     }
