@@ -426,11 +426,11 @@ namespace pos
                 {
                     controls.receiptRow receiptRow = new controls.receiptRow();
                     receiptRow.nazwa = dt.Rows[a]["nazwa"].ToString();
+                    receiptRow.mp = (int)dt.Rows[a]["mp"];
                     // Returns store negative quantities and amounts, and the preview shows their
                     // absolute values.
                     receiptRow.ilosc = typParag == TypParag.Zwroty ? Math.Abs((decimal)dt.Rows[a]["ilosc"]) : (decimal)dt.Rows[a]["ilosc"];
                     receiptRow.cena = (decimal)dt.Rows[a]["cena_po"];
-                    receiptRow.mp = (int)dt.Rows[a]["mp"];
                     receiptRow.Location = new Point(5, top);
                     top += receiptRow.Size.Height;
                     panelParagon.Controls.Add(receiptRow);

@@ -8,7 +8,7 @@ namespace pos.controls
 {
     public class receiptRow : UserControl
     {
-        public int mp;
+        public int mp { set { tbIlosc.AfterComma = value; } get { return tbIlosc.AfterComma; } }
         public bool rabat;
         public string nazwa { set { tbNazwa.Text = value; } get { return tbNazwa.Text; } }
         /// <summary>
@@ -27,7 +27,6 @@ namespace pos.controls
         public receiptRow()
         {
             InitializeComponent();
-            tbIlosc.AfterComma = mp;
         }
 
         protected override void Dispose(bool disposing)

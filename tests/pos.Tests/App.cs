@@ -62,7 +62,8 @@ namespace pos.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                 {
                     shown++;
-                    var b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == answer);
+                    // Mono's message box buttons carry no DialogResult, only their text.
+                    var b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == answer || x.Text == answer.ToString());
                     if (b != null) b.PerformClick(); else f.Close();
                 }
             };

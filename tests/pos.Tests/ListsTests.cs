@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -50,6 +52,39 @@ namespace pos.Tests
 
         static DataGridViewRow Row(DataGridView dg, int pid) =>
             dg.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["pid"].Value) == pid);
+
+        static string Journal => Path.Combine(App.Dir, "fiskalPrint.journal.txt");
+
+        /// <summary>A new till with a new printer and a cashier logged in.</summary>
+        static void NewTill()
+        {
+            App.NewDatabase();
+            File.Delete(Path.Combine(App.Dir, "fiskalPrint.state.xml"));
+            File.Delete(Journal);
+            Assert.True(system.IfVatExist());
+            login.pid = login.CashierNumber = login.ShiftNumber = 1;
+        }
+
+        /// <summary>Sells one receipt of the lines (name, quantity, price, mp) at 23% and returns its pid.</summary>
+        static int Sell(params object[][] lines)
+        {
+            var dt = new DataTable();
+            foreach (var c in new[] { "id", "rabat_typ", "id_vat", "vat_zw", "pid_towaru", "usluga", "pid_powiazany", "mp", "pid" })
+                dt.Columns.Add(c, typeof(int));
+            foreach (var c in new[] { "ilosc", "cena", "cena_po", "rabat", "vat", "cena_zak", "cena_po_wszystkich_rab" })
+                dt.Columns.Add(c, typeof(decimal));
+            foreach (var c in new[] { "nazwa", "jm", "nazwa2", "info", "ean", "pkwiu" })
+                dt.Columns.Add(c, typeof(string));
+            decimal total = 0;
+            foreach (var l in lines)
+            {
+                dt.Rows.Add(0, 0, 1, 0, dt.Rows.Count + 1, 0, 0, l[3], dt.Rows.Count + 1, l[1], l[2], l[2], 0M, 23M, 0M, l[2], l[0], "szt", "", "", "", "");
+                total += Math.Round((decimal)l[1] * (decimal)l[2], 2);
+            }
+            Assert.True(new receipt().PrintReceipt(dt, total, total, 0, 0, 0, "", 0, 0, 0, null, "", 0, null, 0, null, null));
+            SqlAccess.SelectLast<SqlAccess.paragony>();
+            return SqlAccess.paragony.pid;
+        }
 
         /// <summary>
         /// Starts a blocked pick and runs the user's steps inside its wait; a stuck wait ends after
@@ -184,6 +219,81 @@ namespace pos.Tests
             Assert.Equal(1, shown);
             Assert.Equal(2, SqlAccess.Select<SqlAccess.klienci>().Rows.Count);
             konfig.Settings.pidFirmyWklientach = 0;
+        }
+
+        [Fact]
+        public void ReprintOfTheSelectedReceiptCopiesThatReceipt()
+        {
+            NewTill();
+            int first = Sell(new object[] { "Chleb", 1M, 3.50M, 0 });
+            Sell(new object[] { "Mleko", 2M, 2.10M, 0 });
+            int draft = Sell(new object[] { "Kawa", 1M, 19.99M, 0 });
+            SqlAccess.paragony.wydrukowany = 0; // as a draft, drawn in its own colour
+            SqlAccess.Update<SqlAccess.paragony>();
+
+            Paragony p = Shown(new Paragony());
+            p.Start(Paragony.TypParag.Paragony);
+            var dg = App.Field<myGrid>(p, "dgParagony");
+            dg.ClearSelection();
+            Row(dg, first).Selected = true;
+            // the list repaints behind the question "Czy drukować na drukarce fiskalnej?"
+            Assert.Equal(1, App.Answer(DialogResult.Yes, () => App.Click(p, "Drukuj")));
+
+            Assert.Equal(new[] { "10001" }, File.ReadAllLines(Journal).Select(l => l.Split(';')).Where(l => l[1] == "KOPIA").Select(l => l[2]).Distinct());
+            Assert.Equal(Theme.Colors.ExtraStatus.Fore, Row(dg, draft).DefaultCellStyle.ForeColor);
+            Assert.Equal(Color.Empty, Row(dg, first).DefaultCellStyle.ForeColor);
+        }
+
+        [Fact]
+        public void ReceiptPreviewShowsAWeighedQuantityWithItsDecimals()
+        {
+            NewTill();
+            Sell(new object[] { "Ser żółty", 0.400M, 39.90M, 3 });
+
+            Paragony p = Shown(new Paragony());
+            p.Start(Paragony.TypParag.Paragony);
+            var row = App.Field<Panel>(p, "panelParagon").Controls.OfType<receiptRow>().Single();
+            Assert.Equal("0,400", App.Field<myLabel>(row, "tbIlosc").Text);
+            Assert.Equal("15,96", App.Field<myLabel>(row, "tbWartosc").Text);
+        }
+
+        [Fact]
+        public void CorrectionOfAQuantityAndAPriceIsSavedWithTheDifference()
+        {
+            NewTill();
+            int fv = Sell(new object[] { "Chleb", 2M, 3.50M, 0 }, new object[] { "Kawa", 1M, 19.99M, 0 });
+            SqlAccess.SelectFirst<SqlAccess.paragony>("pid = " + fv);
+            SqlAccess.paragony.nr_fv = 1;
+            SqlAccess.paragony.pid_klienta = Customer("Piekarnia Kłos");
+            SqlAccess.Update<SqlAccess.paragony>();
+
+            var f = Shown(new CorrectiveInvoiceForm { pid = fv });
+            var dg = App.Field<myGrid>(f, "dgFK");
+            Exception err = null;
+            f.BeginInvoke((Action)(() =>
+            {
+                try
+                {
+                    // the user clicks a cell of "Winno być", types the new value and goes on
+                    foreach (var (col, row, text) in new[] { ("ilosc", 0, "1"), ("cena_po", 1, "17,99") })
+                    {
+                        dg.CurrentCell = dg[col, row];
+                        dg.BeginEdit(true);
+                        dg.EditingControl.Text = text;
+                    }
+                    App.Click(f, "Drukuj");
+                }
+                catch (Exception e) { err = e; App.Click(f, "Anuluj"); }
+            }));
+            f.Start();
+            Assert.Null(err);
+
+            Assert.True(SqlAccess.SelectFirst<SqlAccess.paragony>("pid_fv = " + fv));
+            Assert.Equal(4, SqlAccess.paragony.fv);
+            Assert.Equal(-5.50M, SqlAccess.paragony.wartosc); // 1 x 3,50 + 17,99 - (7,00 + 19,99)
+            var lines = SqlAccess.Select<SqlAccess.pozycje>("id = " + SqlAccess.paragony.pid).Rows.Cast<DataRow>()
+                .Select(r => ((decimal)r["ilosc"], (decimal)r["cena_po"]));
+            Assert.Equal(new[] { (-1M, 3.50M), (0M, 17.99M) }, lines);
         }
     }
 }
