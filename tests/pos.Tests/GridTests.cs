@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -68,6 +70,34 @@ namespace pos.Tests
             Assert.Equal(new[] { "B" }, dg.Table.Select().Select(x => (string)x["nazwa"]));
             Assert.Equal(new[] { "B" }, SqlAccess.Select<SqlAccess.rabaty>().Select().Select(x => (string)x["nazwa"]));
             Assert.Equal(1, dg.Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void ASecondLayoutOverBoundRowsPaintsWithDokumentsFormat()
+        {
+            // As Dokument.Start does: the RW's rows are still bound when the KR's layout is
+            // applied, then the KR's rows are bound; Format reads the row's "mp", as Dokument's.
+            var t = new DataTable();
+            foreach (string c in "checkbox nazwa jm pid stara ilosc cena_zak marza cena mp vat".Split())
+                t.Columns.Add(c, c == "checkbox" || c == "nazwa" || c == "jm" ? typeof(string) : typeof(decimal));
+            for (int i = 0; i < 3; i++) t.Rows.Add("false", "T" + i, "szt", i, 1, 2, 3, 4, 5, 3, 23);
+            var f = new Form { Width = 800, Height = 600 };
+            var dg = new myGrid { Dock = DockStyle.Fill };
+            dg.Format = (col, row) => dg.Columns[col].Name == "ilosc" || dg.Columns[col].Name == "stara" ? "N" + dg["mp", row].Value : null;
+            f.Controls.Add(dg);
+            f.Show();
+            var bmp = new Bitmap(800, 600);
+            foreach (string n in new[] { "dgPozRW", "dgPozKR" })
+            {
+                dg.Name = n;
+                typeof(myGrid).Assembly.GetType("pos.classes.grids").GetMethod("InitGrid").Invoke(null, new object[] { dg });
+                dg.Start(0);
+                dg.DataSource = dg.Table = t.Copy();
+                dg.DrawToBitmap(bmp, dg.ClientRectangle);
+            }
+            Assert.False(dg.IsDisposed);
+            Assert.Equal("2,000", dg["ilosc", 0].FormattedValue);
             f.Close();
         }
     }
