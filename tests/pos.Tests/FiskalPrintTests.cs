@@ -9,13 +9,13 @@ namespace pos.Tests
 {
     public class FiskalPrintTests
     {
-        static string Journal => Path.Combine(App.Dir, "fiskalPrint.journal.txt");
+        internal static string Journal => Path.Combine(App.Dir, "fiskalPrint.journal.txt");
 
         /// <summary>
         /// A new install with a new printer: the program's VAT table is read from the printer, a
         /// cashier is logged in.
         /// </summary>
-        static void NewTill()
+        internal static void NewTill()
         {
             App.NewDatabase();
             File.Delete(Path.Combine(App.Dir, "fiskalPrint.state.xml"));
@@ -26,7 +26,7 @@ namespace pos.Tests
             login.ShiftNumber = 1;
         }
 
-        static DataTable Items(params object[][] rows)
+        internal static DataTable Items(params object[][] rows)
         {
             var dt = new DataTable();
             foreach (var c in new[] { "id", "rabat_typ", "id_vat", "vat_zw", "pid_towaru", "usluga", "pid_powiazany", "mp", "pid" })

@@ -53,33 +53,15 @@ namespace pos.Tests
         static DataGridViewRow Row(DataGridView dg, int pid) =>
             dg.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["pid"].Value) == pid);
 
-        static string Journal => Path.Combine(App.Dir, "fiskalPrint.journal.txt");
-
-        /// <summary>A new till with a new printer and a cashier logged in.</summary>
-        static void NewTill()
-        {
-            App.NewDatabase();
-            File.Delete(Path.Combine(App.Dir, "fiskalPrint.state.xml"));
-            File.Delete(Journal);
-            Assert.True(system.IfVatExist());
-            login.pid = login.CashierNumber = login.ShiftNumber = 1;
-        }
-
         /// <summary>Sells one receipt of the lines (name, quantity, price, mp) at 23% and returns its pid.</summary>
         static int Sell(params object[][] lines)
         {
-            var dt = new DataTable();
-            foreach (var c in new[] { "id", "rabat_typ", "id_vat", "vat_zw", "pid_towaru", "usluga", "pid_powiazany", "mp", "pid" })
-                dt.Columns.Add(c, typeof(int));
-            foreach (var c in new[] { "ilosc", "cena", "cena_po", "rabat", "vat", "cena_zak", "cena_po_wszystkich_rab" })
-                dt.Columns.Add(c, typeof(decimal));
-            foreach (var c in new[] { "nazwa", "jm", "nazwa2", "info", "ean", "pkwiu" })
-                dt.Columns.Add(c, typeof(string));
+            var dt = FiskalPrintTests.Items(lines.Select(l => new[] { l[0], 1, 23M, l[1], l[2] }).ToArray());
             decimal total = 0;
-            foreach (var l in lines)
+            for (int i = 0; i < lines.Length; i++)
             {
-                dt.Rows.Add(0, 0, 1, 0, dt.Rows.Count + 1, 0, 0, l[3], dt.Rows.Count + 1, l[1], l[2], l[2], 0M, 23M, 0M, l[2], l[0], "szt", "", "", "", "");
-                total += Math.Round((decimal)l[1] * (decimal)l[2], 2);
+                dt.Rows[i]["mp"] = lines[i][3];
+                total += Math.Round((decimal)lines[i][1] * (decimal)lines[i][2], 2);
             }
             Assert.True(new receipt().PrintReceipt(dt, total, total, 0, 0, 0, "", 0, 0, 0, null, "", 0, null, 0, null, null));
             SqlAccess.SelectLast<SqlAccess.paragony>();
@@ -224,7 +206,7 @@ namespace pos.Tests
         [Fact]
         public void ReprintOfTheSelectedReceiptCopiesThatReceipt()
         {
-            NewTill();
+            FiskalPrintTests.NewTill();
             int first = Sell(new object[] { "Chleb", 1M, 3.50M, 0 });
             Sell(new object[] { "Mleko", 2M, 2.10M, 0 });
             int draft = Sell(new object[] { "Kawa", 1M, 19.99M, 0 });
@@ -239,7 +221,7 @@ namespace pos.Tests
             // the list repaints behind the question "Czy drukować na drukarce fiskalnej?"
             Assert.Equal(1, App.Answer(DialogResult.Yes, () => App.Click(p, "Drukuj")));
 
-            Assert.Equal(new[] { "10001" }, File.ReadAllLines(Journal).Select(l => l.Split(';')).Where(l => l[1] == "KOPIA").Select(l => l[2]).Distinct());
+            Assert.Equal(new[] { "10001" }, File.ReadAllLines(FiskalPrintTests.Journal).Select(l => l.Split(';')).Where(l => l[1] == "KOPIA").Select(l => l[2]).Distinct());
             Assert.Equal(Theme.Colors.ExtraStatus.Fore, Row(dg, draft).DefaultCellStyle.ForeColor);
             Assert.Equal(Color.Empty, Row(dg, first).DefaultCellStyle.ForeColor);
         }
@@ -247,7 +229,7 @@ namespace pos.Tests
         [Fact]
         public void ReceiptPreviewShowsAWeighedQuantityWithItsDecimals()
         {
-            NewTill();
+            FiskalPrintTests.NewTill();
             Sell(new object[] { "Ser żółty", 0.400M, 39.90M, 3 });
 
             Paragony p = Shown(new Paragony());
@@ -260,7 +242,7 @@ namespace pos.Tests
         [Fact]
         public void CorrectionOfAQuantityAndAPriceIsSavedWithTheDifference()
         {
-            NewTill();
+            FiskalPrintTests.NewTill();
             int fv = Sell(new object[] { "Chleb", 2M, 3.50M, 0 }, new object[] { "Kawa", 1M, 19.99M, 0 });
             SqlAccess.SelectFirst<SqlAccess.paragony>("pid = " + fv);
             SqlAccess.paragony.nr_fv = 1;
