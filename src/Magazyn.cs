@@ -93,7 +93,7 @@ namespace pos
                     {
                         konfig.Settings.pidFirmyWklientach = f.pid;
                         konfig.Save(new { konfig.Settings.pidFirmyWklientach });
-                        SqlAccess.SelectFirst<SqlAccess.klienci>();
+                        SqlAccess.SelectFirst<SqlAccess.klienci>("pid = " + f.pid);
                         konfig.Settings.nazwa = SqlAccess.klienci.nazwa;
                         konfig.Settings.kod = SqlAccess.klienci.kod;
                         konfig.Settings.miasto = SqlAccess.klienci.miasto;

@@ -146,6 +146,8 @@ namespace pos.classes
             SqlAccess.paragony.pid_rabatu = pidRabatEan;
             SqlAccess.paragony.pid_klienta = pid_klienta;
             SqlAccess.paragony.fv = pid_klienta == 0 ? 0 : 1;
+            if (pid_klienta > 0 && SqlAccess.SelectFirst<SqlAccess.klienci>("pid = " + pid_klienta))
+                SqlAccess.paragony.nip = SqlAccess.klienci.nip;
             // A saved receipt becomes an invoice only when a number is passed: nr moves to nr_fv
             // and nr is set to 0.
             if (pid_klienta > 0 && nr > 0)

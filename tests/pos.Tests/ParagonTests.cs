@@ -187,6 +187,32 @@ namespace pos.Tests
         }
     
         [Fact]
+        public void DraftFinishedAsAnInvoiceKeepsTheBuyersNip()
+        {
+            Shop();
+            SqlAccess.Clear<SqlAccess.klienci>();
+            SqlAccess.klienci.nazwa = "Odbiorca SA";
+            SqlAccess.klienci.nip = "7740001454";
+            SqlAccess.Insert<SqlAccess.klienci>();
+            SqlAccess.SelectLast<SqlAccess.klienci>();
+            var klient = new receipt.Klient { pid = SqlAccess.klienci.pid, nip = SqlAccess.klienci.nip };
+            var p = Open(0);
+            Scan(p, "Chleb");
+            App.Answer(DialogResult.OK, () => App.Click(p, "Zapisz"));
+            Assert.True(SqlAccess.SelectFirst<SqlAccess.paragony>("nr = -1"));
+            int pid = SqlAccess.paragony.pid;
+
+            // as Zaplata's Drukuj finishes the reopened draft for the chosen customer
+            var q = Open(pid);
+            var args = new object[1];
+            decimal razem = (decimal)typeof(Paragon).GetMethod("Razem", Priv).Invoke(q, args);
+            Assert.True(new receipt().PrintReceipt(Lines(q), razem, razem, 0, 0, 0, "", 0, 0, 0, null, "", pid, (DataTable)args[0], 0, klient, ""));
+            SqlAccess.SelectFirst<SqlAccess.paragony>("pid = " + pid);
+            Assert.Equal(1, SqlAccess.paragony.fv);
+            Assert.Equal("7740001454", SqlAccess.paragony.nip);
+        }
+
+        [Fact]
         public void ReturnOfOneLineMakesAReturnDocument()
         {
             Sale();

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using pos.classes;
 using Xunit;
 
 namespace pos.Tests
@@ -38,6 +39,42 @@ namespace pos.Tests
             pos.classes.konfig.Settings.nazwa = "Sklep";
             App.Answer(DialogResult.Yes, () => m.ClickMagazyn(null, null));
             Assert.True(m.magazyn.Visible);
+            m.Close();
+        }
+
+        /// <summary>
+        /// Magazyn's first start with a customer already in Klienci and no company data: the
+        /// company typed into the Klient window it opens becomes the seller in the settings.
+        /// </summary>
+        [Fact]
+        public void MagazynTakesTheCompanyTypedAtItsFirstStart()
+        {
+            App.NewDatabase();
+            SqlAccess.Clear<SqlAccess.klienci>();
+            SqlAccess.klienci.nazwa = "Odbiorca SA";
+            SqlAccess.klienci.nip = "7740001454";
+            SqlAccess.Insert<SqlAccess.klienci>();
+            var m = new MainForm();
+            m.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), m, "main_Load");
+            m.Show();
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var k = Application.OpenForms.OfType<Klient>().FirstOrDefault(f => f.Visible);
+                if (k == null) return;
+                t.Stop();
+                App.Field<Control>(k, "tbNazwa").Text = "Sklep";
+                App.Field<Control>(k, "tbKod").Text = "00-001";
+                App.Field<Control>(k, "tbMiasto").Text = "Kraków";
+                App.Field<Control>(k, "tbUlica").Text = "Polna 5";
+                App.Field<Control>(k, "tbNip").Text = "1234563218";
+                App.Click(k, "Zapisz");
+            };
+            t.Start();
+            try { App.Answer(DialogResult.OK, () => m.ClickMagazyn(null, null)); }
+            finally { t.Dispose(); }
+            Assert.Equal("Sklep", konfig.Settings.nazwa);
+            Assert.Equal("1234563218", konfig.Settings.nip);
             m.Close();
         }
     }
