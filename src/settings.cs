@@ -225,7 +225,7 @@ namespace pos
 
         private void RefreshVat()
         {
-            dgVat.DataSource = SqlAccess.Select<SqlAccess.VatRate>("id AS Nr, CASE zw WHEN 1 THEN 'ZW' ELSE wartosc END AS Stawka", null, "id", null);
+            dgVat.DataSource = SqlAccess.Select<SqlAccess.VatRate>("id AS Nr, CASE zw WHEN 1 THEN 'ZW' ELSE CAST(wartosc AS TEXT) END AS Stawka", null, "id", null);
         }
 
         private void CzytajVat(object sender, EventArgs e)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using pos.classes;
 using Xunit;
@@ -63,6 +64,17 @@ namespace pos.Tests
             s.FindForm().Close();
 
             Assert.True(SqlAccess.SelectFirst<SqlAccess.jm>("nazwa = 'skrzynka'"));
+        }
+
+        [Fact]
+        public void VatTableShowsTheRatesReadFromThePrinterWithZW()
+        {
+            FiskalPrintTests.NewTill();
+            var s = Open();
+            App.Click(s, "CzytajVat");
+            var rows = App.Field<DataGridView>(s, "dgVat").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Stawka"].Value.ToString()).ToList();
+            s.FindForm().Close();
+            Assert.Equal(new[] { "23", "8", "5", "0", "ZW" }, rows);
         }
     }
 }
