@@ -161,8 +161,8 @@ namespace pos.classes
             SQL = SQL + ");";
             SQLCmd(SQL);
             SQL = @"CREATE TABLE kasjerzy ( ";
-            SQL = SQL + "[nr] int, ";
-            SQL = SQL + "[pin] varchar(20), ";
+            SQL = SQL + "[nr] int UNIQUE, ";
+            SQL = SQL + "[pin] varchar(20) UNIQUE, ";
             SQL = SQL + "[nazwa] varchar(50), ";
             SQL = SQL + "[bo] numeric(18,2), ";
             SQL = SQL + "[otwarta] int, ";

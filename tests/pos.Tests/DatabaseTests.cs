@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 using pos.classes;
 using Xunit;
 
@@ -57,6 +58,23 @@ namespace pos.Tests
             Assert.Equal(1, SqlAccess.Select<SqlAccess.konfig>("nazwa = 'miasto'").Rows.Count);
             konfig.Save(new { konfig.Settings.miasto });
             Assert.Equal(1, SqlAccess.Select<SqlAccess.konfig>("nazwa = 'miasto'").Rows.Count);
+        }
+
+        [Fact]
+        public void CashierEditorRefusesATakenNumberAndATakenPin()
+        {
+            App.NewDatabase();
+            int shown = 0;
+            foreach (var (nr, pin) in new[] { (1, "1234"), (1, "5678"), (2, "1234"), (2, "5678") })
+            {
+                var k = new Kasjer();
+                App.Field<Control>(k, "tbNazwa").Text = "Kasjer " + nr;
+                App.Field<pos.controls.myTextBox>(k, "tbNumer").Set(nr);
+                App.Field<Control>(k, "tbPin").Text = pin;
+                shown += App.Answer(DialogResult.OK, () => App.Click(k, "Zapisz"));
+            }
+            Assert.Equal(2, shown);
+            Assert.Equal(2, SqlAccess.Select<SqlAccess.kasjerzy>().Rows.Count);
         }
     }
 }
