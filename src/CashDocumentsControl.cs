@@ -108,12 +108,12 @@ namespace pos
                         break;
                     case "KP":
 
-                        p.RaportKP((int)dr.Cells["nr_zmiany"].Value, (decimal)dr.Cells["kwota"].Value, dr.Cells["tytul"].Value.ToString(),
+                        p.RaportKP((int)dr.Cells["nr"].Value, (decimal)dr.Cells["kwota"].Value, dr.Cells["tytul"].Value.ToString(),
                             dr.Cells["nazwa"].Value.ToString(), (DateTime)dr.Cells["data"].Value);
                         break;
                     case "KW":
 
-                        p.RaportKW((int)dr.Cells["nr_zmiany"].Value, (decimal)dr.Cells["kwota"].Value, dr.Cells["tytul"].Value.ToString(),
+                        p.RaportKW((int)dr.Cells["nr"].Value, (decimal)dr.Cells["kwota"].Value, dr.Cells["tytul"].Value.ToString(),
                             dr.Cells["nazwa"].Value.ToString(), (DateTime)dr.Cells["data"].Value);
                         break;
                     default:

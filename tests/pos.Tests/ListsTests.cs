@@ -277,5 +277,31 @@ namespace pos.Tests
                 .Select(r => ((decimal)r["ilosc"], (decimal)r["cena_po"]));
             Assert.Equal(new[] { (-1M, 3.50M), (0M, 17.99M) }, lines);
         }
+
+        [Fact]
+        public void ReprintOfAKPOrKWCarriesItsOwnNumber()
+        {
+            FiskalPrintTests.NewTill();
+            SqlAccess.Clear<SqlAccess.kasjerzy>();
+            SqlAccess.kasjerzy.nazwa = "Szef"; SqlAccess.kasjerzy.nr = 1;
+            SqlAccess.Insert<SqlAccess.kasjerzy>();
+            for (int nr = 1; nr <= 3; nr++) // KP 1 and 2, KW 3, all of shift 1
+            {
+                SqlAccess.NumberSequence.nr = nr; SqlAccess.NumberSequence.typ = nr < 3 ? 1 : 2; SqlAccess.NumberSequence.data = DateTime.Now;
+                SqlAccess.NumberSequence.kwota = 10; SqlAccess.NumberSequence.pid_kasjera = 1; SqlAccess.NumberSequence.nr_zmiany = 1;
+                SqlAccess.Insert<SqlAccess.NumberSequence>();
+            }
+
+            var c = Shown(new CashDocumentsControl());
+            c.Start();
+            var dg = App.Field<myGrid>(c, "dgKPiKW");
+            foreach (int pid in new[] { 2, 3 })
+            {
+                dg.ClearSelection();
+                Row(dg, pid).Selected = true;
+                App.Click(c, "Drukuj");
+            }
+            Assert.Equal(new[] { "KP;2", "KW;3" }, File.ReadAllLines(FiskalPrintTests.Journal).Select(l => l.Split(';')).Where(l => l[1] == "KP" || l[1] == "KW").Select(l => l[1] + ";" + l[2]).Distinct());
+        }
     }
 }
