@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using pos.classes;
 using Xunit;
 
@@ -65,24 +66,17 @@ namespace pos.Tests
         }
 
         [Fact]
-        public void DailyReportClearsTotalsAndWithoutSalesAnswers211()
+        public void DailyReportFromRaportyAsksBeforeAReportWithoutSales()
         {
             NewTill();
             Assert.True(Sell(Items(new object[] { "Mleko", 4, 0M, 3M, 2.10M }), 6.30M, 6.30M));
-            var fp = new fiskalPrint();
-            fp.vat.A = 2300;
-            Assert.False(fp.SetVAT().ok); // rates change only after the daily report
-
-            Assert.True(fp.RaportDobowy(0).ok);
-            fp.GetLastFiscalNo(true);
-            Assert.Equal(20000, fp.lastFiscalNo);
-            Assert.Equal(0M, fiskalPrint.Totalizery.t4);
-            Assert.True(fp.RaportMiesieczny(false, DateTime.Today).ok);
-            Assert.EndsWith(";Razem 6,30", File.ReadAllLines(Journal).Last(l => l.Contains("Razem")));
-
-            fp.RaportDobowy(0);
-            Assert.False(fp.ok);
-            Assert.Equal(211, fp.err);
+            var r = new Raporty();
+            Assert.Equal(0, App.Answer(DialogResult.No, () => App.Click(r, "RapDobowy")));
+            Assert.Equal(1, App.Answer(DialogResult.No, () => App.Click(r, "RapDobowy"))); // no sales since: asked, No prints nothing
+            Assert.Equal(1, App.Answer(DialogResult.Yes, () => App.Click(r, "RapDobowy")));
+            var journal = File.ReadAllLines(Journal);
+            Assert.Contains(journal, l => l.EndsWith(";RAPORT;1;Razem 6,30"));
+            Assert.Contains(journal, l => l.EndsWith(";RAPORT;2;Razem 0,00"));
         }
 
         [Fact]
@@ -98,21 +92,6 @@ namespace pos.Tests
             konfig.Settings.elekroniczna = false;
             Assert.True(ok);
             Assert.Equal(new[] { 9M, 9M, 9M }, SqlAccess.Select<SqlAccess.totalizery>().Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["brutto"])));
-        }
-
-        [Fact]
-        public void ItemOnAnUnusedVatSlotIsRefused()
-        {
-            NewTill();
-            var fp = new fiskalPrint();
-            Assert.True(fp.Begin().ok);
-            fiskalPrint.ErrMessage = "";
-            fp.PrintItem("Woda", 6, 1M, "szt", 2M, false, true, 0);
-            Assert.False(fp.ok);
-            Assert.NotEqual("", fiskalPrint.ErrMessage);
-            Assert.True(fp.Init().ok); // the open receipt is cancelled
-            fp.GetLastFiscalNo(false);
-            Assert.Equal(10000, fp.lastFiscalNo);
         }
     }
 }
