@@ -28,6 +28,7 @@ namespace pos.controls
 
         private ListBox listBox = new ListBox();
         private bool picking;
+        private bool returnDown;
 
         public AutoCompleteTextbox()
         {
@@ -101,7 +102,19 @@ namespace pos.controls
             }
             if (e.KeyCode == Keys.Return)
                 Enter1();
+            returnDown = e.KeyCode == Keys.Return;
             base.OnKeyDown(e);
+        }
+
+        /// <summary>
+        /// Only the release of an Enter pressed in the box reaches the owner (myFind searches on it):
+        /// an Enter pressed elsewhere, such as the grid's that moves the focus here, is not repeated.
+        /// </summary>
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && !returnDown) return;
+            returnDown = false;
+            base.OnKeyUp(e);
         }
 
         protected override void OnLeave(EventArgs e)

@@ -13,7 +13,7 @@ namespace pos.Tests
     /// </summary>
     public class FindTests
     {
-        static void Key(Control c, string method, Keys k) =>
+        internal static void Key(Control c, string method, Keys k) =>
             c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(k) });
 
         [Fact]

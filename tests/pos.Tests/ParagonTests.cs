@@ -187,6 +187,26 @@ namespace pos.Tests
         }
     
         [Fact]
+        public void EnterAfterAQuantityDoesNotAddTheScannedItemAgain()
+        {
+            Shop();
+            var p = Open(0);
+            var tb = App.Field<AutoCompleteTextbox>(App.Field<myFind>(p, "fdTowar"), "tbFind");
+            foreach (string ean in new[] { "5900000000011", "5900000000028" })
+            {
+                tb.Text = ean;
+                FindTests.Key(tb, "OnKeyDown", Keys.Return);
+                FindTests.Key(tb, "OnKeyUp", Keys.Return);
+            }
+            Ilosc(p, 0, "3");
+            // Enter in the grid moves the focus to the find box, which gets the key's release
+            Assert.False(App.Field<myGrid>(p, "dgPozycje").keyEnter());
+            FindTests.Key(tb, "OnKeyUp", Keys.Return);
+            Assert.Equal(2, Lines(p).Rows.Count);
+            Assert.Equal(19.80M, App.Field<myLabel>(p, "lbRazem").ToDecimal());
+        }
+
+        [Fact]
         public void ReturnOfOneLineMakesAReturnDocument()
         {
             Sale();
