@@ -113,6 +113,8 @@ namespace pos
 
         private void Wybierz(object sender, EventArgs e)
         {
+            // A tick whose edit is still open is not in its cell's value yet.
+            dgCennik.EndEdit();
             pids.Clear();
             foreach (DataGridViewRow r in dgCennik.Rows)
                 if (r.Cells["checkbox"].Value != DBNull.Value && Convert.ToBoolean(r.Cells["checkbox"].Value))

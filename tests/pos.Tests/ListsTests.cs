@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using pos.classes;
@@ -157,6 +158,41 @@ namespace pos.Tests
             Assert.Equal(2, listed);
             Assert.Equal(new[] { pid[2] }, c.pids);
             Assert.False(c.Visible);
+        }
+
+        [Fact]
+        public void PickReturnsEveryTickedItem()
+        {
+            App.NewDatabase();
+            SqlAccess.jm.nazwa = "szt."; SqlAccess.Insert<SqlAccess.jm>();
+            SqlAccess.grupy.nazwa = "brak"; SqlAccess.Insert<SqlAccess.grupy>();
+            SqlAccess.VatRate.wartosc = 23; SqlAccess.VatRate.id = 1; SqlAccess.VatRate.zw = 0;
+            SqlAccess.Insert<SqlAccess.VatRate>();
+            foreach (string nazwa in new[] { "Chleb", "Masło", "Mleko" })
+            {
+                SqlAccess.Clear<SqlAccess.cennik>();
+                SqlAccess.cennik.nazwa = nazwa;
+                SqlAccess.cennik.pid_jm = SqlAccess.cennik.pid_grupy = SqlAccess.cennik.pid_vat = 1;
+                SqlAccess.Insert<SqlAccess.cennik>();
+            }
+
+            // as the sales screen's "?" picks: the user clicks each row's box, then Wybierz
+            Cennik c = Shown(new Cennik());
+            c.SelectMode = true;
+            var dg = App.Field<myGrid>(c, "dgCennik");
+            Pick(c, () => c.Start(true), () =>
+            {
+                foreach (DataGridViewRow r in dg.Rows)
+                {
+                    var at = dg.GetCellDisplayRectangle(dg.Columns["checkbox"].Index, r.Index, false);
+                    var m = new MouseEventArgs(MouseButtons.Left, 1, at.X + at.Width / 2, at.Y + at.Height / 2, 0);
+                    foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dg, new object[] { m });
+                }
+                App.Field<myButton>(c, "btWybierz").myButton_Click(null, null);
+            });
+
+            Assert.Equal(new[] { 1, 2, 3 }, c.pids);
         }
 
         [Fact]
