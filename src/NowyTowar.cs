@@ -156,8 +156,8 @@ namespace pos
                 cena = classes.SqlAccess.cennik.cena;
                 ObsluzCene();
                 WyliczMarze(false);
-                cbJM.SelectedValue = Convert.ToInt32(((DataTable)cbJM.DataSource).Select("pid=" + classes.SqlAccess.cennik.pid_jm).First()["pid"]);
-                cbGrupy.SelectedValue = Convert.ToInt32(((DataTable)cbGrupy.DataSource).Select("pid=" + classes.SqlAccess.cennik.pid_grupy).First()["pid"]);
+                cbJM.SelectedValue = ((DataTable)cbJM.DataSource).Select("pid=" + classes.SqlAccess.cennik.pid_jm).First()["pid"];
+                cbGrupy.SelectedValue = ((DataTable)cbGrupy.DataSource).Select("pid=" + classes.SqlAccess.cennik.pid_grupy).First()["pid"];
                 cbTyp.SelectedIndex = classes.SqlAccess.cennik.usluga;
                 tbMp.Value = classes.SqlAccess.cennik.mp;
                 if (classes.SqlAccess.cennik.pid_butelki > 0)

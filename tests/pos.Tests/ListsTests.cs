@@ -196,6 +196,35 @@ namespace pos.Tests
         }
 
         [Fact]
+        public void EditedItemKeepsItsUnitAndGroup()
+        {
+            App.NewDatabase();
+            foreach (string nazwa in new[] { "szt.", "kg" }) { SqlAccess.jm.nazwa = nazwa; SqlAccess.Insert<SqlAccess.jm>(); }
+            foreach (string nazwa in new[] { "brak", "Pieczywo" }) { SqlAccess.grupy.nazwa = nazwa; SqlAccess.Insert<SqlAccess.grupy>(); }
+            SqlAccess.VatRate.wartosc = 23; SqlAccess.VatRate.id = 1; SqlAccess.VatRate.zw = 0;
+            SqlAccess.Insert<SqlAccess.VatRate>();
+            SqlAccess.Clear<SqlAccess.cennik>();
+            SqlAccess.cennik.nazwa = "Chleb wiejski"; SqlAccess.cennik.cena = 4.20M;
+            SqlAccess.cennik.pid_jm = SqlAccess.cennik.pid_grupy = 2; SqlAccess.cennik.pid_vat = 1;
+            SqlAccess.Insert<SqlAccess.cennik>();
+
+            Cennik c = Shown(new Cennik());
+            c.SelectMode = false;
+            c.Start(false);
+            // Edytuj's window, saved as it opened
+            var f = new NowyTowar { pid = 1 };
+            f.Show1(c);
+            Assert.Equal("kg", App.Field<ComboBox>(f, "cbJM").Text);
+            Assert.Equal("Pieczywo", App.Field<ComboBox>(f, "cbGrupy").Text);
+            App.Click(f, "Zapisz");
+
+            SqlAccess.SelectFirst<SqlAccess.cennik>("pid = 1");
+            Assert.Equal(2, SqlAccess.cennik.pid_jm);
+            Assert.Equal(2, SqlAccess.cennik.pid_grupy);
+            Assert.Equal("Chleb wiejski", Row(App.Field<myGrid>(c, "dgCennik"), 1).Cells["nazwa"].Value);
+        }
+
+        [Fact]
         public void PickFromKlienciReturnsTheChosenCustomerLoaded()
         {
             App.NewDatabase();
