@@ -54,6 +54,9 @@ namespace pos.Tests
             SqlAccess.klienci.nazwa = "Odbiorca SA";
             SqlAccess.klienci.nip = "7740001454";
             SqlAccess.Insert<SqlAccess.klienci>();
+            // settings that earlier tests may have left in memory
+            konfig.Settings.nazwa = "";
+            konfig.Settings.pidFirmyWklientach = 0;
             var m = new MainForm();
             m.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), m, "main_Load");
             m.Show();
