@@ -85,14 +85,22 @@ namespace pos.Tests
             if (err != null) throw err;
         }
 
-        [Fact]
-        public void PriceListShowsAnItemSavedThroughNowyTowarWithItsStock()
+        /// <summary>
+        /// A new database with the unit "szt.", the group "brak" and rate 1 of 23%.
+        /// </summary>
+        static void NewPriceList()
         {
             App.NewDatabase();
             SqlAccess.jm.nazwa = "szt."; SqlAccess.Insert<SqlAccess.jm>();
             SqlAccess.grupy.nazwa = "brak"; SqlAccess.Insert<SqlAccess.grupy>();
             SqlAccess.VatRate.wartosc = 23; SqlAccess.VatRate.id = 1; SqlAccess.VatRate.zw = 0;
             SqlAccess.Insert<SqlAccess.VatRate>();
+        }
+
+        [Fact]
+        public void PriceListShowsAnItemSavedThroughNowyTowarWithItsStock()
+        {
+            NewPriceList();
 
             Cennik c = Shown(new Cennik());
             c.SelectMode = false;
@@ -127,11 +135,7 @@ namespace pos.Tests
         [Fact]
         public void PackagePickListsPackagesOnlyAndReturnsTheTickedOnes()
         {
-            App.NewDatabase();
-            SqlAccess.jm.nazwa = "szt."; SqlAccess.Insert<SqlAccess.jm>();
-            SqlAccess.grupy.nazwa = "brak"; SqlAccess.Insert<SqlAccess.grupy>();
-            SqlAccess.VatRate.wartosc = 0; SqlAccess.VatRate.id = 1; SqlAccess.VatRate.zw = 0;
-            SqlAccess.Insert<SqlAccess.VatRate>();
+            NewPriceList();
             int[] pid = new int[3];
             foreach (int usluga in new[] { 0, 2, 2 })
             {
@@ -163,11 +167,7 @@ namespace pos.Tests
         [Fact]
         public void PickReturnsEveryTickedItem()
         {
-            App.NewDatabase();
-            SqlAccess.jm.nazwa = "szt."; SqlAccess.Insert<SqlAccess.jm>();
-            SqlAccess.grupy.nazwa = "brak"; SqlAccess.Insert<SqlAccess.grupy>();
-            SqlAccess.VatRate.wartosc = 23; SqlAccess.VatRate.id = 1; SqlAccess.VatRate.zw = 0;
-            SqlAccess.Insert<SqlAccess.VatRate>();
+            NewPriceList();
             foreach (string nazwa in new[] { "Chleb", "Masło", "Mleko" })
             {
                 SqlAccess.Clear<SqlAccess.cennik>();
