@@ -292,6 +292,34 @@ namespace pos.Tests
         }
 
         [Fact]
+        public void ATickOnTheReceiptListIsShownAndASecondClickTakesItOff()
+        {
+            FiskalPrintTests.NewTill();
+            int[] drafts = Enumerable.Range(0, 3).Select(i => Sell(new object[] { "Chleb", 1M + i, 3.50M, 0 })).ToArray();
+            foreach (int pid in drafts)
+            {
+                SqlAccess.SelectFirst<SqlAccess.paragony>("pid = " + pid);
+                SqlAccess.paragony.wydrukowany = 0;
+                SqlAccess.Update<SqlAccess.paragony>();
+            }
+            Paragony p = Shown(new Paragony());
+            p.Start(Paragony.TypParag.Paragony);
+            var dg = App.Field<myGrid>(p, "dgParagony");
+            // the user clicks the tick of the first two rows, then the first one again
+            foreach (int pid in new[] { drafts[0], drafts[1], drafts[0] })
+            {
+                dg.CurrentCell = Row(dg, pid).Cells["checkbox"];
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dg, new object[] { new DataGridViewCellEventArgs(dg.CurrentCell.ColumnIndex, dg.CurrentCell.RowIndex) });
+            }
+            dg.CurrentCell = Row(dg, drafts[2]).Cells["nr"];
+            Assert.Equal(new object[] { false, true, false }, drafts.Select(d => Row(dg, d).Cells["checkbox"].FormattedValue));
+
+            App.Answer(DialogResult.Yes, () => App.Click(p, "Usun"));
+            Assert.Equal(new[] { drafts[0], drafts[2] }, SqlAccess.Select<SqlAccess.paragony>().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["pid"])));
+        }
+
+        [Fact]
         public void ReceiptPreviewShowsAWeighedQuantityWithItsDecimals()
         {
             FiskalPrintTests.NewTill();
@@ -321,6 +349,8 @@ namespace pos.Tests
             {
                 try
                 {
+                    // "Winno być" shows each line's rate, not its id
+                    Assert.Equal("23", dg["id_vat", 0].FormattedValue);
                     // the user clicks a cell of "Winno być", types the new value and goes on
                     foreach (var (col, row, text) in new[] { ("ilosc", 0, "1"), ("cena_po", 1, "17,99") })
                     {
