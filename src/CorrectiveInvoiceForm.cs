@@ -514,7 +514,7 @@ namespace pos
             }
             // Any earlier payment of this correction is removed first, so one cash payment
             // remains. Its amount is signed, and a negative amount is a refund.
-            SqlAccess.Delete<SqlAccess.platnosci>(pid_parag);
+            SqlAccess.Delete<SqlAccess.platnosci>("pid_parag = " + pid_parag);
             SqlAccess.platnosci.nazwa = "Gotówka";
             SqlAccess.platnosci.pid_parag = pid_parag;
             SqlAccess.platnosci.kwota = PrzeliczSume();

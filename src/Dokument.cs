@@ -172,6 +172,7 @@ namespace pos
                     btAnuluj.Text1 = "Powrót";
                     btZapisz.Text1 = "Aktywuj";
                     btEdytuj.Enabled = btUsun.Enabled = btKlient.Enabled = false;
+                    plAnulowany.Text1 = "Anulowany";
                     plAnulowany.Visible = true;
                     try { dgPozDok.Columns["ilosc"].ReadOnly = true; }
                     catch { }

@@ -369,7 +369,7 @@ namespace pos
                 ReportParameter p3 = new ReportParameter("p3", "Bestsellery");
                 pars = new ReportParameter[] { p1, p2 ,p3};
 
-                sql = "SELECT pozycje.nazwa, pozycje.nazwa2, SUM(ilosc) AS ilosc, SUM(ROUND(ilosc*cena_po_wszystkich_rab, 2)) AS wartosc, SUM(ROUND(100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) - ilosc*(CASE pozycje.cena_zak WHEN 0 THEN 100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) ELSE pozycje.cena_zak END), 2)) AS marza FROM pozycje, paragony";
+                sql = "SELECT pozycje.nazwa, pozycje.nazwa2, TOTAL(ilosc) AS ilosc, SUM(ROUND(ilosc*cena_po_wszystkich_rab, 2)) AS wartosc, SUM(ROUND(100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) - ilosc*(CASE pozycje.cena_zak WHEN 0 THEN 100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) ELSE pozycje.cena_zak END), 2)) AS marza FROM pozycje, paragony";
                 if (Convert.ToInt32(cbGrupaTow.SelectedValue) > -1)
                 {
                     sql += ", cennik, grupy WHERE cennik.pid = pozycje.pid_towaru AND cennik.pid_grupy = " + Convert.ToInt32(cbGrupaTow.SelectedValue) + " AND ";
@@ -394,7 +394,7 @@ namespace pos
                 // range; their quantity, value and margin come back null.
                 sql = "SELECT nazwa, nazwa2, x.ilosc, x.wartosc, x.marza FROM cennik";
                 sql += " LEFT JOIN ";
-                sql += "(SELECT pozycje.pid_towaru, SUM(ilosc) AS ilosc, SUM(ROUND(ilosc*cena_po_wszystkich_rab, 2)) AS wartosc, SUM(ROUND(100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) - ilosc*(CASE pozycje.cena_zak WHEN 0 THEN 100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) ELSE pozycje.cena_zak END), 2)) AS marza FROM pozycje, paragony";
+                sql += "(SELECT pozycje.pid_towaru, TOTAL(ilosc) AS ilosc, SUM(ROUND(ilosc*cena_po_wszystkich_rab, 2)) AS wartosc, SUM(ROUND(100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) - ilosc*(CASE pozycje.cena_zak WHEN 0 THEN 100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) ELSE pozycje.cena_zak END), 2)) AS marza FROM pozycje, paragony";
                 if (Convert.ToInt32(cbGrupaTow.SelectedValue) > -1)
                 {
                     sql += ", cennik, grupy WHERE cennik.pid = pozycje.pid_towaru AND cennik.pid_grupy = " + Convert.ToInt32(cbGrupaTow.SelectedValue) + " AND ";
@@ -416,7 +416,7 @@ namespace pos
                 rep = "pos.AppReports.Grupy.rdlc";
                 pars = new ReportParameter[] { p1, p2 };
 
-                sql = "SELECT grupy.nazwa, SUM(ilosc) AS ilosc, SUM(ROUND(ilosc*cena_po_wszystkich_rab, 2)) AS wartosc, SUM(ROUND(100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) - ilosc*(CASE pozycje.cena_zak WHEN 0 THEN 100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) ELSE pozycje.cena_zak END), 2)) AS marza FROM pozycje, paragony, cennik, grupy WHERE pozycje.pid_towaru = cennik.pid AND pozycje.id = paragony.pid AND grupy.pid = cennik.pid_grupy ";
+                sql = "SELECT grupy.nazwa, TOTAL(ilosc) AS ilosc, SUM(ROUND(ilosc*cena_po_wszystkich_rab, 2)) AS wartosc, SUM(ROUND(100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) - ilosc*(CASE pozycje.cena_zak WHEN 0 THEN 100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) ELSE pozycje.cena_zak END), 2)) AS marza FROM pozycje, paragony, cennik, grupy WHERE pozycje.pid_towaru = cennik.pid AND pozycje.id = paragony.pid AND grupy.pid = cennik.pid_grupy ";
                 if (Convert.ToInt32(cbGrupaTow.SelectedValue) > -1)
                 {
                     sql += " AND cennik.pid_grupy = " + Convert.ToInt32(cbGrupaTow.SelectedValue);
@@ -461,7 +461,7 @@ namespace pos
                 rep = "pos.AppReports.Platnosci.rdlc";
                 pars = new ReportParameter[] { p1, p2 };
 
-                sql = "SELECT platnosci.nazwa AS platnosc, SUM(platnosci.kwota) AS kwota FROM platnosci ";
+                sql = "SELECT platnosci.nazwa AS platnosc, TOTAL(platnosci.kwota) AS kwota FROM platnosci ";
                 sql+= "INNER JOIN paragony ON paragony.pid = platnosci.pid_parag ";
                 sql += "WHERE paragony.data >= '" + tbSprzed1.Value.ToShortDateString() + " 00:00:00' AND paragony.data <= '" + tbSprzed2.Value.ToShortDateString() + " 23:59:59' ";
                 sql += "GROUP BY platnosci.nazwa ";

@@ -731,7 +731,7 @@ namespace pos.classes
             // are summed per day, document type and rate; VAT and net are placeholders filled in
             // C# below.
             string sql = @"SELECT
-                    SUM(totalizery.brutto) AS brutto,
+                    TOTAL(totalizery.brutto) AS brutto,
                     0.00 AS kwota_vat,
                     CASE totalizery.zw WHEN 1 THEN 'ZW' ELSE CAST(vat.wartosc AS TEXT) END AS stawka,
                     0.00 AS netto,

@@ -79,6 +79,61 @@ namespace pos.Tests
             Assert.Contains(journal, l => l.EndsWith(";RAPORT;2;Razem 0,00"));
         }
 
+        /// <summary>Sells the items at rate 1 as the sales screen does, with their rate total.</summary>
+        static void SellAtRate1(DataTable dt, decimal total)
+        {
+            var t = new DataTable();
+            foreach (var c in new[] { "id_vat", "zw", "pid_parag", "pid" }) t.Columns.Add(c, typeof(int));
+            t.Columns.Add("brutto", typeof(decimal));
+            t.Rows.Add(1, 0, 0, 0, total);
+            Assert.True(new receipt().PrintReceipt(dt, total, total, 0, 0, 0, "", 0, 0, 0, null, "", 0, t, 0, null, null));
+        }
+
+        [Fact]
+        public void CombinedVatReportKeepsTheGroszeOfADayAfterAWholeOne()
+        {
+            NewTill();
+            SellAtRate1(Items(new object[] { "Kawa", 1, 23M, 1M, 10M }), 10M); // day 1: a whole amount
+            new fiskalPrint().RaportDobowy(0);
+            SellAtRate1(Items(new object[] { "Kawa", 1, 23M, 1M, 2.30M }), 2.30M);
+            new ReceiptPrinter().LacznyVAT(1, 2);
+            Assert.Contains("12,30", print.lastPage);
+        }
+
+        /// <summary>
+        /// Raporty's sales reports of the last month, as Drukuj prints them: an amount or a
+        /// weighed quantity keeps its decimals when the report's first row is whole.
+        /// </summary>
+        [Fact]
+        public void SalesReportsKeepDecimalsAfterAWholeFirstRow()
+        {
+            NewTill();
+            // Kawa (2 x 10,00, cash) and Herbata (1 x 5,00, cash) in one group, weighed Ser
+            // (0,400 x 39,90, card) in another: Ser's row comes after a whole one in each report.
+            var sales = new[] { ("Kawa", 1, 2M, 10M, "Gotówka"), ("Ser", 2, 0.400M, 39.90M, "Karta"), ("Herbata", 1, 1M, 5M, "Gotówka") };
+            foreach (string g in new[] { "Napoje", "Nabiał" }) { SqlAccess.grupy.nazwa = g; SqlAccess.Insert<SqlAccess.grupy>(); }
+            for (int i = 0; i < sales.Length; i++)
+            {
+                var (nazwa, grupa, ilosc, cena, platnosc) = sales[i];
+                SqlAccess.cennik.nazwa = nazwa; SqlAccess.cennik.pid_grupy = grupa; SqlAccess.cennik.pid_vat = 1; SqlAccess.cennik.pid_jm = 1;
+                SqlAccess.Insert<SqlAccess.cennik>();
+                var dt = Items(new object[] { nazwa, 1, 23M, ilosc, cena });
+                dt.Rows[0]["pid_towaru"] = i + 1; dt.Rows[0]["mp"] = ilosc == 1 || ilosc == 2 ? 0 : 3;
+                SellAtRate1(dt, Math.Round(ilosc * cena, 2));
+                SqlAccess.SelectLast<SqlAccess.paragony>();
+                SqlAccess.platnosci.pid_parag = SqlAccess.paragony.pid; SqlAccess.platnosci.nazwa = platnosc; SqlAccess.platnosci.kwota = Math.Round(ilosc * cena, 2);
+                SqlAccess.Insert<SqlAccess.platnosci>();
+            }
+            var r = new Raporty();
+            App.Click(r, "ButtonSprzedazy");
+            foreach (var (report, shown) in new[] { ("rbRapSprzed6", "15,96"), ("rbRapSprzed2", "0,40"), ("rbRapSprzed3", "0,40"), ("rbRapSprzed4", "0,40") })
+            {
+                App.Field<RadioButton>(r, report).Checked = true;
+                App.Click(r, "Sprzedazy");
+                Assert.Contains(shown, print.lastPage);
+            }
+        }
+
         [Fact]
         public void DiscountOnTheWholeIsSharedOverTheRatesByTheirSums()
         {

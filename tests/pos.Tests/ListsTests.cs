@@ -341,6 +341,11 @@ namespace pos.Tests
             SqlAccess.paragony.nr_fv = 1;
             SqlAccess.paragony.pid_klienta = Customer("Piekarnia Kłos");
             SqlAccess.Update<SqlAccess.paragony>();
+            foreach (var (nazwa, kwota) in new[] { ("Gotówka", 24.99M), ("Karta", 2M) })
+            {
+                SqlAccess.platnosci.pid_parag = fv; SqlAccess.platnosci.nazwa = nazwa; SqlAccess.platnosci.kwota = kwota;
+                SqlAccess.Insert<SqlAccess.platnosci>();
+            }
 
             var f = Shown(new CorrectiveInvoiceForm { pid = fv });
             var dg = App.Field<myGrid>(f, "dgFK");
@@ -371,6 +376,9 @@ namespace pos.Tests
             var lines = SqlAccess.Select<SqlAccess.pozycje>("id = " + SqlAccess.paragony.pid).Rows.Cast<DataRow>()
                 .Select(r => ((decimal)r["ilosc"], (decimal)r["cena_po"]));
             Assert.Equal(new[] { (-1M, 3.50M), (0M, 17.99M) }, lines);
+            // the correction's own payment is the refund; the invoice keeps its payments
+            var payments = SqlAccess.Select<SqlAccess.platnosci>().Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["pid_parag"]), (string)r["nazwa"], Convert.ToDecimal(r["kwota"])));
+            Assert.Equal(new[] { (fv, "Gotówka", 24.99M), (fv, "Karta", 2M), (SqlAccess.paragony.pid, "Gotówka", -5.50M) }, payments);
         }
 
         [Fact]
