@@ -26,6 +26,13 @@ namespace pos.Tests
         /// <summary>Runs a click handler (object sender, EventArgs e), as its button does.</summary>
         public static void Click(object o, string handler) => o.GetType().GetMethod(handler, Own).Invoke(o, new object[] { null, null });
 
+        /// <summary>A click on the cell's content (a tick), as the grid gets it from the mouse.</summary>
+        public static void ContentClick(DataGridView dg, DataGridViewCell cell)
+        {
+            dg.CurrentCell = cell;
+            typeof(DataGridView).GetMethod("OnCellContentClick", Own).Invoke(dg, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex) });
+        }
+
         public static void NewDatabase()
         {
             if (Database.Instance != null) Database.Instance.CloseConnectionDB();

@@ -42,8 +42,17 @@ namespace pos.Tests
             return dt;
         }
 
-        static bool Sell(DataTable dt, decimal total, decimal gotowka) =>
-            new receipt().PrintReceipt(dt, total, gotowka, 0, 0, 0, "", gotowka - total, 0, 0, null, "", 0, null, 0, null, null);
+        static bool Sell(DataTable dt, decimal total, decimal gotowka, DataTable totalizery = null) =>
+            new receipt().PrintReceipt(dt, total, gotowka, 0, 0, 0, "", gotowka - total, 0, 0, null, "", 0, totalizery, 0, null, null);
+
+        /// <summary>The rate totals of a receipt, as the sales screen makes them (id_vat, zw, brutto).</summary>
+        static DataTable Totalizery()
+        {
+            var t = new DataTable();
+            t.Columns.Add("id_vat", typeof(int)); t.Columns.Add("zw", typeof(int)); t.Columns.Add("brutto", typeof(decimal));
+            t.Columns.Add("pid_parag", typeof(int)); t.Columns.Add("pid", typeof(int));
+            return t;
+        }
 
         [Fact]
         public void ReceiptIsPrintedWithItsRatesAndRaisesTheFiscalNumber()
@@ -82,11 +91,9 @@ namespace pos.Tests
         /// <summary>Sells the items at rate 1 as the sales screen does, with their rate total.</summary>
         static void SellAtRate1(DataTable dt, decimal total)
         {
-            var t = new DataTable();
-            foreach (var c in new[] { "id_vat", "zw", "pid_parag", "pid" }) t.Columns.Add(c, typeof(int));
-            t.Columns.Add("brutto", typeof(decimal));
-            t.Rows.Add(1, 0, 0, 0, total);
-            Assert.True(new receipt().PrintReceipt(dt, total, total, 0, 0, 0, "", 0, 0, 0, null, "", 0, t, 0, null, null));
+            var t = Totalizery();
+            t.Rows.Add(1, 0, total);
+            Assert.True(Sell(dt, total, total, t));
         }
 
         [Fact]
@@ -110,15 +117,15 @@ namespace pos.Tests
             NewTill();
             // Kawa (2 x 10,00, cash) and Herbata (1 x 5,00, cash) in one group, weighed Ser
             // (0,400 x 39,90, card) in another: Ser's row comes after a whole one in each report.
-            var sales = new[] { ("Kawa", 1, 2M, 10M, "Gotówka"), ("Ser", 2, 0.400M, 39.90M, "Karta"), ("Herbata", 1, 1M, 5M, "Gotówka") };
+            var sales = new[] { ("Kawa", 1, 2M, 0, 10M, "Gotówka"), ("Ser", 2, 0.400M, 3, 39.90M, "Karta"), ("Herbata", 1, 1M, 0, 5M, "Gotówka") };
             foreach (string g in new[] { "Napoje", "Nabiał" }) { SqlAccess.grupy.nazwa = g; SqlAccess.Insert<SqlAccess.grupy>(); }
             for (int i = 0; i < sales.Length; i++)
             {
-                var (nazwa, grupa, ilosc, cena, platnosc) = sales[i];
+                var (nazwa, grupa, ilosc, mp, cena, platnosc) = sales[i];
                 SqlAccess.cennik.nazwa = nazwa; SqlAccess.cennik.pid_grupy = grupa; SqlAccess.cennik.pid_vat = 1; SqlAccess.cennik.pid_jm = 1;
                 SqlAccess.Insert<SqlAccess.cennik>();
                 var dt = Items(new object[] { nazwa, 1, 23M, ilosc, cena });
-                dt.Rows[0]["pid_towaru"] = i + 1; dt.Rows[0]["mp"] = ilosc == 1 || ilosc == 2 ? 0 : 3;
+                dt.Rows[0]["pid_towaru"] = i + 1; dt.Rows[0]["mp"] = mp;
                 SellAtRate1(dt, Math.Round(ilosc * cena, 2));
                 SqlAccess.SelectLast<SqlAccess.paragony>();
                 SqlAccess.platnosci.pid_parag = SqlAccess.paragony.pid; SqlAccess.platnosci.nazwa = platnosc; SqlAccess.platnosci.kwota = Math.Round(ilosc * cena, 2);
@@ -138,9 +145,7 @@ namespace pos.Tests
         public void DiscountOnTheWholeIsSharedOverTheRatesByTheirSums()
         {
             NewTill();
-            var t = new DataTable();
-            t.Columns.Add("id_vat", typeof(int)); t.Columns.Add("zw", typeof(int)); t.Columns.Add("brutto", typeof(decimal));
-            t.Columns.Add("pid_parag", typeof(int)); t.Columns.Add("pid", typeof(int));
+            var t = Totalizery();
             konfig.Settings.elekroniczna = true; // End2: the receipt's rate totals come from the printer
             bool ok = new receipt().PrintReceipt(Items(new object[] { "Kawa", 1, 23M, 1M, 10M }, new object[] { "Chleb", 2, 8M, 1M, 10M },
                 new object[] { "Mleko", 3, 5M, 1M, 10M }), 27M, 27M, 0, 0, 0, "", 0, 0, 3M, null, "", 0, t, 0, null, null);

@@ -80,8 +80,7 @@ namespace pos.Tests
             var (f, r, dg) = Screen("A", "B", "C");
             // Row 1 is ticked; row 2's tick is still in the edit, with the current cell on it.
             dg.Rows[1].Cells["checkbox"].Value = true;
-            dg.CurrentCell = dg.Rows[2].Cells["checkbox"];
-            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dg, new object[] { new DataGridViewCellEventArgs(0, 2) });
+            App.ContentClick(dg, dg.Rows[2].Cells["checkbox"]);
             App.Answer(DialogResult.Yes, () => App.Click(r, "Usun"));
             Assert.Equal(new[] { "A" }, dg.Rows.Cast<DataGridViewRow>().Select(x => (string)x.Cells["nazwa"].Value));
 

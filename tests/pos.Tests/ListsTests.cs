@@ -307,11 +307,7 @@ namespace pos.Tests
             var dg = App.Field<myGrid>(p, "dgParagony");
             // the user clicks the tick of the first two rows, then the first one again
             foreach (int pid in new[] { drafts[0], drafts[1], drafts[0] })
-            {
-                dg.CurrentCell = Row(dg, pid).Cells["checkbox"];
-                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(dg, new object[] { new DataGridViewCellEventArgs(dg.CurrentCell.ColumnIndex, dg.CurrentCell.RowIndex) });
-            }
+                App.ContentClick(dg, Row(dg, pid).Cells["checkbox"]);
             dg.CurrentCell = Row(dg, drafts[2]).Cells["nr"];
             Assert.Equal(new object[] { false, true, false }, drafts.Select(d => Row(dg, d).Cells["checkbox"].FormattedValue));
 
