@@ -231,6 +231,7 @@ namespace pos
             }
             else
             {
+                SqlAccess.Clear<SqlAccess.dokumenty>();
                 lbNazwa.Text = lbMiasto.Text = lbUlica.Text = lbNip.Text = "";
                 tbZrodlowy.Text = "";
                 cbUkryjStan.Checked = false;

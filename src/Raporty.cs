@@ -349,7 +349,7 @@ namespace pos
                 // The margin is the net line value minus the purchase cost, where net is gross ×
                 // 100 / (100 + vat). Example: 2 × 12.30 at vat 23 is 24.60 gross and 20.00 net;
                 // with cena_zak 8.00 the margin is 20.00 - 16.00 = 4.00.
-                sql = "SELECT data, pozycje.nazwa, pozycje.nazwa2, ilosc, cena_po_wszystkich_rab AS cena_po,pozycje.cena_zak, ROUND(ilosc*cena_po_wszystkich_rab, 2) AS wartosc, (ROUND(ilosc*cena_po_wszystkich_rab*100/(100+vat), 2) - ROUND(ilosc*pozycje.cena_zak, 2)) AS marza FROM pozycje, paragony";
+                sql = "SELECT data, pozycje.nazwa, pozycje.nazwa2, ilosc, cena_po_wszystkich_rab AS cena_po,pozycje.cena_zak, ROUND(ilosc*cena_po_wszystkich_rab, 2) AS wartosc, (ROUND(ilosc*cena_po_wszystkich_rab*100.0/(100+vat), 2) - ROUND(ilosc*pozycje.cena_zak, 2)) AS marza FROM pozycje, paragony";
                 // A group value of -1 or less leaves out the group filter.
                 if (Convert.ToInt32(cbGrupaTow.SelectedValue)>-1)
                 {
@@ -369,10 +369,10 @@ namespace pos
                 ReportParameter p3 = new ReportParameter("p3", "Bestsellery");
                 pars = new ReportParameter[] { p1, p2 ,p3};
 
-                sql = "SELECT pozycje.nazwa, pozycje.nazwa2, TOTAL(ilosc) AS ilosc, SUM(ROUND(ilosc*cena_po_wszystkich_rab, 2)) AS wartosc, SUM(ROUND(100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) - ilosc*(CASE pozycje.cena_zak WHEN 0 THEN 100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) ELSE pozycje.cena_zak END), 2)) AS marza FROM pozycje, paragony";
+                sql = "SELECT pozycje.nazwa, pozycje.nazwa2, TOTAL(ilosc) AS ilosc, SUM(ROUND(ilosc*cena_po_wszystkich_rab, 2)) AS wartosc, SUM(ROUND(100.0*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) - ilosc*(CASE pozycje.cena_zak WHEN 0 THEN 100.0*cena_po_wszystkich_rab/(100 + pozycje.vat) ELSE pozycje.cena_zak END), 2)) AS marza FROM pozycje, paragony";
                 if (Convert.ToInt32(cbGrupaTow.SelectedValue) > -1)
                 {
-                    sql += ", cennik, grupy WHERE cennik.pid = pozycje.pid_towaru AND cennik.pid_grupy = " + Convert.ToInt32(cbGrupaTow.SelectedValue) + " AND ";
+                    sql += ", cennik WHERE cennik.pid = pozycje.pid_towaru AND cennik.pid_grupy = " + Convert.ToInt32(cbGrupaTow.SelectedValue) + " AND ";
                 }
                 else
                     sql += " WHERE";
@@ -394,10 +394,10 @@ namespace pos
                 // range; their quantity, value and margin come back null.
                 sql = "SELECT nazwa, nazwa2, x.ilosc, x.wartosc, x.marza FROM cennik";
                 sql += " LEFT JOIN ";
-                sql += "(SELECT pozycje.pid_towaru, TOTAL(ilosc) AS ilosc, SUM(ROUND(ilosc*cena_po_wszystkich_rab, 2)) AS wartosc, SUM(ROUND(100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) - ilosc*(CASE pozycje.cena_zak WHEN 0 THEN 100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) ELSE pozycje.cena_zak END), 2)) AS marza FROM pozycje, paragony";
+                sql += "(SELECT pozycje.pid_towaru, TOTAL(ilosc) AS ilosc, SUM(ROUND(ilosc*cena_po_wszystkich_rab, 2)) AS wartosc, SUM(ROUND(100.0*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) - ilosc*(CASE pozycje.cena_zak WHEN 0 THEN 100.0*cena_po_wszystkich_rab/(100 + pozycje.vat) ELSE pozycje.cena_zak END), 2)) AS marza FROM pozycje, paragony";
                 if (Convert.ToInt32(cbGrupaTow.SelectedValue) > -1)
                 {
-                    sql += ", cennik, grupy WHERE cennik.pid = pozycje.pid_towaru AND cennik.pid_grupy = " + Convert.ToInt32(cbGrupaTow.SelectedValue) + " AND ";
+                    sql += ", cennik WHERE cennik.pid = pozycje.pid_towaru AND cennik.pid_grupy = " + Convert.ToInt32(cbGrupaTow.SelectedValue) + " AND ";
                 }
                 else
                     sql += " WHERE";
@@ -416,7 +416,7 @@ namespace pos
                 rep = "pos.AppReports.Grupy.rdlc";
                 pars = new ReportParameter[] { p1, p2 };
 
-                sql = "SELECT grupy.nazwa, TOTAL(ilosc) AS ilosc, SUM(ROUND(ilosc*cena_po_wszystkich_rab, 2)) AS wartosc, SUM(ROUND(100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) - ilosc*(CASE pozycje.cena_zak WHEN 0 THEN 100*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) ELSE pozycje.cena_zak END), 2)) AS marza FROM pozycje, paragony, cennik, grupy WHERE pozycje.pid_towaru = cennik.pid AND pozycje.id = paragony.pid AND grupy.pid = cennik.pid_grupy ";
+                sql = "SELECT grupy.nazwa, TOTAL(ilosc) AS ilosc, SUM(ROUND(ilosc*cena_po_wszystkich_rab, 2)) AS wartosc, SUM(ROUND(100.0*ilosc*cena_po_wszystkich_rab/(100 + pozycje.vat) - ilosc*(CASE pozycje.cena_zak WHEN 0 THEN 100.0*cena_po_wszystkich_rab/(100 + pozycje.vat) ELSE pozycje.cena_zak END), 2)) AS marza FROM pozycje, paragony, cennik, grupy WHERE pozycje.pid_towaru = cennik.pid AND pozycje.id = paragony.pid AND grupy.pid = cennik.pid_grupy ";
                 if (Convert.ToInt32(cbGrupaTow.SelectedValue) > -1)
                 {
                     sql += " AND cennik.pid_grupy = " + Convert.ToInt32(cbGrupaTow.SelectedValue);

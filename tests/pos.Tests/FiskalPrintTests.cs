@@ -141,6 +141,36 @@ namespace pos.Tests
             }
         }
 
+        /// <summary>
+        /// Raporty's sales reports of one chosen group: a margin is the net value less the
+        /// purchase cost, a line with no purchase price has none, and each sale counts once.
+        /// </summary>
+        [Fact]
+        public void SalesReportsOfAGroupGiveTheNetMarginOfEachSaleOnce()
+        {
+            NewTill();
+            foreach (string g in new[] { "Napoje", "Nabiał" }) { SqlAccess.grupy.nazwa = g; SqlAccess.Insert<SqlAccess.grupy>(); }
+            // Kawa 2 x 10,00 bought at 5,00 and three deposits at 0,50 with no purchase price, both in Napoje
+            var dt = Items(new object[] { "Kawa", 1, 23M, 2M, 10M }, new object[] { "Kaucja", 1, 23M, 3M, 0.50M });
+            dt.Rows[0]["cena_zak"] = 5M;
+            foreach (DataRow row in dt.Rows)
+            {
+                SqlAccess.cennik.nazwa = (string)row["nazwa"]; SqlAccess.cennik.pid_grupy = 1; SqlAccess.cennik.pid_vat = 1; SqlAccess.cennik.pid_jm = 1;
+                SqlAccess.Insert<SqlAccess.cennik>();
+            }
+            SellAtRate1(dt, 21.50M);
+            var r = new Raporty();
+            App.Click(r, "ButtonSprzedazy");
+            App.Field<ComboBox>(r, "cbGrupaTow").SelectedIndex = 1; // Napoje, after "wszystkie"
+            // Kawa's margin 20,00 x 100 / 123 - 2 x 5,00 in each report; the deposits add none to the group's
+            foreach (string report in new[] { "rbRapSprzed1", "rbRapSprzed2", "rbRapSprzed3", "rbRapSprzed4" })
+            {
+                App.Field<RadioButton>(r, report).Checked = true;
+                App.Click(r, "Sprzedazy");
+                Assert.Contains("6,26", print.lastPage);
+            }
+        }
+
         [Fact]
         public void DiscountOnTheWholeIsSharedOverTheRatesByTheirSums()
         {

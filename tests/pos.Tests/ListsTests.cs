@@ -305,12 +305,15 @@ namespace pos.Tests
             Paragony p = Shown(new Paragony());
             p.Start(Paragony.TypParag.Paragony);
             var dg = App.Field<myGrid>(p, "dgParagony");
-            // the user clicks the tick of the first two rows, then the first one again
-            foreach (int pid in new[] { drafts[0], drafts[1], drafts[0] })
+            // the user clicks the tick of the first two rows and Usuń at once: one row only may go
+            foreach (int pid in new[] { drafts[0], drafts[1] })
                 App.ContentClick(dg, Row(dg, pid).Cells["checkbox"]);
-            dg.CurrentCell = Row(dg, drafts[2]).Cells["nr"];
-            Assert.Equal(new object[] { false, true, false }, drafts.Select(d => Row(dg, d).Cells["checkbox"].FormattedValue));
+            Assert.Equal(1, App.Answer(DialogResult.Yes, () => App.Click(p, "Usun")));
+            Assert.Equal(new object[] { true, true, false }, drafts.Select(d => Row(dg, d).Cells["checkbox"].FormattedValue));
+            Assert.Equal(3, SqlAccess.Select<SqlAccess.paragony>().Rows.Count);
 
+            // a second click on the first tick takes it off, and Usuń at once deletes the row still ticked
+            App.ContentClick(dg, Row(dg, drafts[0]).Cells["checkbox"]);
             App.Answer(DialogResult.Yes, () => App.Click(p, "Usun"));
             Assert.Equal(new[] { drafts[0], drafts[2] }, SqlAccess.Select<SqlAccess.paragony>().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["pid"])));
         }
@@ -375,6 +378,38 @@ namespace pos.Tests
             // the correction's own payment is the refund; the invoice keeps its payments
             var payments = SqlAccess.Select<SqlAccess.platnosci>().Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["pid_parag"]), (string)r["nazwa"], Convert.ToDecimal(r["kwota"])));
             Assert.Equal(new[] { (fv, "Gotówka", 24.99M), (fv, "Karta", 2M), (SqlAccess.paragony.pid, "Gotówka", -5.50M) }, payments);
+        }
+
+        /// <summary>
+        /// Przegląd's Nowy after a cancelled PZ was opened and left with Powrót: the new PZ is
+        /// stored with its line, and the cancelled one stays cancelled.
+        /// </summary>
+        [Fact]
+        public void NewDocumentAfterACancelledOneIsStoredAndLeavesItCancelled()
+        {
+            NewPriceList();
+            SqlAccess.cennik.nazwa = "Mąka"; SqlAccess.cennik.pid_jm = 1; SqlAccess.cennik.pid_vat = 1; SqlAccess.cennik.pid_grupy = 1;
+            SqlAccess.Insert<SqlAccess.cennik>();
+            int klient = Customer("Młyn");
+            SqlAccess.Clear<SqlAccess.dokumenty>();
+            SqlAccess.dokumenty.nr = 1; SqlAccess.dokumenty.data = DateTime.Today; SqlAccess.dokumenty.typ = (int)Magazyn.TypyDok.PZ;
+            SqlAccess.dokumenty.anulowany = 1; SqlAccess.dokumenty.pid_klienta = klient;
+            SqlAccess.Insert<SqlAccess.dokumenty>();
+
+            var d = Shown(new Dokument { pid = 1 });
+            Pick(d, () => d.Start(true, Magazyn.TypyDok.PZ), () => App.Click(d, "Anuluj"));
+            d.pid = 0;
+            Pick(d, () => d.Start(true, Magazyn.TypyDok.PZ), () =>
+            {
+                App.Field<myFind>(d, "fdTowar").pid = 1;
+                App.Click(d, "NowaPoz");
+                typeof(Dokument).GetField("pid_klienta", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(d, klient); // as Klient's pick
+                App.Click(d, "Zapisz");
+            });
+
+            var docs = SqlAccess.Select<SqlAccess.dokumenty>().Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["nr"]), Convert.ToInt32(r["anulowany"])));
+            Assert.Equal(new[] { (1, 1), (2, 0) }, docs);
+            Assert.Equal(1, SqlAccess.Select<SqlAccess.poz_dok>("pid_dok = 2").Rows.Count);
         }
 
         [Fact]
