@@ -355,8 +355,8 @@ namespace pos.Tests
                 {
                     // "Winno być" shows each line's rate, not its id
                     Assert.Equal("23", dg["id_vat", 0].FormattedValue);
-                    // the user clicks a cell of "Winno być", types the new value and goes on
-                    foreach (var (col, row, text) in new[] { ("ilosc", 0, "1"), ("cena_po", 1, "17,99") })
+                    // the user clicks a cell of "Winno być", types or chooses the new value and goes on
+                    foreach (var (col, row, text) in new[] { ("ilosc", 0, "1"), ("cena_po", 1, "17,99"), ("id_vat", 1, "8") })
                     {
                         dg.CurrentCell = dg[col, row];
                         dg.BeginEdit(true);
@@ -373,8 +373,9 @@ namespace pos.Tests
             Assert.Equal(4, SqlAccess.paragony.fv);
             Assert.Equal(-5.50M, SqlAccess.paragony.wartosc); // 1 x 3,50 + 17,99 - (7,00 + 19,99)
             var lines = SqlAccess.Select<SqlAccess.pozycje>("id = " + SqlAccess.paragony.pid).Rows.Cast<DataRow>()
-                .Select(r => ((decimal)r["ilosc"], (decimal)r["cena_po"]));
-            Assert.Equal(new[] { (-1M, 3.50M), (0M, 17.99M) }, lines);
+                .Select(r => ((decimal)r["ilosc"], (decimal)r["cena_po"], Convert.ToDecimal(r["vat"])));
+            Assert.Equal(new[] { (-1M, 3.50M, 23M), (0M, 17.99M, 8M) }, lines);
+            Assert.Contains("16,66", print.lastPage); // Kawa's net at 8%
             // the correction's own payment is the refund; the invoice keeps its payments
             var payments = SqlAccess.Select<SqlAccess.platnosci>().Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["pid_parag"]), (string)r["nazwa"], Convert.ToDecimal(r["kwota"])));
             Assert.Equal(new[] { (fv, "Gotówka", 24.99M), (fv, "Karta", 2M), (SqlAccess.paragony.pid, "Gotówka", -5.50M) }, payments);
