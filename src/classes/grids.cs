@@ -1978,7 +1978,6 @@ namespace pos.classes
         /// </summary>
         public static List<int> GetCheckedRows(DataGridView dg)
         {
-            dg.EndEdit();
             var rows1 = (from DataGridViewRow gridRow in dg.Rows
                          where gridRow.Cells["checkbox"].Value != DBNull.Value && Convert.ToBoolean(gridRow.Cells["checkbox"].Value)
                          select gridRow);
