@@ -20,6 +20,7 @@ namespace pos
             InitializeComponent();
 
             dgDok.keyEnter = Ent;
+            dgDok.RowColor = RowColor;
 
             btEdytuj.EnterOrClick = Edytuj;
             btAnuluj.EnterOrClick = Anuluj;

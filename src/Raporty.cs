@@ -448,7 +448,7 @@ namespace pos
                 // COUNT counts joined item rows, not receipts, so a receipt with three lines at
                 // one rate adds 3. The receipt count for the header goes in separately as p3.
                 sql = "SELECT CASE pozycje.vat_zw WHEN  1 THEN 'ZW' ELSE CAST(pozycje.vat AS TEXT) END AS nazwa, COUNT(paragony.pid) AS ilosc, SUM(ROUND(ilosc*cena_po_wszystkich_rab, 2)) AS wartosc FROM pozycje, paragony WHERE pozycje.id = paragony.pid AND paragony.fv=0";
-                if (Convert.ToInt32(cbGrupaTow.SelectedValue) > -1)
+                if (cbGrupaTow.Enabled && Convert.ToInt32(cbGrupaTow.SelectedValue) > -1)
                 {
                     sql += " AND cennik.pid_grupy = " + Convert.ToInt32(cbGrupaTow.SelectedValue);
                 }

@@ -130,9 +130,7 @@ namespace pos.classes
                 totalizeryX += 110;
                 wartoscTotalizera = (decimal)tot.Rows[1]["kwota"];
 
-                // This tests row 0, not row 1, so the change is added whenever the first payment
-                // was cash.
-                if (tot.Rows[0]["nazwa"].ToString() == "Gotówka")
+                if (tot.Rows[1]["nazwa"].ToString() == "Gotówka")
                 {
                     totalizeryX += 25;
                     wartoscTotalizera += reszta;
@@ -149,7 +147,7 @@ namespace pos.classes
                 totalizeryX += 110;
                 wartoscTotalizera = (decimal)tot.Rows[2]["kwota"];
 
-                if (tot.Rows[0]["nazwa"].ToString() == "Gotówka")
+                if (tot.Rows[2]["nazwa"].ToString() == "Gotówka")
                 {
                     totalizeryX += 25;
                     wartoscTotalizera += reszta;

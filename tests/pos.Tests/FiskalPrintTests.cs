@@ -169,6 +169,10 @@ namespace pos.Tests
                 App.Click(r, "Sprzedazy");
                 Assert.Contains("6,26", print.lastPage);
             }
+            // the rates report takes no group, though the greyed box still holds one
+            App.Field<RadioButton>(r, "rbRapSprzed5").Checked = true;
+            App.Click(r, "Sprzedazy");
+            Assert.Contains("21,50", print.lastPage);
         }
 
         [Fact]

@@ -119,7 +119,7 @@ namespace pos.Tests
             Assert.Equal("Chleb wiejski", Row(dg, pid).Cells["nazwa"].Value);
             Assert.Equal(0M, Convert.ToDecimal(Row(dg, pid).Cells["stan"].Value));
 
-            // a PZ of 5 pieces gives it stock
+            // a PZ of two lines of 5 pieces gives it stock
             SqlAccess.dokumenty.nr = 1; SqlAccess.dokumenty.data = DateTime.Today;
             SqlAccess.dokumenty.typ = (int)Magazyn.TypyDok.PZ; SqlAccess.dokumenty.anulowany = 0;
             SqlAccess.Insert<SqlAccess.dokumenty>();
@@ -127,8 +127,13 @@ namespace pos.Tests
             SqlAccess.poz_dok.pid_dok = SqlAccess.dokumenty.pid; SqlAccess.poz_dok.pid_towaru = pid;
             SqlAccess.poz_dok.ilosc = 5; SqlAccess.poz_dok.stara = 0; SqlAccess.poz_dok.cena_zak = 3;
             SqlAccess.Insert<SqlAccess.poz_dok>();
+            SqlAccess.Insert<SqlAccess.poz_dok>(); // scanned twice
             c.RefreshGrid();
-            Assert.Equal(5M, Convert.ToDecimal(Row(dg, pid).Cells["stan"].Value));
+            Assert.Equal(10M, Convert.ToDecimal(Row(dg, pid).Cells["stan"].Value));
+            // its history, as Historia shows it, has both lines and ends at the same stock
+            DataTable h = Magazyn.HistoriaTowaru(pid);
+            Assert.Equal(2, h.Rows.Count);
+            Assert.Equal(10M, Convert.ToDecimal(h.Rows[1]["stan"]));
             Assert.Equal(1, dg.Rows.Count);
         }
 
@@ -382,8 +387,9 @@ namespace pos.Tests
         }
 
         /// <summary>
-        /// Przegląd's Nowy after a cancelled PZ was opened and left with Powrót: the new PZ is
-        /// stored with its line, and the cancelled one stays cancelled.
+        /// Przegląd's PZ list draws a cancelled PZ in the error colour from the start. Its Nowy
+        /// after that PZ was opened and left with Powrót: the new PZ is stored with its line and
+        /// drawn in black, and the cancelled one stays cancelled.
         /// </summary>
         [Fact]
         public void NewDocumentAfterACancelledOneIsStoredAndLeavesItCancelled()
@@ -397,10 +403,15 @@ namespace pos.Tests
             SqlAccess.dokumenty.anulowany = 1; SqlAccess.dokumenty.pid_klienta = klient;
             SqlAccess.Insert<SqlAccess.dokumenty>();
 
-            var d = Shown(new Dokument { pid = 1 });
-            Pick(d, () => d.Start(true, Magazyn.TypyDok.PZ), () => App.Click(d, "Anuluj"));
-            d.pid = 0;
-            Pick(d, () => d.Start(true, Magazyn.TypyDok.PZ), () =>
+            var m = Shown(new Magazyn());
+            var d = Shown(new Dokument());
+            MainForm.Instance.magazyn = m; MainForm.Instance.dokument = d; MainForm.Instance.closeMag = false;
+            m.przeglad.Start(false, Magazyn.TypyDok.PZ);
+            var dg = App.Field<myGrid>(m.przeglad, "dgDok");
+            Assert.Equal(Theme.Colors.Error.Fore, dg.Rows[0].DefaultCellStyle.ForeColor);
+
+            Pick(d, () => App.Click(m.przeglad, "Edytuj"), () => App.Click(d, "Anuluj"));
+            Pick(d, () => App.Click(m.przeglad, "Nowy"), () =>
             {
                 App.Field<myFind>(d, "fdTowar").pid = 1;
                 App.Click(d, "NowaPoz");
@@ -411,6 +422,7 @@ namespace pos.Tests
             var docs = SqlAccess.Select<SqlAccess.dokumenty>().Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["nr"]), Convert.ToInt32(r["anulowany"])));
             Assert.Equal(new[] { (1, 1), (2, 0) }, docs);
             Assert.Equal(1, SqlAccess.Select<SqlAccess.poz_dok>("pid_dok = 2").Rows.Count);
+            Assert.Equal(Color.Black, dg.Rows[1].DefaultCellStyle.ForeColor);
         }
 
         [Fact]

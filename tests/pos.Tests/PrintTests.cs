@@ -48,12 +48,20 @@ namespace pos.Tests
         [Fact]
         public void InvoiceHoldsBuyerItemsAndTotalInWords()
         {
-            new ReceiptPrinter().PrintFV(SaveInvoice(2));
+            int pid = SaveInvoice(2);
+            // 5,00 more by card and 5,00 given back: only the cash line shows the change taken off
+            foreach (var (nazwa, kwota) in new[] { ("Karta", 5M), ("Reszta", -5M) })
+            {
+                SqlAccess.platnosci.nazwa = nazwa; SqlAccess.platnosci.kwota = kwota;
+                SqlAccess.Insert<SqlAccess.platnosci>();
+            }
+            new ReceiptPrinter().PrintFV(pid);
 
             Assert.Contains("Odbiorca Sp. z o.o.", print.lastPage);
             Assert.Contains("Towar 2", print.lastPage);
             Assert.Contains(24.60M.ToString("N2") + " PLN", print.lastPage);
             Assert.Contains("dwadzieścia cztery zł 60/100", print.lastPage);
+            foreach (decimal kwota in new[] { 19.60M, 5M, -5M }) Assert.Contains(kwota.ToString("N2") + "zł", print.lastPage);
         }
 
         [Fact]
