@@ -160,6 +160,7 @@ namespace pos
                 cbGrupy.SelectedValue = ((DataTable)cbGrupy.DataSource).Select("pid=" + classes.SqlAccess.cennik.pid_grupy).First()["pid"];
                 cbTyp.SelectedIndex = classes.SqlAccess.cennik.usluga;
                 tbMp.Value = classes.SqlAccess.cennik.mp;
+                pid_butelki = classes.SqlAccess.cennik.pid_butelki;
                 if (classes.SqlAccess.cennik.pid_butelki > 0)
                 {
                     classes.SqlAccess.Buckup<classes.SqlAccess.cennik>();

@@ -201,7 +201,7 @@ namespace pos.Tests
         }
 
         [Fact]
-        public void EditedItemKeepsItsUnitAndGroup()
+        public void EditedItemKeepsItsUnitGroupAndPackage()
         {
             App.NewDatabase();
             foreach (string nazwa in new[] { "szt.", "kg" }) { SqlAccess.jm.nazwa = nazwa; SqlAccess.Insert<SqlAccess.jm>(); }
@@ -210,7 +210,9 @@ namespace pos.Tests
             SqlAccess.Insert<SqlAccess.VatRate>();
             SqlAccess.Clear<SqlAccess.cennik>();
             SqlAccess.cennik.nazwa = "Chleb wiejski"; SqlAccess.cennik.cena = 4.20M;
-            SqlAccess.cennik.pid_jm = SqlAccess.cennik.pid_grupy = 2; SqlAccess.cennik.pid_vat = 1;
+            SqlAccess.cennik.pid_jm = SqlAccess.cennik.pid_grupy = SqlAccess.cennik.pid_butelki = 2; SqlAccess.cennik.pid_vat = 1;
+            SqlAccess.Insert<SqlAccess.cennik>();
+            SqlAccess.cennik.nazwa = "Butelka"; SqlAccess.cennik.usluga = 2; SqlAccess.cennik.pid_butelki = 0;
             SqlAccess.Insert<SqlAccess.cennik>();
 
             Cennik c = Shown(new Cennik());
@@ -226,6 +228,7 @@ namespace pos.Tests
             SqlAccess.SelectFirst<SqlAccess.cennik>("pid = 1");
             Assert.Equal(2, SqlAccess.cennik.pid_jm);
             Assert.Equal(2, SqlAccess.cennik.pid_grupy);
+            Assert.Equal(2, SqlAccess.cennik.pid_butelki);
             Assert.Equal("Chleb wiejski", Row(App.Field<myGrid>(c, "dgCennik"), 1).Cells["nazwa"].Value);
         }
 
