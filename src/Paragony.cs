@@ -173,6 +173,7 @@ namespace pos
                 if (SqlAccess.paragony.fv == 0)
                 {
                     if (MessageBox.Show("Czy usunąć fakturę?", "", MessageBoxButtons.YesNo) == DialogResult.No) return;
+                    SqlAccess.SelectFirst<SqlAccess.paragony>("pid = " + pidy[0]);
                     // An invoice issued for a receipt (fv 0) shares its row with that receipt.
                     // Clearing nr_fv and the client turns it back into a plain receipt, and the
                     // row is only taken off the grid.
@@ -284,11 +285,12 @@ namespace pos
                         MainForm.Instance.Klienci.Start(true);
                         MainForm.Instance.listyParag.Visible = true;
                         if (MainForm.Instance.Klienci.pid == 0) return;
+                        SqlAccess.SelectFirst<SqlAccess.paragony>("pid = " + pidy);
 
                         // NIPs are compared without dashes. An empty client NIP is accepted
                         // against any receipt NIP.
                         if (SqlAccess.klienci.nip != null)
-                            if (SqlAccess.klienci.nip.Replace("-", "") != SqlAccess.paragony.nip.Replace("-", "") && SqlAccess.klienci.nip.Replace("-", "") != "")
+                            if (SqlAccess.klienci.nip.Replace("-", "") != (SqlAccess.paragony.nip ?? "").Replace("-", "") && SqlAccess.klienci.nip.Replace("-", "") != "")
                             {
                                 MessageBox.Show(string.Format("Niezgodny NIP!\n\nNIP na paragonie: {0}\nNIP na fakturze: {1}", SqlAccess.paragony.nip, SqlAccess.klienci.nip));
                                 return;
@@ -376,6 +378,7 @@ namespace pos
                         {
                             // A fiscal copy is offered only for documents already printed. The
                             // second argument is true on every tab except Paragony.
+                            SqlAccess.SelectFirst<SqlAccess.paragony>("pid = " + pid);
                             drukarka.PrintDuplicate(SqlAccess.paragony.fiscal_no, typParag != TypParag.Paragony);
                             if (!drukarka.ok)
                             {
@@ -385,6 +388,7 @@ namespace pos
                     }
                 }
 
+                SqlAccess.SelectFirst<SqlAccess.paragony>("pid = " + pid);
                 // Returns always print through ReceiptPrinter.
                 if (typParag == TypParag.Zwroty)
                 {
