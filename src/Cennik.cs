@@ -97,7 +97,7 @@ namespace pos
             else if (SelectMode && (onlySkladniki || blokujZestawy)) filtr = "usluga <> 4";
 
             // The text is looked for in both names and in the code; blank text adds nothing.
-            string s = fdCennik.Text1.Trim().Replace("'", "''");
+            string s = System.Text.RegularExpressions.Regex.Replace(fdCennik.Text1.Trim().Replace("'", "''"), @"[\[\]\*%]", "[$0]");
             if (s != "")
                 filtr = (filtr == "" ? "" : filtr + " AND ") + "(nazwa LIKE '*" + s + "*' OR nazwa2 LIKE '*" + s + "*' OR ean LIKE '*" + s + "*')";
 

@@ -79,7 +79,7 @@ namespace pos
 
             // The text is looked for in the name, the town and the NIP; blank text clears the
             // filter.
-            string s = fdKlienci.Text1.Trim().Replace("'", "''");
+            string s = System.Text.RegularExpressions.Regex.Replace(fdKlienci.Text1.Trim().Replace("'", "''"), @"[\[\]\*%]", "[$0]");
             string filtr = s == "" ? "" : "nazwa LIKE '*" + s + "*' OR miasto LIKE '*" + s + "*' OR nip LIKE '*" + s + "*'";
 
             // A text the filter can't take leaves the previous filter.

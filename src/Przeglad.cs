@@ -186,8 +186,8 @@ namespace pos
         private void Filtruj(object sender, EventArgs e)
         {
             // "12" gives nr = 12. Text holding a yyyy-mm-dd date matches data exactly. Anything
-            // else, such as "abc", gives klient LIKE '*abc*' with quotes doubled. Blank text
-            // clears the filter.
+            // else, such as "abc", gives klient LIKE '*abc*' with quotes doubled and * % [ ] matched
+            // as typed. Blank text clears the filter.
             string filtr = "";
 
             if (Regex.IsMatch(fdDok.Text1.Trim(), "^[0-9]{1,4}$"))
@@ -202,7 +202,7 @@ namespace pos
                 }
                 else
                 {
-                    filtr = "(klient LIKE '*" + fdDok.Text1.Replace("'", "''") + "*')";   
+                    filtr = "(klient LIKE '*" + Regex.Replace(fdDok.Text1.Replace("'", "''"), @"[\[\]\*%]", "[$0]") + "*')";   
                 }
             }
 

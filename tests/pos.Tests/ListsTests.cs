@@ -426,6 +426,11 @@ namespace pos.Tests
             Assert.Equal(new[] { (1, 1), (2, 0) }, docs);
             Assert.Equal(1, SqlAccess.Select<SqlAccess.poz_dok>("pid_dok = 2").Rows.Count);
             Assert.Equal(Color.Black, dg.Rows[1].DefaultCellStyle.ForeColor);
+
+            // a * inside the searched name is matched as typed
+            App.Field<myFind>(m.przeglad, "fdDok").Text1 = "M*n";
+            App.Click(m.przeglad, "Filtruj");
+            Assert.Equal(0, dg.Rows.Count);
         }
 
         [Fact]
