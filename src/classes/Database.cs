@@ -358,7 +358,7 @@ namespace pos.classes
             // do not hold NULL.
             string SQL = @"ALTER TABLE pozycje ADD COLUMN [cena_po_wszystkich_rab] numeric(18,2);";
             SQLCmd(SQL);
-            SQLCmd("UPDATE pozycje SET cena_po_wszystkich_rab = cena_po");
+            SQLCmd("UPDATE pozycje SET cena_po_wszystkich_rab = cena_po WHERE cena_po_wszystkich_rab IS NULL");
         }
         public void Conver6()
         {
