@@ -118,7 +118,7 @@ namespace pos.classes
 
         public List<string> ReadSections()
         {
-            return xd.Elements().Select(p => p.ElementsAfterSelf().ToString()).ToList();
+            return xd.Root.Elements().Select(p => p.Name.LocalName).ToList();
 
 
         }
