@@ -64,7 +64,7 @@ namespace pos.classes
                     new XElement(tns_ + "KodFormularza", new XAttribute("kodSystemowy", "JPK_VAT (3)"), new XAttribute("wersjaSchemy", "1-1"), "JPK_VAT"),
                     new XElement(tns_ + "WariantFormularza", "3"),
                     new XElement(tns_ + "CelZlozenia", "0"),
-                    new XElement(tns_ + "DataWytworzeniaJPK", DateTime.Today.ToShortDateString() + "T" + DateTime.Now.ToString("HH:mm:ssZ")),
+                    new XElement(tns_ + "DataWytworzeniaJPK", DateTime.UtcNow.ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'Z'", System.Globalization.CultureInfo.InvariantCulture)),
                     new XElement(tns_ + "DataOd", od.ToShortDateString()),
                     new XElement(tns_ + "DataDo", @do.ToShortDateString()),
                     new XElement(tns_ + "NazwaSystemu", "RETAIL POS " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString())),
