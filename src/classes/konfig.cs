@@ -127,7 +127,7 @@ namespace pos.classes
             
             // The column is looked up by name, so renaming a grid column stops its saved sort from
             // matching.
-            dg.Sort(dg.Columns[f1], f2 == "DESC" ? ListSortDirection.Descending : ListSortDirection.Ascending );
+            if (dg.Columns.Contains(f1)) dg.Sort(dg.Columns[f1], f2 == "DESC" ? ListSortDirection.Descending : ListSortDirection.Ascending );
 
         }
 
