@@ -669,7 +669,7 @@ namespace pos.classes
             {
                 procentowy = false;
                 wartoscStr = Regex.Replace(ean128.Split('z', 'l')[0], "[^0-9,\\,]", "");
-                if (ean128.Split('z', 'l').Length > 1) sygnatura = ean128.Split('z', 'l')[1];
+                sygnatura = ean128.Substring(ean128.IndexOf("zl") + 2);
             }
             if (wartoscStr == "")
             {

@@ -276,6 +276,15 @@ namespace pos.Tests
             var tot = SqlAccess.Select<SqlAccess.totalizery>("pid_parag = " + SqlAccess.paragony.pid);
             Assert.Equal(1, tot.Rows.Count);
             Assert.Equal(25.20M, tot.Rows[0]["brutto"]);
+
+            // an amount coupon takes its zł off the receipt
+            p = Open(0);
+            Scan(p, "Piwo");
+            Assert.Equal(0, App.Answer(DialogResult.OK, () => Scan(p, "RB1zlX1")));
+            Assert.Equal(0, App.Answer(DialogResult.OK, () => App.Click(p, "Zapisz")));
+            Assert.True(SqlAccess.SelectFirst<SqlAccess.paragony>("nr = -2"));
+            Assert.Equal(1M, SqlAccess.paragony.rabat);
+            Assert.Equal(1, SqlAccess.paragony.rabat_typ);
         }
     }
 }
