@@ -150,9 +150,9 @@ namespace pos
                     result += "dziewiętnaście ";
                 }
 
-                // "jeden" is only written in the units pass, so 1000 reads "tysiąc" rather than
-                // "jeden tysiąc".
-                if (j == 2)
+                // "jeden" is skipped in the thousands pass only for a group of exactly 1, so 1000
+                // reads "tysiąc" rather than "jeden tysiąc".
+                if (j == 2 || the_number_mod != 1)
                 {
                     if (the_number_mod % 10 == 1 && !(the_number_mod % 100 == 11)) result += "jeden ";
                 }

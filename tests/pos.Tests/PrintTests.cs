@@ -11,10 +11,10 @@ namespace pos.Tests
     public class PrintTests
     {
         /// <summary>
-        /// A saved invoice receipt of a customer with the given number of items at 12.30 (23%),
+        /// A saved invoice receipt of a customer with the given number of items at cena (23%),
         /// paid in cash.
         /// </summary>
-        static int SaveInvoice(int items)
+        static int SaveInvoice(int items, decimal cena = 12.30M)
         {
             App.NewDatabase();
             konfig.Settings.nazwa = "Sklep Testowy"; konfig.Settings.kod = "00-950"; konfig.Settings.miasto = "Warszawa";
@@ -27,7 +27,7 @@ namespace pos.Tests
 
             SqlAccess.Clear<SqlAccess.paragony>();
             SqlAccess.paragony.nr = 1; SqlAccess.paragony.nr_fv = 7; SqlAccess.paragony.fv = 1; SqlAccess.paragony.data = DateTime.Today;
-            SqlAccess.paragony.pid_klienta = SqlAccess.klienci.pid; SqlAccess.paragony.wartosc = 12.30M * items;
+            SqlAccess.paragony.pid_klienta = SqlAccess.klienci.pid; SqlAccess.paragony.wartosc = cena * items;
             SqlAccess.Insert<SqlAccess.paragony>();
             SqlAccess.SelectLast<SqlAccess.paragony>();
             int pid = SqlAccess.paragony.pid;
@@ -36,11 +36,11 @@ namespace pos.Tests
             {
                 SqlAccess.Clear<SqlAccess.pozycje>();
                 SqlAccess.pozycje.id = pid; SqlAccess.pozycje.nazwa = "Towar " + i; SqlAccess.pozycje.ilosc = 1; SqlAccess.pozycje.jm = "szt";
-                SqlAccess.pozycje.cena = SqlAccess.pozycje.cena_po = SqlAccess.pozycje.cena_po_wszystkich_rab = 12.30M; SqlAccess.pozycje.vat = 23;
+                SqlAccess.pozycje.cena = SqlAccess.pozycje.cena_po = SqlAccess.pozycje.cena_po_wszystkich_rab = cena; SqlAccess.pozycje.vat = 23;
                 SqlAccess.Insert<SqlAccess.pozycje>();
             }
             SqlAccess.Clear<SqlAccess.platnosci>();
-            SqlAccess.platnosci.nazwa = "Gotówka"; SqlAccess.platnosci.kwota = 12.30M * items; SqlAccess.platnosci.pid_parag = pid;
+            SqlAccess.platnosci.nazwa = "Gotówka"; SqlAccess.platnosci.kwota = cena * items; SqlAccess.platnosci.pid_parag = pid;
             SqlAccess.Insert<SqlAccess.platnosci>();
             return pid;
         }
@@ -62,6 +62,10 @@ namespace pos.Tests
             Assert.Contains(24.60M.ToString("N2") + " PLN", print.lastPage);
             Assert.Contains("dwadzieścia cztery zł 60/100", print.lastPage);
             foreach (decimal kwota in new[] { 19.60M, 5M, -5M }) Assert.Contains(kwota.ToString("N2") + "zł", print.lastPage);
+
+            // a thousands group ending in one keeps its "jeden"
+            new ReceiptPrinter().PrintFV(SaveInvoice(2, 10500M));
+            Assert.Contains("dwadzieścia jeden tysięcy zł 00/100", print.lastPage);
         }
 
         [Fact]
