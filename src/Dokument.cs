@@ -1305,7 +1305,7 @@ namespace pos
             SqlAccess.paragony.rabat_typ = 0;
             SqlAccess.paragony.typ = 0;
             SqlAccess.paragony.wartosc = res;
-            SqlAccess.paragony.wydrukowany = 1;
+            SqlAccess.paragony.wydrukowany = (int)SqlAccess.paragony.Stan.Wydrukowany;
             SqlAccess.Insert<SqlAccess.paragony>();
             // The new invoice pid is read back with SelectLast inside the open transaction. This
             // relies on no other paragony insert coming in between.

@@ -182,11 +182,10 @@ namespace pos
             Database.Instance.BeginTransaction();
             //dokument
             SqlAccess.dokumenty.data = Convert.ToDateTime(DateTime.Today.ToShortDateString()+" "+DateTime.Now.ToShortTimeString());
-            // The new IW number follows the last number of that type. typ 3 below is the
-            // IW ordinal.
+            // The new IW number follows the last number of that type.
             SqlAccess.dokumenty.nr = system.GetLastDok(TypyDok.IW)+1;
             SqlAccess.dokumenty.pid_klienta = konfig.Settings.pidFirmyWklientach;
-            SqlAccess.dokumenty.typ = 3;
+            SqlAccess.dokumenty.typ = (int)TypyDok.IW;
             SqlAccess.Insert<SqlAccess.dokumenty>();
             SqlAccess.SelectLast<SqlAccess.dokumenty>();
             int pid = SqlAccess.dokumenty.pid;

@@ -142,7 +142,7 @@ namespace pos
                 foreach (DataRow r in dgPozycje.Table.Rows)
                     r["ilosc"] = Math.Abs((decimal)r["ilosc"]);
             rabatProcentowy = rabatKwotowy = 0;
-            if (pid > 0 && SqlAccess.SelectFirst<SqlAccess.paragony>("pid = " + pid) && SqlAccess.paragony.wydrukowany == 0)
+            if (pid > 0 && SqlAccess.SelectFirst<SqlAccess.paragony>("pid = " + pid) && SqlAccess.paragony.wydrukowany == (int)SqlAccess.paragony.Stan.Niewydrukowany)
             {
                 if (SqlAccess.paragony.rabat_typ == 0) rabatProcentowy = SqlAccess.paragony.rabat;
                 else rabatKwotowy = SqlAccess.paragony.rabat;

@@ -196,7 +196,7 @@ namespace pos
             grids.DeleteChecked<SqlAccess.paragony>(dgParagony, dgParagony.Table, false,
                 new List<Func<DataGridViewRow, bool>>()
                 {
-                    new Func<DataGridViewRow, bool>((p) => (int)p.Cells["wydrukowany"].Value == 1 && (int)p.Cells["fv"].Value == 1)
+                    new Func<DataGridViewRow, bool>((p) => (int)p.Cells["wydrukowany"].Value == (int)SqlAccess.paragony.Stan.Wydrukowany && (int)p.Cells["fv"].Value == 1)
                 },
                 new List<Func<DataGridViewRow, string>>() 
                 { 

@@ -291,7 +291,7 @@ namespace pos
                     SqlAccess.dokumenty.data = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + DateTime.Now.ToShortTimeString());
                     SqlAccess.dokumenty.nr = system.GetLastDok(Magazyn.TypyDok.KR) + 1;
                     SqlAccess.dokumenty.pid_klienta = konfig.Settings.pidFirmyWklientach;
-                    SqlAccess.dokumenty.typ = 2;//kr
+                    SqlAccess.dokumenty.typ = (int)Magazyn.TypyDok.KR;
 
                     SqlAccess.Insert<SqlAccess.dokumenty>();
                     // The new document's pid is read back by fetching the last row right after the

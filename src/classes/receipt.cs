@@ -82,7 +82,7 @@ namespace pos.classes
             // GetLastNr don't mix.
             SqlAccess.paragony.nr = fv ? 0 : nr;
             SqlAccess.paragony.pid_kasjera = login.pid;
-            SqlAccess.paragony.wydrukowany = 0; // flagi
+            SqlAccess.paragony.wydrukowany = (int)SqlAccess.paragony.Stan.Niewydrukowany; // flagi
             SqlAccess.paragony.rabat = rabat;
             SqlAccess.paragony.rabat_typ = rabatTyp;
             SqlAccess.paragony.nr_zmiany = login.ShiftNumber;
@@ -198,7 +198,7 @@ namespace pos.classes
         public void SetFlagPrinted(int pid)
         {
             SqlAccess.SelectFirst<SqlAccess.paragony>("pid = " + pid);
-            SqlAccess.paragony.wydrukowany = 1;
+            SqlAccess.paragony.wydrukowany = (int)SqlAccess.paragony.Stan.Wydrukowany;
             SqlAccess.Update<SqlAccess.paragony>();
         }
 
@@ -524,9 +524,9 @@ namespace pos.classes
 
                     if (SqlAccess.SelectFirst<SqlAccess.paragony>("fiscal_no = " + konfig.Settings.lastFiscalNo))
                     {
-                        if (SqlAccess.paragony.wydrukowany == 0) // nieanulowany
+                        if (SqlAccess.paragony.wydrukowany == (int)SqlAccess.paragony.Stan.Niewydrukowany) // nieanulowany
                         {
-                            SqlAccess.paragony.wydrukowany = 1;
+                            SqlAccess.paragony.wydrukowany = (int)SqlAccess.paragony.Stan.Wydrukowany;
                             SqlAccess.Update<SqlAccess.paragony>();
                         }
                     }
@@ -572,7 +572,7 @@ namespace pos.classes
             SqlAccess.paragony.fv = 2;
             SqlAccess.paragony.nr_zmiany = login.ShiftNumber;
             SqlAccess.paragony.pid_kasjera = login.pid;
-            SqlAccess.paragony.wydrukowany = 1;
+            SqlAccess.paragony.wydrukowany = (int)SqlAccess.paragony.Stan.Wydrukowany;
             if (SqlAccess.paragony.pid_klienta > 0)
             {
                 SqlAccess.SelectFirst<SqlAccess.klienci>("pid = " + SqlAccess.paragony.pid_klienta);
