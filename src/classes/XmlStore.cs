@@ -47,7 +47,6 @@ namespace pos.classes
             try
             {
                 
-                xd = new XDocument();
                 xd = XDocument.Load(path);
                 
                 return true;

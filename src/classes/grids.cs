@@ -1606,9 +1606,7 @@ namespace pos.classes
         public static void Conver1()
         {
             string file = Application.StartupPath + "\\dgCennik.xml";
-            XDocument doc = new XDocument();
-
-            doc = XDocument.Load(file);
+            XDocument doc = XDocument.Load(file);
             // The section names continue the numbering that an older file is expected to have, so
             // the new columns come after the existing ones.
             doc.Element("start").Add(new XElement("col12",
@@ -1668,9 +1666,7 @@ namespace pos.classes
         public static void Conver2()
         {
             string file = Application.StartupPath + "\\dgParagony.xml";
-            XDocument doc = new XDocument();
-
-            doc = XDocument.Load(file);
+            XDocument doc = XDocument.Load(file);
             doc.Element("start").Add(new XElement("col8",
             new XElement("name", "nr_fv"),
             new XElement("header", "Nr FV"),
@@ -1689,9 +1685,7 @@ namespace pos.classes
         public static void Conver3()
         {
             string file = Application.StartupPath + "\\dgPozDok.xml";
-            XDocument doc = new XDocument();
-
-            doc = XDocument.Load(file);
+            XDocument doc = XDocument.Load(file);
             doc.Element("start").Add(new XElement("col9",
             new XElement("name", "vat"),
             new XElement("header", "VAT[%]"),
@@ -1710,9 +1704,7 @@ namespace pos.classes
         public static void Conver4()
         {
             string file = Application.StartupPath + "\\dgDok.xml";
-            XDocument doc = new XDocument();
-
-            doc = XDocument.Load(file);
+            XDocument doc = XDocument.Load(file);
             doc.Element("start").Add(new XElement("col5",
             new XElement("name", "nr_fv"),
             new XElement("header", "Nr FV"),
