@@ -49,7 +49,7 @@ namespace pos.classes
 
             // Nested XElement content is flattened, so each LINQ query below adds one row element
             // per invoice. A null item adds nothing.
-            XDocument aa = new XDocument(  // HEADER         
+            XDocument jpkVat = new XDocument(  // HEADER         
             new XElement(tns_ + "JPK",
                 new XAttribute(ns + "schemaLocation", ns2),
                 new XAttribute(XNamespace.Xmlns + "xsi", ns),
@@ -118,7 +118,7 @@ namespace pos.classes
                 
 
             // This writes the file and replaces any file already at that path.
-            aa.Save(file);
+            jpkVat.Save(file);
             MessageBox.Show(string.Format("Wyeksportowano {0} faktur zakupu i {1} faktur sprzedaży", faktury_zakupu.Count(), faktury_sprzedazy.Count() ) );
 
         }
