@@ -36,11 +36,11 @@ namespace pos
 				cbParagEdycja.Checked = (SqlAccess.kasjerzy.paragon & msEdycja) != 0;
 				cbSprzedazUsun.Checked = (SqlAccess.kasjerzy.sprzedaz & msUsun) != 0;
 				cbKlienciUsuwanie.Checked = (SqlAccess.kasjerzy.klienci & msUsun) != 0;
-				cbCennik.Checked = SqlAccess.kasjerzy.cennik > 0;
-				cbRaporty.Checked = SqlAccess.kasjerzy.raporty > 0;
-				cbUstawienia.Checked = SqlAccess.kasjerzy.ustawienia > 0;
-				cbMagazyn.Checked = SqlAccess.kasjerzy.magazyn > 0;
-				cbJPK.Checked = SqlAccess.kasjerzy.jpk > 0;
+				cbCennik.Checked = SqlAccess.kasjerzy.cennik != 0;
+				cbRaporty.Checked = SqlAccess.kasjerzy.raporty != 0;
+				cbUstawienia.Checked = SqlAccess.kasjerzy.ustawienia != 0;
+				cbMagazyn.Checked = SqlAccess.kasjerzy.magazyn != 0;
+				cbJPK.Checked = SqlAccess.kasjerzy.jpk != 0;
 			}
 			else {
 				tbTitle.Text = "Nowy kasjer";
@@ -70,30 +70,22 @@ namespace pos
 			// msWszystko.
 			int pr = cbParagEdycja.Checked ? int.MaxValue : 5;
 			SqlAccess.kasjerzy.paragon = pr ;
-			PrawaKasjera.paragon = pr;
 			// 3 is msNowy | msEdycja with no msUsun bit, so 3 & msUsun = 0 and the box reloads
 			// unchecked.
 			pr = cbSprzedazUsun.Checked ? int.MaxValue : 3;
 			SqlAccess.kasjerzy.sprzedaz = pr;
-			PrawaKasjera.sprzedaz = pr;
 			pr = cbCennik.Checked ? int.MaxValue : 0;
 			SqlAccess.kasjerzy.cennik = pr;
-			PrawaKasjera.cennik = pr;
 			pr = cbKlienciUsuwanie.Checked ?  int.MaxValue : 3;
 			SqlAccess.kasjerzy.klienci = pr;
-			PrawaKasjera.klienci = pr;
 			pr = cbMagazyn.Checked ? int.MaxValue : 0;
 			SqlAccess.kasjerzy.magazyn = pr;
-			PrawaKasjera.magazyn = pr;
 			pr = cbRaporty.Checked ? int.MaxValue : 0;
 			SqlAccess.kasjerzy.raporty = pr;
-			PrawaKasjera.raporty = pr;
 			pr = cbUstawienia.Checked ? int.MaxValue : 0;
 			SqlAccess.kasjerzy.ustawienia = pr;
-			PrawaKasjera.ustawienia = pr;
 			pr = cbJPK.Checked ? int.MaxValue : 0;
 			SqlAccess.kasjerzy.jpk = pr;
-			PrawaKasjera.jpk = pr;
 			bool ok;
 			if (pid > 0) {
 				SqlAccess.kasjerzy.pid = pid;
@@ -111,7 +103,20 @@ namespace pos
 			}
 			// Any failed save is reported as a duplicate number or PIN.
 			if ( ! ok) MessageBox.Show("Nr i PIN kasjera nie może się powtarzać");
-			else Close();
+			else {
+				// The session's rights change only when the signed-in cashier's own record is saved.
+				if (pid > 0 && pid == login.pid) {
+					PrawaKasjera.paragon = SqlAccess.kasjerzy.paragon;
+					PrawaKasjera.sprzedaz = SqlAccess.kasjerzy.sprzedaz;
+					PrawaKasjera.cennik = SqlAccess.kasjerzy.cennik;
+					PrawaKasjera.klienci = SqlAccess.kasjerzy.klienci;
+					PrawaKasjera.magazyn = SqlAccess.kasjerzy.magazyn;
+					PrawaKasjera.raporty = SqlAccess.kasjerzy.raporty;
+					PrawaKasjera.ustawienia = SqlAccess.kasjerzy.ustawienia;
+					PrawaKasjera.jpk = SqlAccess.kasjerzy.jpk;
+				}
+				Close();
+			}
 		}
 
 		private void myPanel1_MouseDown(object sender, MouseEventArgs e)

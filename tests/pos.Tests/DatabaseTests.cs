@@ -64,6 +64,7 @@ namespace pos.Tests
         public void CashierEditorRefusesATakenNumberAndATakenPin()
         {
             App.NewDatabase();
+            Kasjer.PrawaKasjera.cennik = int.MaxValue; // the signed-in administrator's
             int shown = 0;
             foreach (var (nr, pin) in new[] { (1, "1234"), (1, "5678"), (2, "1234"), (2, "5678") })
             {
@@ -71,10 +72,24 @@ namespace pos.Tests
                 App.Field<Control>(k, "tbNazwa").Text = "Kasjer " + nr;
                 App.Field<pos.controls.myTextBox>(k, "tbNumer").Set(nr);
                 App.Field<Control>(k, "tbPin").Text = pin;
+                App.Field<CheckBox>(k, "cbCennik").Checked = false;
                 shown += App.Answer(DialogResult.OK, () => App.Click(k, "Zapisz"));
             }
             Assert.Equal(2, shown);
             Assert.Equal(2, SqlAccess.Select<SqlAccess.kasjerzy>().Rows.Count);
+            // cashiers saved without price-list rights leave the session's rights as they were
+            Assert.Equal(int.MaxValue, Kasjer.PrawaKasjera.cennik);
+
+            // the first administrator, stored as login stores it (-1: every right), is opened and
+            // saved unchanged and keeps the price-list right
+            SqlAccess.SelectFirst<SqlAccess.kasjerzy>("pid = 0");
+            SqlAccess.kasjerzy.nazwa = "Szef"; SqlAccess.kasjerzy.nr = 3; SqlAccess.kasjerzy.pin = "9999"; SqlAccess.kasjerzy.admin = 1;
+            SqlAccess.Insert<SqlAccess.kasjerzy>();
+            var szef = new Kasjer { pid = 3 };
+            szef.Show();
+            App.Answer(DialogResult.OK, () => App.Click(szef, "Zapisz"));
+            SqlAccess.SelectFirst<SqlAccess.kasjerzy>("pid = 3");
+            Assert.NotEqual(0, SqlAccess.kasjerzy.cennik);
         }
     }
 }
