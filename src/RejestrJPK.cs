@@ -102,7 +102,9 @@ namespace pos
                 this.Visible = true;
                 
                 RefreshGrid();
-                dgZakupJPK.Rows[ri].Selected = true;
+                // A row whose date was moved out of the range is gone after the refresh.
+                if (ri < dgZakupJPK.Rows.Count)
+                    dgZakupJPK.Rows[ri].Selected = true;
             }
         }
 

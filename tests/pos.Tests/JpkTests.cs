@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using pos.classes;
@@ -62,10 +63,11 @@ namespace pos.Tests
         }
 
         [Fact]
-        public void PurchaseIsAddedToTheRegisterAndDeletedFromIt()
+        public void PurchaseIsAddedToTheRegisterDeletedFromItAndMovedOutOfIt()
         {
             App.NewDatabase();
-            SavePurchase("FZ/2", DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(-1));
+            DateTime month = DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(-1);
+            SavePurchase("FZ/2", month);
             var f = new Form { Width = 900, Height = 600 };
             var rej = new RejestrJPK();
             f.Controls.Add(rej);
@@ -79,6 +81,19 @@ namespace pos.Tests
             App.Answer(DialogResult.Yes, () => App.Click(rej, "Usun"));
             Assert.Equal(0, dg.Rows.Count);
             Assert.Equal(0, Database.Instance.GetDTFromDB("SELECT * FROM vat_zakupu").Rows.Count);
+
+            // the last row edited to a date before the shown month leaves the list
+            SavePurchase("FZ/3", month);
+            rej.Start(false);
+            dg.Rows[0].Selected = true;
+            rej.BeginInvoke((Action)(() =>
+            {
+                var e = Application.OpenForms.OfType<ZapiszJPK>().Single();
+                App.Field<DateTimePicker>(e, "tbDataWystawienia").Value = month.AddMonths(-1);
+                App.Click(e, "btZapisz_Click");
+            }));
+            App.Click(rej, "Edytuj");
+            Assert.Equal(0, dg.Rows.Count);
             f.Close();
         }
     }
