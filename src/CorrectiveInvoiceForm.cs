@@ -248,8 +248,8 @@ namespace pos
         bool nieZapisz;
         void Zapisz(object sender, EventArgs e)
         {
-            Zapisz();
-            if (!nieZapisz)
+            // A refused save (0) keeps the screen open as well.
+            if (Zapisz() > 0 && !nieZapisz)
             {
                 end = true;
                 Visible = false;
@@ -438,6 +438,8 @@ namespace pos
         {
             // This commits a cell still being edited, so its value is read below.
             dgFK.EndEdit();
+            // The save is one transaction, so a refused line undoes everything written before it.
+            Database.Instance.BeginTransaction();
             int pid_parag;
             if (!SqlAccess.SelectFirst<SqlAccess.paragony>(String.Format("pid_fv={0}", pid)))
             {
@@ -487,9 +489,10 @@ namespace pos
                 }
                 catch
                 {
-                    // On a missing quantity or price, or a negative price, the correction record
-                    // is deleted and 0 is returned, so Drukuj prints nothing.
-                    SqlAccess.Delete<SqlAccess.paragony>(pid_parag);
+                    // On a missing quantity or price, or a negative price, the save is rolled
+                    // back, so a new correction is not stored and an existing one keeps its lines,
+                    // and 0 is returned, so Drukuj prints nothing.
+                    Database.Instance.Rollback();
                     MessageBox.Show("Wpisz poprawną ilość i cenę!");
                     return 0;
                 }
@@ -525,6 +528,7 @@ namespace pos
             SqlAccess.paragony.wartosc = SqlAccess.platnosci.kwota;
             SqlAccess.paragony.opis = tbPrzyczyna.Text;
             SqlAccess.Update<SqlAccess.paragony>(String.Format("pid={0}", pid_parag));
+            Database.Instance.EndTransaction();
             return pid_parag;
         }
         /// <summary>

@@ -822,8 +822,8 @@ namespace pos
             SqlAccess.dokumenty.data = Convert.ToDateTime(tbData.Value.ToShortDateString() + " " + DateTime.Now.ToShortTimeString());
             SqlAccess.dokumenty.nr = lbNr.ToInt();
             SqlAccess.dokumenty.zrodlowy = tbZrodlowy.Text;
-            // Only Anuluj passes true, so a stocktaking document with all quantities filled is
-            // stored but stays open.
+            // Anuluj, and Drukuj on a stored open stocktaking document, pass true, so a
+            // stocktaking document with all quantities filled is stored but stays open.
             SqlAccess.dokumenty.anulowany = zapiszJakoAnulowany == true ? 1 : 0;
 
             if (pid == 0) //insert
@@ -919,10 +919,11 @@ namespace pos
             DataTable dt = null;
 
             // An open stocktaking document (nr <= 0) is printed from the grid table without
-            // saving. Every other print saves first and reloads the positions from the database.
+            // saving. Every other print saves first and reloads the positions from the database;
+            // a stored stocktaking document that is still open is saved still open.
             if (typ != Magazyn.TypyDok.IW || SqlAccess.dokumenty.nr > 0)
             {
-                if (Save() == false)
+                if (Save(typ == Magazyn.TypyDok.IW && SqlAccess.dokumenty.anulowany == 1) == false)
                     return;
                 dt = pos.classes.SqlAccess.Select<SqlAccess.poz_dok>("cennik.nazwa, cennik.nazwa2, poz_dok.ilosc, poz_dok.cena_zak, jm.nazwa AS jm, stara",
                     "poz_dok.pid_towaru = cennik.pid AND jm.pid = cennik.pid_jm AND poz_dok.pid_dok = " + pid,
@@ -1022,7 +1023,11 @@ namespace pos
                     {
                         try
                         {
-                            dgPozDok.Table.Select("ean = '" + zebex.kody.Rows[i]["ean"] + "'")[0].SetField("ilosc", (decimal)zebex.kody.Rows[i]["ilosc"]);
+                            // The grid has no ean column, so the code's product is found in the
+                            // price list and its row by pid_towaru.
+                            if (!pos.classes.SqlAccess.SelectFirst<SqlAccess.cennik>(string.Format("ean = '{0}'", zebex.kody.Rows[i]["ean"].ToString().Replace("'", "''"))))
+                                throw new Exception();
+                            dgPozDok.Table.Select("pid_towaru = " + pos.classes.SqlAccess.cennik.pid)[0].SetField("ilosc", (decimal)zebex.kody.Rows[i]["ilosc"]);
                         }
                         catch
                         {

@@ -387,6 +387,22 @@ namespace pos.Tests
             // the correction's own payment is the refund; the invoice keeps its payments
             var payments = SqlAccess.Select<SqlAccess.platnosci>().Rows.Cast<DataRow>().Select(r => (Convert.ToInt32(r["pid_parag"]), (string)r["nazwa"], Convert.ToDecimal(r["kwota"])));
             Assert.Equal(new[] { (fv, "Gotówka", 24.99M), (fv, "Karta", 2M), (SqlAccess.paragony.pid, "Gotówka", -5.50M) }, payments);
+
+            // an emptied quantity (stored as .NET's grid stores an emptied cell) refuses the save:
+            // the screen stays open and the stored correction keeps its header and lines
+            var f2 = Shown(new CorrectiveInvoiceForm { pid = fv });
+            int shown = 0; bool open = false;
+            f2.BeginInvoke((Action)(() =>
+            {
+                App.Field<myGrid>(f2, "dgFK").Table.Rows[1]["ilosc"] = DBNull.Value;
+                shown = App.Answer(DialogResult.OK, () => App.Field<myButton>(f2, "btZapisz").EnterOrClick(null, null));
+                open = f2.Visible;
+                App.Click(f2, "Anuluj");
+            }));
+            f2.Start();
+            Assert.Equal((1, true), (shown, open));
+            Assert.Equal(1, SqlAccess.Select<SqlAccess.paragony>("pid_fv = " + fv).Rows.Count);
+            Assert.Equal(2, SqlAccess.Select<SqlAccess.pozycje>("pid_powiazany > 0").Rows.Count);
         }
 
         /// <summary>
@@ -431,6 +447,39 @@ namespace pos.Tests
             App.Field<myFind>(m.przeglad, "fdDok").Text1 = "M*n";
             App.Click(m.przeglad, "Filtruj");
             Assert.Equal(0, dg.Rows.Count);
+        }
+
+        /// <summary>
+        /// An open stocktaking takes the terminal's count for the item of that EAN and is left open
+        /// with Wyjdź; printing it later keeps it open.
+        /// </summary>
+        [Fact]
+        public void StocktakingTakesTheTerminalsCountAndStaysOpenWhenPrinted()
+        {
+            NewPriceList();
+            SqlAccess.cennik.nazwa = "Mąka"; SqlAccess.cennik.ean = "5901234123457"; SqlAccess.cennik.pid_jm = 1; SqlAccess.cennik.pid_vat = 1; SqlAccess.cennik.pid_grupy = 1;
+            SqlAccess.Insert<SqlAccess.cennik>();
+            SqlAccess.Clear<SqlAccess.dokumenty>();
+            SqlAccess.dokumenty.nr = 1; SqlAccess.dokumenty.data = DateTime.Today; SqlAccess.dokumenty.typ = (int)Magazyn.TypyDok.IW;
+            SqlAccess.dokumenty.anulowany = 1; SqlAccess.dokumenty.pid_klienta = Customer("Młyn");
+            SqlAccess.Insert<SqlAccess.dokumenty>();
+            SqlAccess.poz_dok.pid_dok = 1; SqlAccess.poz_dok.pid_towaru = 1; SqlAccess.poz_dok.ilosc = 0;
+            SqlAccess.Insert<SqlAccess.poz_dok>();
+            var m = Shown(new Magazyn());
+            var d = Shown(new Dokument());
+            MainForm.Instance.magazyn = m; MainForm.Instance.dokument = d; MainForm.Instance.closeMag = false;
+            m.przeglad.Start(false, Magazyn.TypyDok.IW);
+
+            Directory.CreateDirectory(Path.Combine(App.Dir, "ciph8000"));
+            File.WriteAllLines(Path.Combine(App.Dir, "ciph8000", "kody.txt"), new[] { "5901234123457\t7" });
+            // Zebex asks for the terminal's sending first
+            Pick(d, () => App.Click(m.przeglad, "Edytuj"), () => { App.Answer(DialogResult.OK, () => App.Click(d, "Zebex")); App.Click(d, "Anuluj"); });
+            Assert.Equal(1, SqlAccess.Select<SqlAccess.cennik>().Rows.Count);
+            Assert.Equal(new[] { 7M }, SqlAccess.Select<SqlAccess.poz_dok>().Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["ilosc"])));
+
+            Pick(d, () => App.Click(m.przeglad, "Edytuj"), () => App.Click(d, "Drukuj"));
+            Assert.True(SqlAccess.SelectFirst<SqlAccess.dokumenty>(null));
+            Assert.Equal(1, SqlAccess.dokumenty.anulowany);
         }
 
         [Fact]
